@@ -444,7 +444,7 @@ namespace win_app
                     }
                     // A folder already ending in SMS_EASY is used without nesting another SMS_EASY
                     // inside it.
-                    if (Tmp_Folder.EndsWith(@"\SMS_EASY") == false)
+                    if (Tmp_Folder.Replace('/', '\\').EndsWith(@"\SMS_EASY") == false)
                     {
                         Tmp_Folder = Tmp_Folder + @"\SMS_EASY";
                         if (Directory.Exists(Tmp_Folder) == false)
@@ -504,7 +504,7 @@ namespace win_app
                 {
                     // The filter can be bypassed by typing a name, so the file name is checked
                     // again here; a wrong name is reported with the same cancel message.
-                    if (OpenFileDialog_Obj.FileName.EndsWith(@"\Kuwait_SMS_Easy.mdb") == false)
+                    if (OpenFileDialog_Obj.FileName.Replace('/', '\\').EndsWith(@"\Kuwait_SMS_Easy.mdb") == false)
                     {
                         if (ConfigClass.Use_Arabic_Interface)
                         {

@@ -95,7 +95,7 @@ namespace win_app
                         if (dr != DialogResult.OK) return;
                         // The filter can be bypassed by typing a name, so the file name is checked
                         // again. EndsWith is case-sensitive here.
-                        if (!dlg.FileName.EndsWith(@"\Kuwait_SMS_Easy.mdb")) return;
+                        if (!dlg.FileName.Replace('/', '\\').EndsWith(@"\Kuwait_SMS_Easy.mdb")) return;
 
                         database_file_path = dlg.FileName;
                     }

@@ -97,7 +97,7 @@ namespace win_app
                             return;
                         // Only a file with exactly this name is accepted. Any other choice ends
                         // the operation without a message.
-                        if (!op.FileName.EndsWith("\\Kuwait_SMS_Easy.mdb"))
+                        if (!op.FileName.Replace('/', '\\').EndsWith("\\Kuwait_SMS_Easy.mdb"))
                             return;
                         file_path = op.FileName;
                     }
