@@ -448,7 +448,7 @@ namespace win_app
         }
         internal static string GetRequestDate()
         {
-            byte[] dt = _ConvertDateTimeToBytes(Server_Class._Server_Time);
+            byte[] dt = Get_DateTime_Bytes(Server_Class._Server_Time);
             string dtString = _ConvertBytesToHexString(dt);
             return dtString;
         }
@@ -661,11 +661,11 @@ namespace win_app
             {
                 if (toEncOrDec is string)
                 {
-                    return EncodeTo16((string)toEncOrDec, _00XC00P0001);
+                    return EncodeTo16((string)toEncOrDec, _key_strings);
                 }
                 else if (toEncOrDec is byte[])
                 {
-                    return DecodeFrom16((byte[])toEncOrDec, _00XC00P0001);
+                    return DecodeFrom16((byte[])toEncOrDec, _key_strings);
                 }
                 return null;
             }

@@ -20,7 +20,8 @@ namespace win_app
 
         internal static byte[] Saved_Login_Settings = null;
 
-        internal static string Web_Server_URL = "http://203.0.113.10/knews/";
+        // The program's config file (win_app.exe.config) may name the server a first start uses.
+        internal static string Web_Server_URL = System.Configuration.ConfigurationManager.AppSettings["Web_Server_URL"] ?? "http://203.0.113.10/knews/";
         internal static string Database_File_Path = "";
         internal static string Proxy_IP = "";
         internal static string Proxy_User_Name = "";

@@ -189,9 +189,9 @@ namespace win_app
                     BasicClass.WriteToLog("XmlException in Server_Class.AddSubUser: " + exception.Message);
                     return false;
                 }
-                // The XML text passes through _00XC0P00000000000000000 before being framed. A null
+                // The XML text passes through EncodeOrDecode before being framed. A null
                 // result stops the request.
-                byte[] sourceArray = (byte[])BasicClass._00XC0P00000000000000000(xml);
+                byte[] sourceArray = (byte[])BasicClass.EncodeOrDecode(xml);
                 if (sourceArray == null)
                 {
                     er = "Error in Server_Class.AddSubUser: Internal System Error_002";
@@ -323,7 +323,7 @@ namespace win_app
 
         /// <summary>
         /// Changes a password. Each password is encoded as UTF-16 big-endian, turned into a hex
-        /// string, and then passed through _00XC0P00000000000000000. The results are sent with
+        /// string, and then passed through EncodeOrDecode. The results are sent with
         /// length prefixes.
         /// </summary>
         internal static bool ChangePassword(int _account_number, string _old_password, string _new_password, out string er)
@@ -332,10 +332,10 @@ namespace win_app
             {
                 byte[] bytes = Encoding.BigEndianUnicode.GetBytes(_old_password);
                 string str = BasicClass._ConvertBytesToHexString(bytes);
-                bytes = (byte[])BasicClass._00XC0P00000000000000000(str);
+                bytes = (byte[])BasicClass.EncodeOrDecode(str);
                 byte[] buffer2 = Encoding.BigEndianUnicode.GetBytes(_new_password);
                 str = BasicClass._ConvertBytesToHexString(buffer2);
-                buffer2 = (byte[])BasicClass._00XC0P00000000000000000(str);
+                buffer2 = (byte[])BasicClass.EncodeOrDecode(str);
                 // The fixed part is 27 bytes: opcode 1, sid 20, account number 4, and one length
                 // byte for each password. The two password blocks are added to that.
                 byte[] buffer3 = new byte[0x1b + bytes.Length + buffer2.Length];

@@ -799,14 +799,14 @@ namespace win_app
 				// 18 = 6 bytes of server time + 4-byte parent code + 8-byte mobile number.
 				byte[] array = new byte[18];
 				Msg_Staus = 0;
-				BasicClass._ConvertDateTimeToBytes(_Server_Time).CopyTo(array, 0);
+				BasicClass.Get_DateTime_Bytes(_Server_Time).CopyTo(array, 0);
 				BitConverter.GetBytes(U_Parent_Code).CopyTo(array, 6);
 				BitConverter.GetBytes(U_Mobile_Number).CopyTo(array, 10);
 				string text = BasicClass._ConvertBytesToHexString(array);
 				// The hex text goes through BasicClass's routine, and the result must be exactly
 				// 38 bytes to fill the request after the code byte. Any other size stops the call
 				// before anything is sent.
-				array = (byte[])BasicClass._00XC0P00000000000000000(text);
+				array = (byte[])BasicClass.EncodeOrDecode(text);
 				if (array == null || array.Length != 38)
 				{
 					er = "Error in Server_Class.QueryActivationMessage: Internal System Error_001";

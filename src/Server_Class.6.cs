@@ -31,14 +31,14 @@ namespace win_app
                 byte[] s = new byte[31];
                 // The offsets in these trailing comments count from 1, so "1-6" means array
                 // positions 0 to 5.
-                BasicClass._ConvertDateTimeToBytes(_Server_Time).CopyTo(s, 0);//1-6
+                BasicClass.Get_DateTime_Bytes(_Server_Time).CopyTo(s, 0);//1-6
                 BitConverter.GetBytes(User_Code).CopyTo(s, 6);                // 7-10
                 BitConverter.GetBytes(U_Mobile_Number).CopyTo(s, 10);         //11-18
                 s[18] = ArabicInterface ? (byte)1 : (byte)0;                  //19
                 Encoding.UTF8.GetBytes(U_ID_Number).CopyTo(s, 19);            //20-31
                 string hex = BasicClass._ConvertBytesToHexString(s);
                 //-----------------------------------------------
-                s = (byte[])BasicClass._00XC0P00000000000000000(hex);
+                s = (byte[])BasicClass.EncodeOrDecode(hex);
                 // The request is command byte 53 followed by the transformed payload. The
                 // transformed payload must fit in the 64 bytes after the command byte, or CopyTo
                 // throws.
@@ -109,13 +109,13 @@ namespace win_app
                 // 12 for U_ID_Number. This is the same layout as the mobile request without
                 // User_Code.
                 byte[] s = new byte[27];
-                BasicClass._ConvertDateTimeToBytes(_Server_Time).CopyTo(s, 0);//1-6
+                BasicClass.Get_DateTime_Bytes(_Server_Time).CopyTo(s, 0);//1-6
                 BitConverter.GetBytes(U_Mobile_Number).CopyTo(s, 6);          // 7-14
                 s[14] = ArabicInterface ? (byte)1 : (byte)0;                   //15
                 Encoding.UTF8.GetBytes(U_ID_Number).CopyTo(s, 15);            //16-27
                 string hex = BasicClass._ConvertBytesToHexString(s);
                 //-----------------------------------------------
-                s = (byte[])BasicClass._00XC0P00000000000000000(hex);
+                s = (byte[])BasicClass.EncodeOrDecode(hex);
                 // The request is command byte 54 followed by the transformed payload, which must
                 // fit in 56 bytes.
                 byte[] sbytes = new byte[57];
@@ -328,7 +328,7 @@ namespace win_app
                     return false;
                 }
                 //----------------------------
-                byte[] temp = (byte[])BasicClass._00XC0P00000000000000000(xml);
+                byte[] temp = (byte[])BasicClass.EncodeOrDecode(xml);
                 if (temp == null)
                 {
                     er = "Error in Server_Class.UpdateSubUser: Internal System Error_002";
@@ -509,7 +509,7 @@ namespace win_app
                     ii += 4;
                     all_m = BitConverter.ToInt32(temp, ii);
                     ii += 4;
-                    dt = BasicClass._ConvertBytesToDateTime(temp, ii);
+                    dt = Get_date_time_from_bytes(temp, ii);
                     ii += 6;
                     gn = "";
                     b = temp[ii];
@@ -579,7 +579,7 @@ namespace win_app
                 s[21] = Clear_Exist_Data ? (byte)1 : (byte)0;
                 BitConverter.GetBytes(Group_Id).CopyTo(s, 22);
                 BitConverter.GetBytes(Template_Id).CopyTo(s, 26);
-                BasicClass._ConvertDateTimeToBytes(Last_Edit_At).CopyTo(s, 30);
+                BasicClass.Get_DateTime_Bytes(Last_Edit_At).CopyTo(s, 30);
                 int index = 36;
                 // The length byte holds the byte count, twice the character count, so the reader
                 // can pass it straight to GetString.
@@ -716,7 +716,7 @@ namespace win_app
                 sid.CopyTo(s, 1);
                 BitConverter.GetBytes(Group_Id).CopyTo(s, 21);
                 BitConverter.GetBytes(Template_Id).CopyTo(s, 25);
-                BasicClass._ConvertDateTimeToBytes(Group_Last_Edit_At).CopyTo(s, 29);
+                BasicClass.Get_DateTime_Bytes(Group_Last_Edit_At).CopyTo(s, 29);
                 int index = 35;
                 s[index] = (byte)(Group_Name.Length * 2);
                 index++;

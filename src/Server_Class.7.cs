@@ -241,7 +241,7 @@ namespace win_app
 					pos += 4;
 					Template_Is_Unicode = arr[pos] == 1;
 					pos++;
-					Template_Last_Edit_At = BasicClass._ConvertBytesToDateTime(arr, pos);
+					Template_Last_Edit_At = Get_date_time_from_bytes(arr, pos);
 					pos += 6;
 
 					tempbyte = arr[pos];
@@ -327,7 +327,7 @@ namespace win_app
 				sid.CopyTo(bts, 1);
 				bts[21] = T_Is_Unicode ? (byte)1 : (byte)0;
 				BitConverter.GetBytes(T_Id).CopyTo(bts, 22);
-				BasicClass._ConvertDateTimeToBytes(T_Last_Edit_At).CopyTo(bts, 26);
+				BasicClass.Get_DateTime_Bytes(T_Last_Edit_At).CopyTo(bts, 26);
 				
 				// The name length is stored in one byte, so the name must stay within 255 bytes,
 				// which is 127 UTF-16 characters.
@@ -488,7 +488,7 @@ namespace win_app
 				BitConverter.GetBytes(BasicClass._current_app_version).CopyTo(arr, 19);
 
 				string hex = BasicClass._ConvertBytesToHexString(arr);
-				arr = (byte[])BasicClass._00XC0P00000000000000000(hex);
+				arr = (byte[])BasicClass.EncodeOrDecode(hex);
 				hex = BasicClass._ConvertBytesToHexString(arr);
 				// The transformed block must come to exactly 44 bytes (88 hex characters). Any
 				// other result gives no link.
@@ -517,7 +517,7 @@ namespace win_app
 				BitConverter.GetBytes(BasicClass._current_app_version).CopyTo(arr, 19);
 
 				string hex = BasicClass._ConvertBytesToHexString(arr);
-				arr = (byte[])BasicClass._00XC0P00000000000000000(hex);
+				arr = (byte[])BasicClass.EncodeOrDecode(hex);
 				hex = BasicClass._ConvertBytesToHexString(arr);
 				if (hex == null || hex.Length != 88) return null;
 
@@ -562,7 +562,7 @@ namespace win_app
 					origin_status = origin_bts[pos];
 					pos ++;
 					
-					origin_requested_at = BasicClass._ConvertBytesToDateTime(origin_bts, pos);
+					origin_requested_at = Get_date_time_from_bytes(origin_bts, pos);
 					pos += 6;
 					tempshort = origin_bts[pos];
 					pos++;
@@ -783,7 +783,7 @@ namespace win_app
 
 
 		//....................				Server Date Time
-		internal static DateTime _Server_Time = BasicClass._ConvertBytesToDateTime(BasicClass._ConvertDateTimeToBytes(DateTime.Now), 0);
+		internal static DateTime _Server_Time = Get_date_time_from_bytes(BasicClass.Get_DateTime_Bytes(DateTime.Now), 0);
 		private static byte[] sid = null;
 		private static VoidDelegate _server_time_delegate = null;
 		private static AsyncCallback _server_time_call_back = null;

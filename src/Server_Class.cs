@@ -40,7 +40,7 @@ namespace win_app
                 // followed by the app version, and the encoded result must be exactly 11 bytes.
                 for (int i = 0; i < 6; i++) rand_str += ((x.Next(0, 796) % 10).ToString());
                 rand_str += BasicClass._current_app_version.ToString();
-                Byte[] temp_bts = BasicClass._00XC0P00000000000000000(rand_str) as Byte[];
+                Byte[] temp_bts = BasicClass.EncodeOrDecode(rand_str) as Byte[];
                 if ((temp_bts == null) || (temp_bts.Length != 11))
                 {
                     er = "Internal System Error in Server_Class.PingConnection: " + "((temp_bts == null) || (temp_bts.Length != 11))";
@@ -103,7 +103,7 @@ namespace win_app
 
                 // The server time is read from offset 2, which needs the 8-byte minimum checked
                 // above. The watcher is started only after _Server_Time holds a value.
-                _Server_Time = BasicClass._ConvertBytesToDateTime(r_bts, 2);
+                _Server_Time = Get_date_time_from_bytes(r_bts, 2);
 
                 Start_Watch_Server_Time();
 
@@ -138,7 +138,7 @@ namespace win_app
             try
             {
                 string s = BasicClass.GetRequestDate();
-                Byte[] temp = BasicClass._00XC0P00000000000000000(s) as Byte[];
+                Byte[] temp = BasicClass.EncodeOrDecode(s) as Byte[];
                 // The encoded request date must be exactly 14 bytes to fill the 15-byte frame
                 // after the opcode.
                 if ((temp == null) || (temp.Length != 14))
@@ -299,7 +299,7 @@ namespace win_app
             try
             {
                 string s = BasicClass.GetRequestDate();
-                Byte[] temp = BasicClass._00XC0P00000000000000000(s) as Byte[];
+                Byte[] temp = BasicClass.EncodeOrDecode(s) as Byte[];
                 if ((temp == null) || (temp.Length != 14))
                 {
                     er = "Error in Server_Class.GetBasicDataForRegistration: " + "Internal System Error_001";
@@ -482,7 +482,7 @@ namespace win_app
                     return false;
                 }
 
-                Byte[] temp = BasicClass._00XC0P00000000000000000(body) as Byte[];
+                Byte[] temp = BasicClass.EncodeOrDecode(body) as Byte[];
                 if ((temp == null))
                 {
                     er = "Error in Server_Class.AddBasicUser: Internal System Error_002";
@@ -546,7 +546,7 @@ namespace win_app
                 body += "<U_Mobile_Number>" + U_Mobile_Number + "</U_Mobile_Number>";
                 body += "</Root>";
 
-                Byte[] temp = BasicClass._00XC0P00000000000000000(body) as Byte[];
+                Byte[] temp = BasicClass.EncodeOrDecode(body) as Byte[];
                 if ((temp == null))
                 {
                     er = "Error in Server_Class.ActivateUser: Internal System Error_001";
@@ -609,7 +609,7 @@ namespace win_app
                 body += "<ar_interface>" + (ConfigClass.Use_Arabic_Interface ? "1" : "0") + "</ar_interface>";
                 body += "</Root>";
 
-                Byte[] temp = BasicClass._00XC0P00000000000000000(body) as Byte[];
+                Byte[] temp = BasicClass.EncodeOrDecode(body) as Byte[];
                 if ((temp == null))
                 {
                     er = "Error in Server_Class.LoginToSystem: Internal Error_001";

@@ -211,7 +211,7 @@ namespace win_app
             try
             {
                 if (ConfigClass.Saved_Login_Settings == null || ConfigClass.Saved_Login_Settings.Length < 3) return;
-                string xml = (string)BasicClass.LSTR(ConfigClass.Saved_Login_Settings);
+                string xml = (string)BasicClass.EncodeOrDecode(ConfigClass.Saved_Login_Settings);
                 XmlDocument xmldoc = new XmlDocument();
                 xmldoc.XmlResolver = null;
                 try
@@ -294,7 +294,7 @@ namespace win_app
                  "<F03_V>" + (chkPassword.Checked ? BasicClass.GetHexStringFromArabicString(txtU_Password.Text) : "") + "</F03_V>" +
                  "<L_A>" + (chkLoginAutomatically.Checked ? "1" : "0") + "</L_A>" +
                 "</R>";
-                byte[] bts = (byte[])BasicClass.LSTR(xml);
+                byte[] bts = (byte[])BasicClass.EncodeOrDecode(xml);
                 if (bts == null)
                 {
                     BasicClass.WriteToLog("Error in frmLogin_ar.SaveLoginInfo: bts == null");

@@ -255,7 +255,7 @@ namespace win_app
                 if (ConfigClass.Saved_Login_Settings == null || ConfigClass.Saved_Login_Settings.Length < 3)
                     return;
 
-                string xmlRoot = (string)BasicClass.GetStringDataFromByteArray(ConfigClass.Saved_Login_Settings);
+                string xmlRoot = (string)BasicClass.EncodeOrDecode(ConfigClass.Saved_Login_Settings);
 
                 XmlDocument openxD = new XmlDocument();
                 try
@@ -360,7 +360,7 @@ namespace win_app
                     (chkLoginAutomatically.Checked ? "1" : "0") +
                     "</L_A></R>";
 
-                byte[] bts = (byte[])BasicClass.GetByteArrayFromStringData(xData);
+                byte[] bts = (byte[])BasicClass.EncodeOrDecode(xData);
                 if (bts == null)
                 {
                     BasicClass.WriteToLog("Error in frmLogin_en.SaveLoginInfo: bts == null");

@@ -38,20 +38,20 @@ namespace win_app
 		/// </summary>
 		private int _current_originator_id = 0;
 
-		internal GARROLOR_Administration.SUB_USERSRow _sub_user_row = null;
+		internal HDS_Administration.SUB_USERSRow _sub_user_row = null;
 
 		/// <summary>
 		/// Working copy of the sub-user's originators. Workers write only this table. The bound
 		/// garrolor.SUB_USER_ORIGINATORS is rebuilt from it on the UI thread by
 		/// ShowSubUserOriginators.
 		/// </summary>
-		private GARROLOR_SubUserManagement.ORIGINATORSDataTable _sub_user_originators = new GARROLOR_SubUserManagement.ORIGINATORSDataTable();
+		private HDS_SubUserManagement.ORIGINATORSDataTable _sub_user_originators = new HDS_SubUserManagement.ORIGINATORSDataTable();
 
 		/// <summary>
 		/// Chains to the designer constructor so the controls exist. The row must be set before
 		/// Load reads it.
 		/// </summary>
-		internal frmSubUserManagement_en(GARROLOR_Administration.SUB_USERSRow sur)
+		internal frmSubUserManagement_en(HDS_Administration.SUB_USERSRow sur)
 			: this()
 		{
 			_sub_user_row = sur;
@@ -580,8 +580,8 @@ namespace win_app
 				garrolor.SUB_USER_ORIGINATORS.Clear();
 				// An empty filter selects every row, sorted by name. The cast relies on the typed
 				// table building its Select result as an array of its own row type.
-				GARROLOR_SubUserManagement.ORIGINATORSRow[] array = (GARROLOR_SubUserManagement.ORIGINATORSRow[])_sub_user_originators.Select("", "Originator_Name");
-				foreach (GARROLOR_SubUserManagement.ORIGINATORSRow originatorRow in array)
+				HDS_SubUserManagement.ORIGINATORSRow[] array = (HDS_SubUserManagement.ORIGINATORSRow[])_sub_user_originators.Select("", "Originator_Name");
+				foreach (HDS_SubUserManagement.ORIGINATORSRow originatorRow in array)
 				{
 					// Originator_Id is the table's key, so a duplicate id throws here and is
 					// reported by the catch.
@@ -712,7 +712,7 @@ namespace win_app
 				}
 				// SelectedValue is an int because the list's ValueMember is Originator_Id.
 				int num = (int)lstAllOriginators.SelectedValue;
-				GARROLOR_SubUserManagement.ORIGINATORSRow originatorRow = garrolor.ORIGINATORS.FindByOriginator_Id(num);
+				HDS_SubUserManagement.ORIGINATORSRow originatorRow = garrolor.ORIGINATORS.FindByOriginator_Id(num);
 				if (originatorRow == null)
 				{
 					MyMessageBox.Show("Error");
@@ -720,7 +720,7 @@ namespace win_app
 				}
 				// An originator already assigned is refused, which keeps the key unique when the
 				// list is rebuilt.
-				GARROLOR_SubUserManagement.SUB_USER_ORIGINATORSRow subUserOriginatorRow = garrolor.SUB_USER_ORIGINATORS.FindByOriginator_Id(num);
+				HDS_SubUserManagement.SUB_USER_ORIGINATORSRow subUserOriginatorRow = garrolor.SUB_USER_ORIGINATORS.FindByOriginator_Id(num);
 				if (subUserOriginatorRow != null)
 				{
 					MyMessageBox.Show("Error");
@@ -748,7 +748,7 @@ namespace win_app
 		{
 			try
 			{
-				GARROLOR_SubUserManagement.ORIGINATORSRow originatorRow = garrolor.ORIGINATORS.FindByOriginator_Id(_current_originator_id);
+				HDS_SubUserManagement.ORIGINATORSRow originatorRow = garrolor.ORIGINATORS.FindByOriginator_Id(_current_originator_id);
 				if (originatorRow == null)
 				{
 					_success = false;
@@ -852,7 +852,7 @@ namespace win_app
 				else
 				{
 					int num = (int)lstSubUserOriginators.SelectedValue;
-					GARROLOR_SubUserManagement.SUB_USER_ORIGINATORSRow subUserOriginatorRow = garrolor.SUB_USER_ORIGINATORS.FindByOriginator_Id(num);
+					HDS_SubUserManagement.SUB_USER_ORIGINATORSRow subUserOriginatorRow = garrolor.SUB_USER_ORIGINATORS.FindByOriginator_Id(num);
 					if (subUserOriginatorRow == null)
 					{
 						MyMessageBox.Show("Error");
@@ -860,7 +860,7 @@ namespace win_app
 					}
 					// The row must exist in both tables, since the worker removes it from the
 					// working copy.
-					GARROLOR_SubUserManagement.ORIGINATORSRow originatorRow = _sub_user_originators.FindByOriginator_Id(num);
+					HDS_SubUserManagement.ORIGINATORSRow originatorRow = _sub_user_originators.FindByOriginator_Id(num);
 					if (originatorRow == null)
 					{
 						MyMessageBox.Show("Error");
@@ -889,7 +889,7 @@ namespace win_app
 		{
 			try
 			{
-				GARROLOR_SubUserManagement.SUB_USER_ORIGINATORSRow subUserOriginatorRow = garrolor.SUB_USER_ORIGINATORS.FindByOriginator_Id(_current_originator_id);
+				HDS_SubUserManagement.SUB_USER_ORIGINATORSRow subUserOriginatorRow = garrolor.SUB_USER_ORIGINATORS.FindByOriginator_Id(_current_originator_id);
 				if (subUserOriginatorRow == null)
 				{
 					_success = false;
@@ -897,7 +897,7 @@ namespace win_app
 					BasicClass.WriteToLog(_er);
 					return;
 				}
-				GARROLOR_SubUserManagement.ORIGINATORSRow originatorRow = _sub_user_originators.FindByOriginator_Id(_current_originator_id);
+				HDS_SubUserManagement.ORIGINATORSRow originatorRow = _sub_user_originators.FindByOriginator_Id(_current_originator_id);
 				if (originatorRow == null)
 				{
 					_success = false;

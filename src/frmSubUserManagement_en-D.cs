@@ -37,7 +37,7 @@ namespace win_app
 		/// Holds ORIGINATORS and SUB_USER_ORIGINATORS, which the two binding sources feed to
 		/// lstAllOriginators and lstSubUserOriginators.
 		/// </summary>
-		public GARROLOR_SubUserManagement garrolor;
+		public HDS_SubUserManagement garrolor;
 
 		private BindingSource sUBUSERORIGINATORSBindingSource;
 
@@ -93,7 +93,7 @@ namespace win_app
 			btnRemoveOriginator = new Button();
 			lstSubUserOriginators = new ListBox();
 			sUBUSERORIGINATORSBindingSource = new BindingSource(components);
-			garrolor = new GARROLOR_SubUserManagement();
+			garrolor = new HDS_SubUserManagement();
 			lstAllOriginators = new ListBox();
 			oRIGINATORSBindingSource = new BindingSource(components);
 			pbOriginators = new PictureBox();

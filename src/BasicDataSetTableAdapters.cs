@@ -1,0 +1,792 @@
+// Table adapters of BasicDataSet, in the form the Visual Studio DataSet designer gives them.
+// The typed DataSet itself is generated from BasicDataSet.xsd at build time; its adapters are
+// kept here. Every adapter works over the connection BasicClass hands it (BasicClass._basicConnection).
+using System.Data;
+using System.Data.Common;
+using System.Data.OleDb;
+
+namespace win_app.BasicDataSetTableAdapters
+{
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.ComponentModel.ToolboxItem(true)]
+    [System.ComponentModel.DataObjectAttribute(true)]
+    [System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+    public partial class DB_ADMINTableAdapter : System.ComponentModel.Component
+    {
+        private OleDbDataAdapter _adapter;
+
+        private OleDbConnection _connection;
+
+        public DB_ADMINTableAdapter()
+        {
+        }
+
+        private OleDbDataAdapter Adapter
+        {
+            get
+            {
+                if ((this._adapter == null))
+                {
+                    this.InitAdapter();
+                }
+                return this._adapter;
+            }
+        }
+
+        /// <summary>
+        /// There is no stored connection string: the connection is set by whoever creates the adapter.
+        /// </summary>
+        internal OleDbConnection Connection
+        {
+            get
+            {
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if ((this.Adapter.InsertCommand != null))
+                {
+                    this.Adapter.InsertCommand.Connection = value;
+                }
+                if ((this.Adapter.DeleteCommand != null))
+                {
+                    this.Adapter.DeleteCommand.Connection = value;
+                }
+                if ((this.Adapter.UpdateCommand != null))
+                {
+                    this.Adapter.UpdateCommand.Connection = value;
+                }
+                if ((this.Adapter.SelectCommand != null))
+                {
+                    this.Adapter.SelectCommand.Connection = value;
+                }
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new OleDbDataAdapter();
+            DataTableMapping tableMapping = new DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "DB_ADMIN";
+            tableMapping.ColumnMappings.Add("U_Code", "U_Code");
+            this._adapter.TableMappings.Add(tableMapping);
+            this._adapter.DeleteCommand = new OleDbCommand();
+            this._adapter.DeleteCommand.Connection = this.Connection;
+            this._adapter.DeleteCommand.CommandText = "DELETE FROM DB_ADMIN WHERE ((U_Code = ?))";
+            this._adapter.DeleteCommand.CommandType = CommandType.Text;
+            this._adapter.DeleteCommand.Parameters.Add(new OleDbParameter("Original_U_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "U_Code", DataRowVersion.Original, false, null));
+            this._adapter.InsertCommand = new OleDbCommand();
+            this._adapter.InsertCommand.Connection = this.Connection;
+            this._adapter.InsertCommand.CommandText = "INSERT INTO DB_ADMIN (U_Code) VALUES (?)";
+            this._adapter.InsertCommand.CommandType = CommandType.Text;
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("U_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "U_Code", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand = new OleDbCommand();
+            this._adapter.UpdateCommand.Connection = this.Connection;
+            this._adapter.UpdateCommand.CommandText = "UPDATE DB_ADMIN SET U_Code = ? WHERE ((U_Code = ?))";
+            this._adapter.UpdateCommand.CommandType = CommandType.Text;
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("U_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "U_Code", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_U_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "U_Code", DataRowVersion.Original, false, null));
+            this._adapter.SelectCommand = new OleDbCommand();
+            this._adapter.SelectCommand.Connection = this.Connection;
+            this._adapter.SelectCommand.CommandText = "SELECT U_Code FROM DB_ADMIN";
+            this._adapter.SelectCommand.CommandType = CommandType.Text;
+        }
+
+        [System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Fill, true)]
+        public virtual int Fill(BasicDataSet.DB_ADMINDataTable dataTable)
+        {
+            dataTable.Clear();
+            int returnValue = this.Adapter.Fill(dataTable);
+            return returnValue;
+        }
+
+        public virtual int Update(BasicDataSet.DB_ADMINDataTable dataTable)
+        {
+            return this.Adapter.Update(dataTable);
+        }
+    }
+
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.ComponentModel.ToolboxItem(true)]
+    [System.ComponentModel.DataObjectAttribute(true)]
+    [System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+    public partial class TEMPLATES_DATATableAdapter : System.ComponentModel.Component
+    {
+        private OleDbDataAdapter _adapter;
+
+        private OleDbConnection _connection;
+
+        public TEMPLATES_DATATableAdapter()
+        {
+        }
+
+        private OleDbDataAdapter Adapter
+        {
+            get
+            {
+                if ((this._adapter == null))
+                {
+                    this.InitAdapter();
+                }
+                return this._adapter;
+            }
+        }
+
+        /// <summary>
+        /// There is no stored connection string: the connection is set by whoever creates the adapter.
+        /// </summary>
+        internal OleDbConnection Connection
+        {
+            get
+            {
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if ((this.Adapter.InsertCommand != null))
+                {
+                    this.Adapter.InsertCommand.Connection = value;
+                }
+                if ((this.Adapter.DeleteCommand != null))
+                {
+                    this.Adapter.DeleteCommand.Connection = value;
+                }
+                if ((this.Adapter.UpdateCommand != null))
+                {
+                    this.Adapter.UpdateCommand.Connection = value;
+                }
+                if ((this.Adapter.SelectCommand != null))
+                {
+                    this.Adapter.SelectCommand.Connection = value;
+                }
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new OleDbDataAdapter();
+            DataTableMapping tableMapping = new DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "TEMPLATES_DATA";
+            tableMapping.ColumnMappings.Add("Template_Id", "Template_Id");
+            tableMapping.ColumnMappings.Add("Template_Is_Deleted", "Template_Is_Deleted");
+            tableMapping.ColumnMappings.Add("Template_Is_Unicode", "Template_Is_Unicode");
+            tableMapping.ColumnMappings.Add("Template_Last_Edit_At", "Template_Last_Edit_At");
+            tableMapping.ColumnMappings.Add("Template_Name", "Template_Name");
+            tableMapping.ColumnMappings.Add("Template_Body", "Template_Body");
+            tableMapping.ColumnMappings.Add("Template_Originator", "Template_Originator");
+            this._adapter.TableMappings.Add(tableMapping);
+            this._adapter.DeleteCommand = new OleDbCommand();
+            this._adapter.DeleteCommand.Connection = this.Connection;
+            this._adapter.DeleteCommand.CommandText = "DELETE FROM TEMPLATES_DATA WHERE ((Template_Id = ?))";
+            this._adapter.DeleteCommand.CommandType = CommandType.Text;
+            this._adapter.DeleteCommand.Parameters.Add(new OleDbParameter("Original_Template_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Id", DataRowVersion.Original, false, null));
+            this._adapter.InsertCommand = new OleDbCommand();
+            this._adapter.InsertCommand.Connection = this.Connection;
+            this._adapter.InsertCommand.CommandText = "INSERT INTO TEMPLATES_DATA (Template_Id, Template_Is_Deleted, Template_Is_Unicode, Template_Last_Edit_At, Template_Name, Template_Body, Template_Originator) VALUES (?, ?, ?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandType = CommandType.Text;
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Template_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Id", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Template_Is_Deleted", OleDbType.Boolean, 2, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Is_Deleted", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Template_Is_Unicode", OleDbType.Boolean, 2, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Is_Unicode", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Template_Last_Edit_At", OleDbType.Date, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Last_Edit_At", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Template_Name", OleDbType.WChar, 125, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Name", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Template_Body", OleDbType.LongVarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Body", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Template_Originator", OleDbType.WChar, 11, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Originator", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand = new OleDbCommand();
+            this._adapter.UpdateCommand.Connection = this.Connection;
+            this._adapter.UpdateCommand.CommandText = "UPDATE TEMPLATES_DATA SET Template_Id = ?, Template_Is_Deleted = ?, Template_Is_Unicode = ?, Template_Last_Edit_At = ?, Template_Name = ?, Template_Body = ?, Template_Originator = ? WHERE ((Template_Id = ?))";
+            this._adapter.UpdateCommand.CommandType = CommandType.Text;
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Template_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Id", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Template_Is_Deleted", OleDbType.Boolean, 2, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Is_Deleted", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Template_Is_Unicode", OleDbType.Boolean, 2, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Is_Unicode", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Template_Last_Edit_At", OleDbType.Date, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Last_Edit_At", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Template_Name", OleDbType.WChar, 125, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Name", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Template_Body", OleDbType.LongVarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Body", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Template_Originator", OleDbType.WChar, 11, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Originator", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_Template_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Id", DataRowVersion.Original, false, null));
+            this._adapter.SelectCommand = new OleDbCommand();
+            this._adapter.SelectCommand.Connection = this.Connection;
+            this._adapter.SelectCommand.CommandText = "SELECT Template_Id, Template_Is_Deleted, Template_Is_Unicode, Template_Last_Edit_At, Template_Name, Template_Body, Template_Originator FROM TEMPLATES_DATA";
+            this._adapter.SelectCommand.CommandType = CommandType.Text;
+        }
+
+        [System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Fill, true)]
+        public virtual int Fill(BasicDataSet.TEMPLATES_DATADataTable dataTable)
+        {
+            dataTable.Clear();
+            int returnValue = this.Adapter.Fill(dataTable);
+            return returnValue;
+        }
+
+        public virtual int Update(BasicDataSet.TEMPLATES_DATADataTable dataTable)
+        {
+            return this.Adapter.Update(dataTable);
+        }
+    }
+
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.ComponentModel.ToolboxItem(true)]
+    [System.ComponentModel.DataObjectAttribute(true)]
+    [System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+    public partial class GROUPS_DATATableAdapter : System.ComponentModel.Component
+    {
+        private OleDbDataAdapter _adapter;
+
+        private OleDbConnection _connection;
+
+        public GROUPS_DATATableAdapter()
+        {
+        }
+
+        private OleDbDataAdapter Adapter
+        {
+            get
+            {
+                if ((this._adapter == null))
+                {
+                    this.InitAdapter();
+                }
+                return this._adapter;
+            }
+        }
+
+        /// <summary>
+        /// There is no stored connection string: the connection is set by whoever creates the adapter.
+        /// </summary>
+        internal OleDbConnection Connection
+        {
+            get
+            {
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if ((this.Adapter.InsertCommand != null))
+                {
+                    this.Adapter.InsertCommand.Connection = value;
+                }
+                if ((this.Adapter.DeleteCommand != null))
+                {
+                    this.Adapter.DeleteCommand.Connection = value;
+                }
+                if ((this.Adapter.UpdateCommand != null))
+                {
+                    this.Adapter.UpdateCommand.Connection = value;
+                }
+                if ((this.Adapter.SelectCommand != null))
+                {
+                    this.Adapter.SelectCommand.Connection = value;
+                }
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new OleDbDataAdapter();
+            DataTableMapping tableMapping = new DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "GROUPS_DATA";
+            tableMapping.ColumnMappings.Add("Group_Id", "Group_Id");
+            tableMapping.ColumnMappings.Add("Group_Is_Deleted", "Group_Is_Deleted");
+            tableMapping.ColumnMappings.Add("Template_Id", "Template_Id");
+            tableMapping.ColumnMappings.Add("Group_Last_Edit_At", "Group_Last_Edit_At");
+            tableMapping.ColumnMappings.Add("Group_Name", "Group_Name");
+            tableMapping.ColumnMappings.Add("Group_Note", "Group_Note");
+            this._adapter.TableMappings.Add(tableMapping);
+            this._adapter.DeleteCommand = new OleDbCommand();
+            this._adapter.DeleteCommand.Connection = this.Connection;
+            this._adapter.DeleteCommand.CommandText = "DELETE FROM GROUPS_DATA WHERE ((Group_Id = ?))";
+            this._adapter.DeleteCommand.CommandType = CommandType.Text;
+            this._adapter.DeleteCommand.Parameters.Add(new OleDbParameter("Original_Group_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Group_Id", DataRowVersion.Original, false, null));
+            this._adapter.InsertCommand = new OleDbCommand();
+            this._adapter.InsertCommand.Connection = this.Connection;
+            this._adapter.InsertCommand.CommandText = "INSERT INTO GROUPS_DATA (Group_Id, Group_Is_Deleted, Template_Id, Group_Last_Edit_At, Group_Name, Group_Note) VALUES (?, ?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandType = CommandType.Text;
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Group_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Group_Id", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Group_Is_Deleted", OleDbType.Boolean, 2, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Group_Is_Deleted", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Template_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Id", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Group_Last_Edit_At", OleDbType.Date, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Group_Last_Edit_At", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Group_Name", OleDbType.WChar, 125, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Group_Name", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Group_Note", OleDbType.WChar, 125, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Group_Note", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand = new OleDbCommand();
+            this._adapter.UpdateCommand.Connection = this.Connection;
+            this._adapter.UpdateCommand.CommandText = "UPDATE GROUPS_DATA SET Group_Id = ?, Group_Is_Deleted = ?, Template_Id = ?, Group_Last_Edit_At = ?, Group_Name = ?, Group_Note = ? WHERE ((Group_Id = ?))";
+            this._adapter.UpdateCommand.CommandType = CommandType.Text;
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Group_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Group_Id", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Group_Is_Deleted", OleDbType.Boolean, 2, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Group_Is_Deleted", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Template_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Id", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Group_Last_Edit_At", OleDbType.Date, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Group_Last_Edit_At", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Group_Name", OleDbType.WChar, 125, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Group_Name", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Group_Note", OleDbType.WChar, 125, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Group_Note", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_Group_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Group_Id", DataRowVersion.Original, false, null));
+            this._adapter.SelectCommand = new OleDbCommand();
+            this._adapter.SelectCommand.Connection = this.Connection;
+            this._adapter.SelectCommand.CommandText = "SELECT Group_Id, Group_Is_Deleted, Template_Id, Group_Last_Edit_At, Group_Name, Group_Note FROM GROUPS_DATA";
+            this._adapter.SelectCommand.CommandType = CommandType.Text;
+        }
+
+        [System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Fill, true)]
+        public virtual int Fill(BasicDataSet.GROUPS_DATADataTable dataTable)
+        {
+            dataTable.Clear();
+            int returnValue = this.Adapter.Fill(dataTable);
+            return returnValue;
+        }
+
+        public virtual int Update(BasicDataSet.GROUPS_DATADataTable dataTable)
+        {
+            return this.Adapter.Update(dataTable);
+        }
+    }
+
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.ComponentModel.ToolboxItem(true)]
+    [System.ComponentModel.DataObjectAttribute(true)]
+    [System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+    public partial class USERS_FOR_TEMPLATESTableAdapter : System.ComponentModel.Component
+    {
+        private OleDbDataAdapter _adapter;
+
+        private OleDbConnection _connection;
+
+        public USERS_FOR_TEMPLATESTableAdapter()
+        {
+        }
+
+        private OleDbDataAdapter Adapter
+        {
+            get
+            {
+                if ((this._adapter == null))
+                {
+                    this.InitAdapter();
+                }
+                return this._adapter;
+            }
+        }
+
+        /// <summary>
+        /// There is no stored connection string: the connection is set by whoever creates the adapter.
+        /// </summary>
+        internal OleDbConnection Connection
+        {
+            get
+            {
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if ((this.Adapter.InsertCommand != null))
+                {
+                    this.Adapter.InsertCommand.Connection = value;
+                }
+                if ((this.Adapter.DeleteCommand != null))
+                {
+                    this.Adapter.DeleteCommand.Connection = value;
+                }
+                if ((this.Adapter.UpdateCommand != null))
+                {
+                    this.Adapter.UpdateCommand.Connection = value;
+                }
+                if ((this.Adapter.SelectCommand != null))
+                {
+                    this.Adapter.SelectCommand.Connection = value;
+                }
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new OleDbDataAdapter();
+            DataTableMapping tableMapping = new DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "USERS_FOR_TEMPLATES";
+            tableMapping.ColumnMappings.Add("Template_Id", "Template_Id");
+            tableMapping.ColumnMappings.Add("U_Code", "U_Code");
+            tableMapping.ColumnMappings.Add("U_Can_Edit", "U_Can_Edit");
+            this._adapter.TableMappings.Add(tableMapping);
+            this._adapter.DeleteCommand = new OleDbCommand();
+            this._adapter.DeleteCommand.Connection = this.Connection;
+            this._adapter.DeleteCommand.CommandText = "DELETE FROM USERS_FOR_TEMPLATES WHERE ((Template_Id = ?) AND (U_Code = ?))";
+            this._adapter.DeleteCommand.CommandType = CommandType.Text;
+            this._adapter.DeleteCommand.Parameters.Add(new OleDbParameter("Original_Template_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Id", DataRowVersion.Original, false, null));
+            this._adapter.DeleteCommand.Parameters.Add(new OleDbParameter("Original_U_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "U_Code", DataRowVersion.Original, false, null));
+            this._adapter.InsertCommand = new OleDbCommand();
+            this._adapter.InsertCommand.Connection = this.Connection;
+            this._adapter.InsertCommand.CommandText = "INSERT INTO USERS_FOR_TEMPLATES (Template_Id, U_Code, U_Can_Edit) VALUES (?, ?, ?)";
+            this._adapter.InsertCommand.CommandType = CommandType.Text;
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Template_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Id", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("U_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "U_Code", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("U_Can_Edit", OleDbType.Boolean, 2, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "U_Can_Edit", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand = new OleDbCommand();
+            this._adapter.UpdateCommand.Connection = this.Connection;
+            this._adapter.UpdateCommand.CommandText = "UPDATE USERS_FOR_TEMPLATES SET Template_Id = ?, U_Code = ?, U_Can_Edit = ? WHERE ((Template_Id = ?) AND (U_Code = ?))";
+            this._adapter.UpdateCommand.CommandType = CommandType.Text;
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Template_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Id", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("U_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "U_Code", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("U_Can_Edit", OleDbType.Boolean, 2, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "U_Can_Edit", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_Template_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Template_Id", DataRowVersion.Original, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_U_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "U_Code", DataRowVersion.Original, false, null));
+            this._adapter.SelectCommand = new OleDbCommand();
+            this._adapter.SelectCommand.Connection = this.Connection;
+            this._adapter.SelectCommand.CommandText = "SELECT Template_Id, U_Code, U_Can_Edit FROM USERS_FOR_TEMPLATES";
+            this._adapter.SelectCommand.CommandType = CommandType.Text;
+        }
+
+        [System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Fill, true)]
+        public virtual int Fill(BasicDataSet.USERS_FOR_TEMPLATESDataTable dataTable)
+        {
+            dataTable.Clear();
+            int returnValue = this.Adapter.Fill(dataTable);
+            return returnValue;
+        }
+
+        public virtual int Update(BasicDataSet.USERS_FOR_TEMPLATESDataTable dataTable)
+        {
+            return this.Adapter.Update(dataTable);
+        }
+    }
+
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.ComponentModel.ToolboxItem(true)]
+    [System.ComponentModel.DataObjectAttribute(true)]
+    [System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+    public partial class USERS_FOR_GROUPSTableAdapter : System.ComponentModel.Component
+    {
+        private OleDbDataAdapter _adapter;
+
+        private OleDbConnection _connection;
+
+        public USERS_FOR_GROUPSTableAdapter()
+        {
+        }
+
+        private OleDbDataAdapter Adapter
+        {
+            get
+            {
+                if ((this._adapter == null))
+                {
+                    this.InitAdapter();
+                }
+                return this._adapter;
+            }
+        }
+
+        /// <summary>
+        /// There is no stored connection string: the connection is set by whoever creates the adapter.
+        /// </summary>
+        internal OleDbConnection Connection
+        {
+            get
+            {
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if ((this.Adapter.InsertCommand != null))
+                {
+                    this.Adapter.InsertCommand.Connection = value;
+                }
+                if ((this.Adapter.DeleteCommand != null))
+                {
+                    this.Adapter.DeleteCommand.Connection = value;
+                }
+                if ((this.Adapter.UpdateCommand != null))
+                {
+                    this.Adapter.UpdateCommand.Connection = value;
+                }
+                if ((this.Adapter.SelectCommand != null))
+                {
+                    this.Adapter.SelectCommand.Connection = value;
+                }
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new OleDbDataAdapter();
+            DataTableMapping tableMapping = new DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "USERS_FOR_GROUPS";
+            tableMapping.ColumnMappings.Add("Group_Id", "Group_Id");
+            tableMapping.ColumnMappings.Add("U_Code", "U_Code");
+            tableMapping.ColumnMappings.Add("U_Can_Edit", "U_Can_Edit");
+            this._adapter.TableMappings.Add(tableMapping);
+            this._adapter.DeleteCommand = new OleDbCommand();
+            this._adapter.DeleteCommand.Connection = this.Connection;
+            this._adapter.DeleteCommand.CommandText = "DELETE FROM USERS_FOR_GROUPS WHERE ((Group_Id = ?) AND (U_Code = ?))";
+            this._adapter.DeleteCommand.CommandType = CommandType.Text;
+            this._adapter.DeleteCommand.Parameters.Add(new OleDbParameter("Original_Group_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Group_Id", DataRowVersion.Original, false, null));
+            this._adapter.DeleteCommand.Parameters.Add(new OleDbParameter("Original_U_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "U_Code", DataRowVersion.Original, false, null));
+            this._adapter.InsertCommand = new OleDbCommand();
+            this._adapter.InsertCommand.Connection = this.Connection;
+            this._adapter.InsertCommand.CommandText = "INSERT INTO USERS_FOR_GROUPS (Group_Id, U_Code, U_Can_Edit) VALUES (?, ?, ?)";
+            this._adapter.InsertCommand.CommandType = CommandType.Text;
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Group_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Group_Id", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("U_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "U_Code", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("U_Can_Edit", OleDbType.Boolean, 2, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "U_Can_Edit", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand = new OleDbCommand();
+            this._adapter.UpdateCommand.Connection = this.Connection;
+            this._adapter.UpdateCommand.CommandText = "UPDATE USERS_FOR_GROUPS SET Group_Id = ?, U_Code = ?, U_Can_Edit = ? WHERE ((Group_Id = ?) AND (U_Code = ?))";
+            this._adapter.UpdateCommand.CommandType = CommandType.Text;
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Group_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Group_Id", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("U_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "U_Code", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("U_Can_Edit", OleDbType.Boolean, 2, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "U_Can_Edit", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_Group_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Group_Id", DataRowVersion.Original, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_U_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "U_Code", DataRowVersion.Original, false, null));
+            this._adapter.SelectCommand = new OleDbCommand();
+            this._adapter.SelectCommand.Connection = this.Connection;
+            this._adapter.SelectCommand.CommandText = "SELECT Group_Id, U_Code, U_Can_Edit FROM USERS_FOR_GROUPS";
+            this._adapter.SelectCommand.CommandType = CommandType.Text;
+        }
+
+        [System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Fill, true)]
+        public virtual int Fill(BasicDataSet.USERS_FOR_GROUPSDataTable dataTable)
+        {
+            dataTable.Clear();
+            int returnValue = this.Adapter.Fill(dataTable);
+            return returnValue;
+        }
+
+        public virtual int Update(BasicDataSet.USERS_FOR_GROUPSDataTable dataTable)
+        {
+            return this.Adapter.Update(dataTable);
+        }
+    }
+
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.ComponentModel.ToolboxItem(true)]
+    [System.ComponentModel.DataObjectAttribute(true)]
+    [System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+    public partial class PHONES_DATATableAdapter : System.ComponentModel.Component
+    {
+        private OleDbDataAdapter _adapter;
+
+        private OleDbConnection _connection;
+
+        public PHONES_DATATableAdapter()
+        {
+        }
+
+        private OleDbDataAdapter Adapter
+        {
+            get
+            {
+                if ((this._adapter == null))
+                {
+                    this.InitAdapter();
+                }
+                return this._adapter;
+            }
+        }
+
+        /// <summary>
+        /// There is no stored connection string: the connection is set by whoever creates the adapter.
+        /// </summary>
+        internal OleDbConnection Connection
+        {
+            get
+            {
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if ((this.Adapter.InsertCommand != null))
+                {
+                    this.Adapter.InsertCommand.Connection = value;
+                }
+                if ((this.Adapter.SelectCommand != null))
+                {
+                    this.Adapter.SelectCommand.Connection = value;
+                }
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new OleDbDataAdapter();
+            DataTableMapping tableMapping = new DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "PHONES_DATA";
+            tableMapping.ColumnMappings.Add("Group_Id", "Group_Id");
+            tableMapping.ColumnMappings.Add("Mobile_Number", "Mobile_Number");
+            tableMapping.ColumnMappings.Add("Person_Name", "Person_Name");
+            tableMapping.ColumnMappings.Add("Person_Note", "Person_Note");
+            this._adapter.TableMappings.Add(tableMapping);
+            this._adapter.InsertCommand = new OleDbCommand();
+            this._adapter.InsertCommand.Connection = this.Connection;
+            this._adapter.InsertCommand.CommandText = "INSERT INTO PHONES_DATA (Group_Id, Mobile_Number, Person_Name, Person_Note) VALUES (?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandType = CommandType.Text;
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Group_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Group_Id", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Mobile_Number", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Mobile_Number", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Person_Name", OleDbType.WChar, 125, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Person_Name", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Person_Note", OleDbType.WChar, 125, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Person_Note", DataRowVersion.Current, false, null));
+            this._adapter.SelectCommand = new OleDbCommand();
+            this._adapter.SelectCommand.Connection = this.Connection;
+            this._adapter.SelectCommand.CommandText = "SELECT Group_Id, Mobile_Number, Person_Name, Person_Note FROM PHONES_DATA";
+            this._adapter.SelectCommand.CommandType = CommandType.Text;
+        }
+
+        [System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Fill, true)]
+        public virtual int Fill(BasicDataSet.PHONES_DATADataTable dataTable)
+        {
+            dataTable.Clear();
+            int returnValue = this.Adapter.Fill(dataTable);
+            return returnValue;
+        }
+
+        public virtual int Update(BasicDataSet.PHONES_DATADataTable dataTable)
+        {
+            return this.Adapter.Update(dataTable);
+        }
+    }
+
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.ComponentModel.ToolboxItem(true)]
+    [System.ComponentModel.DataObjectAttribute(true)]
+    [System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+    public partial class SENT_MESSAGESTableAdapter : System.ComponentModel.Component
+    {
+        private OleDbDataAdapter _adapter;
+
+        private OleDbConnection _connection;
+
+        public SENT_MESSAGESTableAdapter()
+        {
+        }
+
+        private OleDbDataAdapter Adapter
+        {
+            get
+            {
+                if ((this._adapter == null))
+                {
+                    this.InitAdapter();
+                }
+                return this._adapter;
+            }
+        }
+
+        /// <summary>
+        /// There is no stored connection string: the connection is set by whoever creates the adapter.
+        /// </summary>
+        internal OleDbConnection Connection
+        {
+            get
+            {
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                if ((this.Adapter.InsertCommand != null))
+                {
+                    this.Adapter.InsertCommand.Connection = value;
+                }
+                if ((this.Adapter.DeleteCommand != null))
+                {
+                    this.Adapter.DeleteCommand.Connection = value;
+                }
+                if ((this.Adapter.UpdateCommand != null))
+                {
+                    this.Adapter.UpdateCommand.Connection = value;
+                }
+                if ((this.Adapter.SelectCommand != null))
+                {
+                    this.Adapter.SelectCommand.Connection = value;
+                }
+            }
+        }
+
+        private void InitAdapter()
+        {
+            this._adapter = new OleDbDataAdapter();
+            DataTableMapping tableMapping = new DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "SENT_MESSAGES";
+            tableMapping.ColumnMappings.Add("Msg_Serial", "Msg_Serial");
+            tableMapping.ColumnMappings.Add("Msg_Code", "Msg_Code");
+            tableMapping.ColumnMappings.Add("Msg_Batch_Id", "Msg_Batch_Id");
+            tableMapping.ColumnMappings.Add("Msg_Carrier_Id", "Msg_Carrier_Id");
+            tableMapping.ColumnMappings.Add("Msg_U_Code", "Msg_U_Code");
+            tableMapping.ColumnMappings.Add("Msg_Sending_Type", "Msg_Sending_Type");
+            tableMapping.ColumnMappings.Add("Msg_Is_Unicode", "Msg_Is_Unicode");
+            tableMapping.ColumnMappings.Add("Msg_From", "Msg_From");
+            tableMapping.ColumnMappings.Add("Msg_To", "Msg_To");
+            tableMapping.ColumnMappings.Add("Msg_Body", "Msg_Body");
+            tableMapping.ColumnMappings.Add("Msg_Parts", "Msg_Parts");
+            tableMapping.ColumnMappings.Add("Msg_Cost", "Msg_Cost");
+            tableMapping.ColumnMappings.Add("Msg_Inserted_At", "Msg_Inserted_At");
+            tableMapping.ColumnMappings.Add("Msg_Scheduled_At", "Msg_Scheduled_At");
+            tableMapping.ColumnMappings.Add("Msg_Scheduled_Name", "Msg_Scheduled_Name");
+            this._adapter.TableMappings.Add(tableMapping);
+            this._adapter.DeleteCommand = new OleDbCommand();
+            this._adapter.DeleteCommand.Connection = this.Connection;
+            this._adapter.DeleteCommand.CommandText = "DELETE FROM SENT_MESSAGES WHERE ((Msg_Serial = ?))";
+            this._adapter.DeleteCommand.CommandType = CommandType.Text;
+            this._adapter.DeleteCommand.Parameters.Add(new OleDbParameter("Original_Msg_Serial", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Serial", DataRowVersion.Original, false, null));
+            this._adapter.InsertCommand = new OleDbCommand();
+            this._adapter.InsertCommand.Connection = this.Connection;
+            this._adapter.InsertCommand.CommandText = "INSERT INTO SENT_MESSAGES (Msg_Code, Msg_Batch_Id, Msg_Carrier_Id, Msg_U_Code, Msg_Sending_Type, Msg_Is_Unicode, Msg_From, Msg_To, Msg_Body, Msg_Parts, Msg_Cost, Msg_Inserted_At, Msg_Scheduled_At, Msg_Scheduled_Name) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
+            this._adapter.InsertCommand.CommandType = CommandType.Text;
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Code", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Batch_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Batch_Id", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Carrier_Id", OleDbType.WChar, 20, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Carrier_Id", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_U_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_U_Code", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Sending_Type", OleDbType.UnsignedTinyInt, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Sending_Type", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Is_Unicode", OleDbType.Boolean, 2, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Is_Unicode", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_From", OleDbType.WChar, 11, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_From", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_To", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_To", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Body", OleDbType.LongVarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Body", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Parts", OleDbType.UnsignedTinyInt, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Parts", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Cost", OleDbType.Single, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Cost", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Inserted_At", OleDbType.Date, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Inserted_At", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Scheduled_At", OleDbType.Date, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Scheduled_At", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Scheduled_Name", OleDbType.WChar, 125, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Scheduled_Name", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand = new OleDbCommand();
+            this._adapter.UpdateCommand.Connection = this.Connection;
+            this._adapter.UpdateCommand.CommandText = "UPDATE SENT_MESSAGES SET Msg_Code = ?, Msg_Batch_Id = ?, Msg_Carrier_Id = ?, Msg_U_Code = ?, Msg_Sending_Type = ?, Msg_Is_Unicode = ?, Msg_From = ?, Msg_To = ?, Msg_Body = ?, Msg_Parts = ?, Msg_Cost = ?, Msg_Inserted_At = ?, Msg_Scheduled_At = ?, Msg_Scheduled_Name = ? WHERE ((Msg_Serial = ?))";
+            this._adapter.UpdateCommand.CommandType = CommandType.Text;
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Code", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Batch_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Batch_Id", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Carrier_Id", OleDbType.WChar, 20, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Carrier_Id", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_U_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_U_Code", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Sending_Type", OleDbType.UnsignedTinyInt, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Sending_Type", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Is_Unicode", OleDbType.Boolean, 2, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Is_Unicode", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_From", OleDbType.WChar, 11, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_From", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_To", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_To", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Body", OleDbType.LongVarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Body", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Parts", OleDbType.UnsignedTinyInt, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Parts", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Cost", OleDbType.Single, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Cost", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Inserted_At", OleDbType.Date, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Inserted_At", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Scheduled_At", OleDbType.Date, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Scheduled_At", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Scheduled_Name", OleDbType.WChar, 125, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Scheduled_Name", DataRowVersion.Current, false, null));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_Msg_Serial", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Serial", DataRowVersion.Original, false, null));
+            this._adapter.SelectCommand = new OleDbCommand();
+            this._adapter.SelectCommand.Connection = this.Connection;
+            this._adapter.SelectCommand.CommandText = "SELECT Msg_Serial, Msg_Code, Msg_Batch_Id, Msg_Carrier_Id, Msg_U_Code, Msg_Sending_Type, Msg_Is_Unicode, Msg_From, Msg_To, Msg_Body, Msg_Parts, Msg_Cost, Msg_Inserted_At, Msg_Scheduled_At, Msg_Scheduled_Name FROM SENT_MESSAGES";
+            this._adapter.SelectCommand.CommandType = CommandType.Text;
+        }
+
+        [System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Fill, true)]
+        public virtual int Fill(BasicDataSet.SENT_MESSAGESDataTable dataTable)
+        {
+            dataTable.Clear();
+            int returnValue = this.Adapter.Fill(dataTable);
+            return returnValue;
+        }
+
+        public virtual int Update(BasicDataSet.SENT_MESSAGESDataTable dataTable)
+        {
+            return this.Adapter.Update(dataTable);
+        }
+    }
+}
