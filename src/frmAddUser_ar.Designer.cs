@@ -438,7 +438,7 @@ namespace win_app
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.RightToLeftLayout = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "SMS EASY 5.0.4";
+            this.Text = "حساب جديد";
             this.Shown += new System.EventHandler(this.frmAddUser_ar_Shown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmAddUser_ar_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.sTATESDATABindingSource)).EndInit();

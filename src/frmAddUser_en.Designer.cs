@@ -436,7 +436,7 @@ namespace win_app
             this.MinimizeBox = false;
             this.Name = "frmAddUser_en";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "SMS EASY 5.0.4";
+            this.Text = "New account";
             this.Shown += new System.EventHandler(this.frmAddUser_en_Shown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmAddUser_en_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.sTATESDATABindingSource)).EndInit();

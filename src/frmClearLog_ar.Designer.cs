@@ -79,7 +79,7 @@ namespace win_app
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "SMS EASY 5.0.4";
+            this.Text = "يرجى الانتظار";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmClearLog_ar_FormClosing);
             this.panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pbWorking)).EndInit();

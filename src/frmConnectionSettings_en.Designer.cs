@@ -121,10 +121,10 @@ namespace win_app
             // 
             this.lblProxy_IP.BackColor = System.Drawing.Color.Transparent;
             this.lblProxy_IP.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblProxy_IP.Location = new System.Drawing.Point(15, 9);
+            this.lblProxy_IP.Location = new System.Drawing.Point(5, 9);
             this.lblProxy_IP.Name = "lblProxy_IP";
             this.lblProxy_IP.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.lblProxy_IP.Size = new System.Drawing.Size(95, 20);
+            this.lblProxy_IP.Size = new System.Drawing.Size(105, 20);
             this.lblProxy_IP.TabIndex = 6;
             this.lblProxy_IP.Text = "Address:";
             this.lblProxy_IP.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -166,10 +166,10 @@ namespace win_app
             // 
             this.lblProxy_User_Name.BackColor = System.Drawing.Color.Transparent;
             this.lblProxy_User_Name.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblProxy_User_Name.Location = new System.Drawing.Point(15, 41);
+            this.lblProxy_User_Name.Location = new System.Drawing.Point(5, 41);
             this.lblProxy_User_Name.Name = "lblProxy_User_Name";
             this.lblProxy_User_Name.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.lblProxy_User_Name.Size = new System.Drawing.Size(95, 20);
+            this.lblProxy_User_Name.Size = new System.Drawing.Size(105, 20);
             this.lblProxy_User_Name.TabIndex = 8;
             this.lblProxy_User_Name.Text = "User name:";
             this.lblProxy_User_Name.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -188,10 +188,10 @@ namespace win_app
             // 
             this.lblProxy_Password.BackColor = System.Drawing.Color.Transparent;
             this.lblProxy_Password.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblProxy_Password.Location = new System.Drawing.Point(15, 73);
+            this.lblProxy_Password.Location = new System.Drawing.Point(5, 73);
             this.lblProxy_Password.Name = "lblProxy_Password";
             this.lblProxy_Password.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.lblProxy_Password.Size = new System.Drawing.Size(95, 20);
+            this.lblProxy_Password.Size = new System.Drawing.Size(105, 20);
             this.lblProxy_Password.TabIndex = 9;
             this.lblProxy_Password.Text = "Password:";
             this.lblProxy_Password.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -264,7 +264,7 @@ namespace win_app
             this.MinimizeBox = false;
             this.Name = "frmConnectionSettings_en";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "SMS EASY 5.0.4";
+            this.Text = "Connection settings";
             this.Load += new System.EventHandler(this.frmConnectionSettings_en_Load);
             this.pnlProxy.ResumeLayout(false);
             this.pnlProxy.PerformLayout();

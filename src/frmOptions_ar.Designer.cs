@@ -52,10 +52,10 @@ namespace win_app
             this.grpChangePassword.Controls.Add(this.txtOldPassword);
             this.grpChangePassword.Controls.Add(this.lblOldPassword);
             this.grpChangePassword.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.grpChangePassword.Location = new System.Drawing.Point(40, 40);
+            this.grpChangePassword.Location = new System.Drawing.Point(25, 40);
             this.grpChangePassword.Name = "grpChangePassword";
             this.grpChangePassword.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.grpChangePassword.Size = new System.Drawing.Size(360, 230);
+            this.grpChangePassword.Size = new System.Drawing.Size(380, 230);
             this.grpChangePassword.TabIndex = 0;
             this.grpChangePassword.TabStop = false;
             this.grpChangePassword.Text = "تغيير كلمة المرور";
@@ -64,10 +64,10 @@ namespace win_app
             // 
             this.lblOldPassword.BackColor = System.Drawing.Color.Transparent;
             this.lblOldPassword.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblOldPassword.Location = new System.Drawing.Point(12, 36);
+            this.lblOldPassword.Location = new System.Drawing.Point(10, 36);
             this.lblOldPassword.Name = "lblOldPassword";
             this.lblOldPassword.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.lblOldPassword.Size = new System.Drawing.Size(160, 20);
+            this.lblOldPassword.Size = new System.Drawing.Size(185, 20);
             this.lblOldPassword.TabIndex = 20;
             this.lblOldPassword.Text = "كلمة المرور الحالية:";
             this.lblOldPassword.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -75,7 +75,7 @@ namespace win_app
             // txtOldPassword
             // 
             this.txtOldPassword.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.txtOldPassword.Location = new System.Drawing.Point(175, 35);
+            this.txtOldPassword.Location = new System.Drawing.Point(200, 35);
             this.txtOldPassword.MaxLength = 50;
             this.txtOldPassword.Name = "txtOldPassword";
             this.txtOldPassword.PasswordChar = '*';
@@ -87,10 +87,10 @@ namespace win_app
             // 
             this.lblNewPassword.BackColor = System.Drawing.Color.Transparent;
             this.lblNewPassword.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblNewPassword.Location = new System.Drawing.Point(12, 71);
+            this.lblNewPassword.Location = new System.Drawing.Point(10, 71);
             this.lblNewPassword.Name = "lblNewPassword";
             this.lblNewPassword.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.lblNewPassword.Size = new System.Drawing.Size(160, 20);
+            this.lblNewPassword.Size = new System.Drawing.Size(185, 20);
             this.lblNewPassword.TabIndex = 20;
             this.lblNewPassword.Text = "كلمة المرور الجديدة:";
             this.lblNewPassword.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -98,7 +98,7 @@ namespace win_app
             // txtNewPassword
             // 
             this.txtNewPassword.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.txtNewPassword.Location = new System.Drawing.Point(175, 70);
+            this.txtNewPassword.Location = new System.Drawing.Point(200, 70);
             this.txtNewPassword.MaxLength = 50;
             this.txtNewPassword.Name = "txtNewPassword";
             this.txtNewPassword.PasswordChar = '*';
@@ -110,10 +110,10 @@ namespace win_app
             // 
             this.lblConfirmPassword.BackColor = System.Drawing.Color.Transparent;
             this.lblConfirmPassword.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblConfirmPassword.Location = new System.Drawing.Point(12, 106);
+            this.lblConfirmPassword.Location = new System.Drawing.Point(10, 106);
             this.lblConfirmPassword.Name = "lblConfirmPassword";
             this.lblConfirmPassword.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.lblConfirmPassword.Size = new System.Drawing.Size(160, 20);
+            this.lblConfirmPassword.Size = new System.Drawing.Size(185, 20);
             this.lblConfirmPassword.TabIndex = 20;
             this.lblConfirmPassword.Text = "تأكيد كلمة المرور الجديدة:";
             this.lblConfirmPassword.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -121,7 +121,7 @@ namespace win_app
             // txtConfirmPassword
             // 
             this.txtConfirmPassword.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.txtConfirmPassword.Location = new System.Drawing.Point(175, 105);
+            this.txtConfirmPassword.Location = new System.Drawing.Point(200, 105);
             this.txtConfirmPassword.MaxLength = 50;
             this.txtConfirmPassword.Name = "txtConfirmPassword";
             this.txtConfirmPassword.PasswordChar = '*';
@@ -136,7 +136,7 @@ namespace win_app
             this.lnkChangePassword.Font = new System.Drawing.Font("Times New Roman", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lnkChangePassword.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkChangePassword.LinkColor = System.Drawing.Color.RoyalBlue;
-            this.lnkChangePassword.Location = new System.Drawing.Point(175, 145);
+            this.lnkChangePassword.Location = new System.Drawing.Point(200, 145);
             this.lnkChangePassword.Name = "lnkChangePassword";
             this.lnkChangePassword.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.lnkChangePassword.Size = new System.Drawing.Size(125, 19);
@@ -150,10 +150,10 @@ namespace win_app
             this.lblPleaseWait.BackColor = System.Drawing.Color.Transparent;
             this.lblPleaseWait.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
             this.lblPleaseWait.ForeColor = System.Drawing.Color.RoyalBlue;
-            this.lblPleaseWait.Location = new System.Drawing.Point(12, 190);
+            this.lblPleaseWait.Location = new System.Drawing.Point(10, 190);
             this.lblPleaseWait.Name = "lblPleaseWait";
             this.lblPleaseWait.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.lblPleaseWait.Size = new System.Drawing.Size(330, 20);
+            this.lblPleaseWait.Size = new System.Drawing.Size(355, 20);
             this.lblPleaseWait.TabIndex = 20;
             this.lblPleaseWait.Text = "برجاء الانتظار...";
             this.lblPleaseWait.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -171,10 +171,10 @@ namespace win_app
             this.grpSettings.Controls.Add(this.cmbDefaultOriginator);
             this.grpSettings.Controls.Add(this.lblDefaultOriginator);
             this.grpSettings.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.grpSettings.Location = new System.Drawing.Point(430, 40);
+            this.grpSettings.Location = new System.Drawing.Point(425, 40);
             this.grpSettings.Name = "grpSettings";
             this.grpSettings.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.grpSettings.Size = new System.Drawing.Size(360, 230);
+            this.grpSettings.Size = new System.Drawing.Size(380, 230);
             this.grpSettings.TabIndex = 1;
             this.grpSettings.TabStop = false;
             this.grpSettings.Text = "إعدادات البرنامج";
@@ -183,10 +183,10 @@ namespace win_app
             // 
             this.lblDefaultOriginator.BackColor = System.Drawing.Color.Transparent;
             this.lblDefaultOriginator.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblDefaultOriginator.Location = new System.Drawing.Point(12, 36);
+            this.lblDefaultOriginator.Location = new System.Drawing.Point(10, 36);
             this.lblDefaultOriginator.Name = "lblDefaultOriginator";
             this.lblDefaultOriginator.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.lblDefaultOriginator.Size = new System.Drawing.Size(160, 20);
+            this.lblDefaultOriginator.Size = new System.Drawing.Size(185, 20);
             this.lblDefaultOriginator.TabIndex = 20;
             this.lblDefaultOriginator.Text = "إسم المرسل الإفتراضي:";
             this.lblDefaultOriginator.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -196,7 +196,7 @@ namespace win_app
             this.cmbDefaultOriginator.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDefaultOriginator.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
             this.cmbDefaultOriginator.FormattingEnabled = true;
-            this.cmbDefaultOriginator.Location = new System.Drawing.Point(175, 35);
+            this.cmbDefaultOriginator.Location = new System.Drawing.Point(200, 35);
             this.cmbDefaultOriginator.Name = "cmbDefaultOriginator";
             this.cmbDefaultOriginator.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.cmbDefaultOriginator.Size = new System.Drawing.Size(165, 23);
@@ -206,10 +206,10 @@ namespace win_app
             // 
             this.lblInterface.BackColor = System.Drawing.Color.Transparent;
             this.lblInterface.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblInterface.Location = new System.Drawing.Point(12, 70);
+            this.lblInterface.Location = new System.Drawing.Point(10, 70);
             this.lblInterface.Name = "lblInterface";
             this.lblInterface.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.lblInterface.Size = new System.Drawing.Size(160, 20);
+            this.lblInterface.Size = new System.Drawing.Size(185, 20);
             this.lblInterface.TabIndex = 20;
             this.lblInterface.Text = "لغة واجهة البرنامج:";
             this.lblInterface.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -219,7 +219,7 @@ namespace win_app
             this.rdoArabicInterface.AutoSize = true;
             this.rdoArabicInterface.BackColor = System.Drawing.Color.Transparent;
             this.rdoArabicInterface.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.rdoArabicInterface.Location = new System.Drawing.Point(175, 70);
+            this.rdoArabicInterface.Location = new System.Drawing.Point(200, 70);
             this.rdoArabicInterface.Name = "rdoArabicInterface";
             this.rdoArabicInterface.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.rdoArabicInterface.TabIndex = 1;
@@ -231,7 +231,7 @@ namespace win_app
             this.rdoEnglishInterface.AutoSize = true;
             this.rdoEnglishInterface.BackColor = System.Drawing.Color.Transparent;
             this.rdoEnglishInterface.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.rdoEnglishInterface.Location = new System.Drawing.Point(260, 70);
+            this.rdoEnglishInterface.Location = new System.Drawing.Point(285, 70);
             this.rdoEnglishInterface.Name = "rdoEnglishInterface";
             this.rdoEnglishInterface.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.rdoEnglishInterface.TabIndex = 2;
@@ -243,10 +243,10 @@ namespace win_app
             this.lblInterfaceNote.BackColor = System.Drawing.Color.Transparent;
             this.lblInterfaceNote.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
             this.lblInterfaceNote.ForeColor = System.Drawing.Color.Gray;
-            this.lblInterfaceNote.Location = new System.Drawing.Point(12, 95);
+            this.lblInterfaceNote.Location = new System.Drawing.Point(10, 95);
             this.lblInterfaceNote.Name = "lblInterfaceNote";
             this.lblInterfaceNote.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.lblInterfaceNote.Size = new System.Drawing.Size(330, 20);
+            this.lblInterfaceNote.Size = new System.Drawing.Size(355, 20);
             this.lblInterfaceNote.TabIndex = 20;
             this.lblInterfaceNote.Text = "يتم التطبيق عند التشغيل التالي للبرنامج";
             this.lblInterfaceNote.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -270,7 +270,7 @@ namespace win_app
             this.lnkSaveSettings.Font = new System.Drawing.Font("Times New Roman", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lnkSaveSettings.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.lnkSaveSettings.LinkColor = System.Drawing.Color.RoyalBlue;
-            this.lnkSaveSettings.Location = new System.Drawing.Point(175, 170);
+            this.lnkSaveSettings.Location = new System.Drawing.Point(200, 170);
             this.lnkSaveSettings.Name = "lnkSaveSettings";
             this.lnkSaveSettings.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.lnkSaveSettings.Size = new System.Drawing.Size(105, 19);

@@ -269,7 +269,7 @@ namespace win_app
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "SMS EASY 5.0.4";
+            this.Text = "أسماء المرسل المطلوبة";
             this.Shown += new System.EventHandler(this.frmShowRequestedOriginators_ar_Shown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmShowRequestedOriginators_ar_FormClosing);
             this.panel1.ResumeLayout(false);

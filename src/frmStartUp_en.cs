@@ -40,7 +40,7 @@ namespace win_app
                     int count = 0;
                     // The current process matches too, so more than one match means another copy
                     // is running. Any process whose name starts with this prefix counts.
-                    for (int i = 0; i < processes.Length; i++) if (processes[i].ProcessName.StartsWith("SMS_EASY")) count++;
+                    for (int i = 0; i < processes.Length; i++) { try { if (processes[i].ProcessName.StartsWith("SMS_EASY")) count++; } catch (InvalidOperationException) { } } // a process may exit while the list is read
                     if (count > 1)
                     {
                         MyMessageBox.Show("Sorry:\r\nThere is another running instance from this application.");
