@@ -97,7 +97,7 @@ namespace win_app
                 string E = "";    // Post text for the Mobile
                 HDS_General.ONLINE_MOBILESDataTable Result = null;
 
-                foreach (Match M in Regex.Matches(Line, @"\d{7,12}"))
+                foreach (Match M in Regex.Matches(Line, @"\d{7,}"))
                 {
                     C = M.Value;
                     D = "";

@@ -423,7 +423,7 @@ namespace win_app
 				{
 					// The name is the file name without its last four characters, the ".vcf"
 					// extension. It is cut to 125 characters below.
-					int i = FileName.LastIndexOf('\\');
+					int i = FileName.Replace('/', '\\').LastIndexOf('\\');
 					name = FileName.Substring(i + 1);
 					name = name.Substring(0, name.Length - 4);
 					if (name.Trim().Length < 1) name = "";

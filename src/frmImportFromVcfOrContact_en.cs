@@ -468,7 +468,7 @@ namespace win_app
                     // The name is the file name with its last 4 characters cut off, so
                     // "C:\a\Contact1.vcf" gives "Contact1". A name that is blank after trimming
                     // becomes "".
-                    int last_index = FileName.LastIndexOf('\\');
+                    int last_index = FileName.Replace('/', '\\').LastIndexOf('\\');
                     name = FileName.Substring(last_index + 1);
                     name = name.Substring(0, name.Length - 4);
                     if(name.Trim().Length < 1)

@@ -13,32 +13,34 @@ namespace win_app
 
 			// Each screen is created once and reused. ShowSubForm only swaps which one sits in
 			// pnlCurrentForm, so a screen keeps its state between visits.
+			// The sub forms sit in pnlCurrentForm as child controls, not as MDI children (a panel
+			// takes no MDI child under Mono).
 			BasicClass._frmGroupManagement_ar = new frmGroupManagement_ar();
-			BasicClass._frmGroupManagement_ar.MdiParent = this;
+			BasicClass._frmGroupManagement_ar.TopLevel = false;
 
 			BasicClass._frmTemplatesManagement_ar = new frmTemplatesManagement_ar();
-			BasicClass._frmTemplatesManagement_ar.MdiParent = this;
+			BasicClass._frmTemplatesManagement_ar.TopLevel = false;
 
 			BasicClass._frmNormalMessages_ar = new frmNormalMessages_ar();
-			BasicClass._frmNormalMessages_ar.MdiParent = this;
+			BasicClass._frmNormalMessages_ar.TopLevel = false;
 
 			BasicClass._frmDynamicMessages_ar = new frmDynamicMessages_ar();
-			BasicClass._frmDynamicMessages_ar.MdiParent = this;
+			BasicClass._frmDynamicMessages_ar.TopLevel = false;
 
 			BasicClass._frmSentMessagesReport_ar = new frmSentMessagesReport_ar();
-			BasicClass._frmSentMessagesReport_ar.MdiParent = this;
+			BasicClass._frmSentMessagesReport_ar.TopLevel = false;
 
 			BasicClass._frmScheduledMessagesManagement_ar = new frmScheduledMessagesManagement_ar();
-			BasicClass._frmScheduledMessagesManagement_ar.MdiParent = this;
+			BasicClass._frmScheduledMessagesManagement_ar.TopLevel = false;
 
 			BasicClass._frmOptions_ar = new frmOptions_ar();
-			BasicClass._frmOptions_ar.MdiParent = this;
+			BasicClass._frmOptions_ar.TopLevel = false;
 			// Only a user with Parent_Code 0 gets the administration screen. ShowSubForm(8) checks
 			// the same condition because the form is null otherwise.
 			if (BasicClass.CurrentUser.Parent_Code == 0)
 			{
 				BasicClass._frmAdministration_ar = new frmAdministration_ar();
-				BasicClass._frmAdministration_ar.MdiParent = this;
+				BasicClass._frmAdministration_ar.TopLevel = false;
 			}
 		}
 

@@ -33,27 +33,29 @@ namespace win_app
         internal frmMain_en()
         {
             InitializeComponent();            
+            // The sub forms sit in pnlCurrentForm as child controls, not as MDI children (a panel
+            // takes no MDI child under Mono).
             BasicClass._frmGroupManagement_en = new frmGroupManagement_en();
-            BasicClass._frmGroupManagement_en.MdiParent = this;
+            BasicClass._frmGroupManagement_en.TopLevel = false;
             BasicClass._frmTemplatesManagement_en = new frmTemplatesManagement_en();
-            BasicClass._frmTemplatesManagement_en.MdiParent = this;
+            BasicClass._frmTemplatesManagement_en.TopLevel = false;
             BasicClass._frmNormalMessages_en = new frmNormalMessages_en();
-            BasicClass._frmNormalMessages_en.MdiParent = this;
+            BasicClass._frmNormalMessages_en.TopLevel = false;
             BasicClass._frmDynamicMessages_en = new frmDynamicMessages_en();
-            BasicClass._frmDynamicMessages_en.MdiParent = this;
+            BasicClass._frmDynamicMessages_en.TopLevel = false;
             BasicClass._frmSentMessagesReport_en = new frmSentMessagesReport_en();
-            BasicClass._frmSentMessagesReport_en.MdiParent = this;
+            BasicClass._frmSentMessagesReport_en.TopLevel = false;
             BasicClass._frmScheduledMessagesManagement_en = new frmScheduledMessagesManagement_en();
-            BasicClass._frmScheduledMessagesManagement_en.MdiParent = this;
+            BasicClass._frmScheduledMessagesManagement_en.TopLevel = false;
             BasicClass._frmOptions_en = new frmOptions_en();
-            BasicClass._frmOptions_en.MdiParent = this;
+            BasicClass._frmOptions_en.TopLevel = false;
             
             // Only users with Parent_Code 0 get the administration form; for others it is not
             // created here.
             if (BasicClass.CurrentUser.Parent_Code == 0)
             {
                 BasicClass._frmAdministration_en = new frmAdministration_en();
-                BasicClass._frmAdministration_en.MdiParent = this;
+                BasicClass._frmAdministration_en.TopLevel = false;
             }            
         }
         private void frmMain_en_Load(object sender, EventArgs e)

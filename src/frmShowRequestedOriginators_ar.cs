@@ -384,7 +384,10 @@ namespace win_app
                 if (_success)
                 {
 
-                    _field = _OriginTabale.FindBySerial(_serial_to_delete); 
+                    // The grid numbers its rows newest first and this table in the server's order,
+                    // so the row is found by its name, not by the grid's serial.
+                    string _name = _field.Origin_Name; _field = null;
+                    foreach (HDS_RequestedOriginators.REQUESTED_ORIGINATORSRow r in _OriginTabale.Rows) if (r.Origin_Name == _name) _field = r;
 
                     if (_field == null) return; 
 

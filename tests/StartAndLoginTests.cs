@@ -1,4 +1,10 @@
+using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace win_app.Tests
@@ -8,6 +14,162 @@ namespace win_app.Tests
     {
         readonly Session _session;
         public StartAndLoginTests(Session session) { _session = session; }
+
+        static string ConfigFile { get { return Path.Combine(Application.StartupPath, "App_Config.bin"); } }
+
+        // Job 1: the settings saved at the first start come back on the next start.
+        [Fact]
+        public void SavedSettingsAreReadBackOnTheNextStart()
+        {
+            bool arabic = ConfigClass.Use_Arabic_Interface;
+            byte type = ConfigClass.Web_Server_Connection_Type;
+            string ip = ConfigClass.Proxy_IP, db = ConfigClass.Database_File_Path;
+            byte[] login = ConfigClass.Saved_Login_Settings;
+            try
+            {
+                ConfigClass.Use_Arabic_Interface = true;
+                ConfigClass.Web_Server_Connection_Type = 2;
+                ConfigClass.Proxy_IP = "10.0.0.1";
+                ConfigClass.Saved_Login_Settings = new byte[] { 1, 2, 3 };
+                string er;
+                Assert.True(ConfigClass.Save_Current_Config(out er), er);
+
+                int v, pp; byte ct; bool ua, up, bp, du; byte[] sl; string wu, dbp, pi, pu, ppw, dorig;
+                Assert.True(ConfigClass.Is_Valid_App_Config(out v, out pp, out ct, out ua, out up, out bp, out du, out sl, out wu, out dbp, out pi, out pu, out ppw, out dorig));
+                Assert.True(ua);
+                Assert.Equal(2, ct);
+                Assert.Equal("10.0.0.1", pi);
+                Assert.Equal(new byte[] { 1, 2, 3 }, sl);
+                Assert.Equal(ConfigClass.Web_Server_URL, wu);
+                Assert.Equal(db, dbp);
+            }
+            finally
+            {
+                ConfigClass.Use_Arabic_Interface = arabic;
+                ConfigClass.Web_Server_Connection_Type = type;
+                ConfigClass.Proxy_IP = ip;
+                ConfigClass.Saved_Login_Settings = login;
+                string er;
+                ConfigClass.Save_Current_Config(out er);
+            }
+        }
+
+        // Job 1: a damaged settings file is refused, so the language is asked again.
+        [Theory]
+        [InlineData(-1, 0)]    // one byte short
+        [InlineData(-2, 0)]    // one byte too many
+        [InlineData(4, 0xF4)]  // version 500
+        [InlineData(12, 4)]    // connection type 4
+        [InlineData(13, 2)]    // a flag that is neither 0 nor 1
+        public void ADamagedSettingsFileIsRefused(int offset, byte value)
+        {
+            string er;
+            Assert.True(ConfigClass.Save_Current_Config(out er), er);
+            byte[] good = File.ReadAllBytes(ConfigFile);
+            try
+            {
+                byte[] bad;
+                if (offset == -1) bad = good.Take(good.Length - 1).ToArray();
+                else if (offset == -2) bad = good.Concat(new byte[] { 0 }).ToArray();
+                else { bad = (byte[])good.Clone(); bad[offset] = value; }
+                File.WriteAllBytes(ConfigFile, bad);
+
+                int v, pp; byte ct; bool ua, up, bp, du; byte[] sl; string wu, dbp, pi, pu, ppw, dorig;
+                Assert.False(ConfigClass.Is_Valid_App_Config(out v, out pp, out ct, out ua, out up, out bp, out du, out sl, out wu, out dbp, out pi, out pu, out ppw, out dorig));
+            }
+            finally
+            {
+                File.WriteAllBytes(ConfigFile, good);
+            }
+        }
+
+        // Job 2: each connection type (no proxy, custom proxy, system proxy) reaches the server.
+        [Theory]
+        [InlineData(1)]
+        [InlineData(2)]
+        [InlineData(3)]
+        public void EachConnectionTypeReachesTheServer(byte type)
+        {
+            string ip = ConfigClass.Proxy_IP; int port = ConfigClass.Proxy_Port;
+            try
+            {
+                ConfigClass.Web_Server_Connection_Type = type;
+                // The stand-in itself serves as the custom proxy.
+                ConfigClass.Proxy_IP = "127.0.0.1";
+                ConfigClass.Proxy_Port = new Uri(ConfigClass.Web_Server_URL).Port;
+                string er;
+                Assert.True(WebConnection.Initialize(out er), er);
+                Assert.True(Server_Class.PingConnection(out er), er);
+            }
+            finally
+            {
+                RestoreConnection(ip, port, ConfigClass.Web_Server_URL);
+            }
+        }
+
+        // Job 2: a custom proxy without an address, and a server that does not answer.
+        [Fact]
+        public void ABadProxyOrAnUnreachableServerIsReported()
+        {
+            string ip = ConfigClass.Proxy_IP, url = ConfigClass.Web_Server_URL; int port = ConfigClass.Proxy_Port;
+            try
+            {
+                string er;
+                ConfigClass.Web_Server_Connection_Type = 2;
+                ConfigClass.Proxy_IP = "";
+                Assert.False(WebConnection.Initialize(out er));
+                Assert.StartsWith("Invalid proxy address", er);
+
+                ConfigClass.Web_Server_Connection_Type = 1;
+                ConfigClass.Web_Server_URL = "http://127.0.0.1:1/";
+                Assert.True(WebConnection.Initialize(out er), er);
+                Assert.False(Server_Class.PingConnection(out er));
+                Assert.StartsWith("Unable to connect to the server", er);
+                Assert.False(WebConnection.Connected);
+            }
+            finally
+            {
+                RestoreConnection(ip, port, url);
+            }
+        }
+
+        static void RestoreConnection(string ip, int port, string url)
+        {
+            ConfigClass.Web_Server_Connection_Type = 1;
+            ConfigClass.Proxy_IP = ip;
+            ConfigClass.Proxy_Port = port;
+            ConfigClass.Web_Server_URL = url;
+            string er;
+            Assert.True(WebConnection.Initialize(out er), er);
+        }
+
+        // Job 3: a wrong activation code gets the server's error reply; the right one activates.
+        [Fact]
+        public void AWrongActivationCodeIsRefusedAndTheRightOneActivates()
+        {
+            long mobile = 96560000000 + new Random().Next(1000000, 9999999);
+            string er;
+            Assert.True(Server_Class.AddBasicUser(mobile.ToString(), "F", "280010100001", "Second User", "Capital", "Sharq", "", "", "Kuwaiti", false, out er), er);
+            System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(
+                _session.WaitFor(l => l.StartsWith("SMS to " + mobile + ":")), @"account number (\d+), activation code (\d+)");
+            int account = int.Parse(m.Groups[1].Value), code = int.Parse(m.Groups[2].Value);
+
+            int wrong = code == 111111111 ? 222222222 : 111111111;
+            Assert.False(Server_Class.ActivateUser(account, wrong, mobile, out er));
+            Assert.Matches(@"^Server error \d+ in request 3$", er);
+            Assert.True(Server_Class.ActivateUser(account, code, mobile, out er), er);
+        }
+
+        // Job 3: the account data is sent again to the mobile and to the mail of the account.
+        [Fact]
+        public void AccountDataIsSentAgainByMobileAndMail()
+        {
+            string er; long id; float cost;
+            Assert.True(Server_Class.SendAccountDataToBasicUserMobile(_session.Account, _session.Mobile, false, "280010100001", out id, out cost, out er), er);
+            _session.WaitFor(l => l == "SMS to " + _session.Mobile + ": account number " + _session.Account + ", password " + _session.Password);
+            Assert.True(Server_Class.SendAccountDataToBasicUserMail(_session.Mobile, false, "280010100001", out er), er);
+            _session.WaitFor(l => l == "Mail to user@example.com: account number " + _session.Account + ", password " + _session.Password);
+        }
 
         // Job 4: after the login the account's data and its own database are there.
         [Fact]
@@ -19,6 +181,162 @@ namespace win_app.Tests
             bool success; string er;
             Assert.Equal(_session.Account, BasicClass.GetUserCodeFromDatabaseFile(ConfigClass.Database_File_Path, out success, out er));
             Assert.True(success, er);
+        }
+
+        // Job 4: a wrong password gets the server's error reply and keeps the current user.
+        [Fact]
+        public void AWrongPasswordIsRefused()
+        {
+            string er;
+            Assert.False(Server_Class.LoginToSystem(_session.Account, _session.Password + "9", out er));
+            Assert.Matches(@"^Server error \d+ in request 4$", er);
+            Assert.Equal(_session.Account, BasicClass.CurrentUser.Code);
+        }
+
+        // Job 4: the login window remembers the account number and the password.
+        [Fact]
+        public void TheLoginWindowRemembersTheLogin()
+        {
+            byte[] saved = ConfigClass.Saved_Login_Settings;
+            try
+            {
+                string acc = _session.Account.ToString();
+                using (frmLogin_en f = new frmLogin_en())
+                {
+                    Ctl<TextBox>(f, "txtU_Account_Number1").Text = acc.Substring(0, 3);
+                    Ctl<TextBox>(f, "txtU_Account_Number2").Text = acc.Substring(3);
+                    Ctl<TextBox>(f, "txtU_Password").Text = _session.Password;
+                    Ctl<CheckBox>(f, "chkRememberMe").Checked = true;
+                    Ctl<CheckBox>(f, "chkPassword").Checked = true;
+                    Invoke(f, "SaveLoginInfo");
+                }
+                int v, pp; byte ct; bool ua, up, bp, du; byte[] sl; string wu, dbp, pi, pu, ppw, dorig;
+                Assert.True(ConfigClass.Is_Valid_App_Config(out v, out pp, out ct, out ua, out up, out bp, out du, out sl, out wu, out dbp, out pi, out pu, out ppw, out dorig));
+                ConfigClass.Saved_Login_Settings = sl;
+                using (frmLogin_en f = new frmLogin_en())
+                {
+                    Invoke(f, "LoadLoginInfo");
+                    Assert.Equal(acc, Ctl<TextBox>(f, "txtU_Account_Number1").Text + Ctl<TextBox>(f, "txtU_Account_Number2").Text);
+                    Assert.Equal(_session.Password, Ctl<TextBox>(f, "txtU_Password").Text);
+                    Assert.False(Ctl<CheckBox>(f, "chkLoginAutomatically").Checked);
+                }
+            }
+            finally
+            {
+                ConfigClass.Saved_Login_Settings = saved;
+                string er;
+                ConfigClass.Save_Current_Config(out er);
+            }
+        }
+
+        // Job 4: with no database path yet, the folder chosen in the dialog is used; its database
+        // without an owner becomes this account's, and the path is kept for the next start.
+        [Fact]
+        public void TheChosenFolderBecomesTheAccountsDatabase()
+        {
+            string old = ConfigClass.Database_File_Path;
+            string folder = Path.Combine(_session.Folder, "chosen");
+            string db = Path.Combine(folder, "Kuwait_SMS_Easy.mdb");
+            Directory.CreateDirectory(folder);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "Kuwait_SMS_Easy.mdb"), db);
+            Thread chooser = new Thread(() => ChooseFolder(folder)) { IsBackground = true };
+            try
+            {
+                ConfigClass.Database_File_Path = "";
+                chooser.Start();
+                string er; bool success;
+                Assert.True(BasicClass.InitializeCurrentUserAndBasicDataSet(out er), er);
+                Assert.Equal(db, ConfigClass.Database_File_Path.Replace('\\', '/'));
+                Assert.Equal(_session.Account, BasicClass.GetUserCodeFromDatabaseFile(db, out success, out er));
+                int v, pp; byte ct; bool ua, up, bp, du; byte[] sl; string wu, dbp, pi, pu, ppw, dorig;
+                Assert.True(ConfigClass.Is_Valid_App_Config(out v, out pp, out ct, out ua, out up, out bp, out du, out sl, out wu, out dbp, out pi, out pu, out ppw, out dorig));
+                Assert.Equal(ConfigClass.Database_File_Path, dbp);
+            }
+            finally
+            {
+                ConfigClass.Database_File_Path = old;
+                string er;
+                Assert.True(BasicClass.InitializeCurrentUserAndBasicDataSet(out er), er);
+            }
+        }
+
+        // Answers the folder dialog as a person does: picks the folder and presses OK.
+        static void ChooseFolder(string folder)
+        {
+            for (int i = 0; i < 200; i++)
+            {
+                Thread.Sleep(100);
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible &&
+                    f.Controls.Cast<Control>().Any(c => c.GetType().Name == "FolderBrowserTreeView"));
+                if (dialog == null) continue;
+                Control tree = dialog.Controls.Cast<Control>().First(c => c.GetType().Name == "FolderBrowserTreeView");
+                object owner = tree.GetType().GetField("parentDialog", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tree);
+                owner.GetType().GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(owner, folder);
+                dialog.BeginInvoke((Action)(() => dialog.DialogResult = DialogResult.OK));
+                return;
+            }
+        }
+
+        static T Ctl<T>(Form f, string name)
+        {
+            return (T)f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+        }
+
+        static void Invoke(Form f, string method)
+        {
+            f.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+        }
+
+        // Job 16: a connection ping sets the server clock, which then runs on by itself.
+        [Fact]
+        public void PingConnectionSetsTheServerClock()
+        {
+            Server_Class._Server_Time = new DateTime(2001, 1, 1);
+            string er;
+            Assert.True(Server_Class.PingConnection(out er), er);
+            DateTime set = Server_Class._Server_Time;
+            Assert.True(Math.Abs((set - DateTime.Now).TotalSeconds) < 5, set.ToString());
+            Thread.Sleep(2500);
+            Assert.True((Server_Class._Server_Time - set).TotalSeconds >= 2);
+        }
+
+        // Job 16: the session ping renews the session id, and the new one is accepted.
+        [Fact]
+        public void PingSessionRenewsTheSession()
+        {
+            FieldInfo sid = typeof(Server_Class).GetField("sid", BindingFlags.Static | BindingFlags.NonPublic);
+            byte[] before = (byte[])((byte[])sid.GetValue(null)).Clone();
+            string er;
+            Assert.True(Server_Class.PingSession(out er), er);
+            Assert.NotEqual(before, (byte[])sid.GetValue(null));
+            Assert.True(Server_Class.PingSession(out er), er);
+        }
+
+        // The codec brings every byte value back (under the single-byte locale the program runs in).
+        [Fact]
+        public void TheCodecRoundTripsAllByteValues()
+        {
+            string all = Encoding.Default.GetString(Enumerable.Range(0, 256).Select(i => (byte)i).ToArray());
+            Assert.Equal(256, Encoding.Default.GetBytes(all).Distinct().Count());
+            for (int i = 0; i < 10; i++)
+            {
+                byte[] encoded = (byte[])BasicClass.EncodeOrDecode(all);
+                Assert.Equal(all, (string)BasicClass.EncodeOrDecode(encoded));
+                Thread.Sleep(15);
+            }
+        }
+
+        // Dates travel as 6 bytes: year of the century, month, day, hour, minute, second.
+        [Theory]
+        [InlineData(new byte[] { 26, 12, 13, 20, 5, 9 }, "2026-12-13 20:05:09")]
+        [InlineData(new byte[] { 0, 1, 1, 0, 0, 0 }, "2000-01-01 00:00:00")]
+        [InlineData(new byte[] { 26, 13, 1, 0, 0, 0 }, null)]  // month 13
+        public void DatesTravelAsSixBytes(byte[] bytes, string date)
+        {
+            DateTime expected = date == null ? DateTime.MinValue : DateTime.Parse(date);
+            Assert.Equal(expected, Server_Class.Get_date_time_from_bytes(bytes));
+            Assert.Equal(expected, Server_Class.Get_date_time_from_bytes(new byte[] { 9, 9 }.Concat(bytes).ToArray(), 2));
+            if (date != null) Assert.Equal(bytes, BasicClass.Get_DateTime_Bytes(expected));
         }
     }
 }
