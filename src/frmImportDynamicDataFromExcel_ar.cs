@@ -208,8 +208,9 @@ namespace win_app
                 helperDataSet.Dynamic_Data.AcceptChanges();
                 for (int i = 1; i <= 30; ++i)
                 {
-                    // "#00" pads to two digits, so 1 gives "Column01".
-                    drvDynamicTable.Columns["Column" + i.ToString("#00") + "DataGridViewTextBoxColumn"].Visible = false;
+                    // "#00" pads to two digits, so 1 gives "column01", as the designer names the column
+                    // (Mono looks column names up case-sensitively).
+                    drvDynamicTable.Columns["column" + i.ToString("#00") + "DataGridViewTextBoxColumn"].Visible = false;
                 }
 
                 // A sheet needs the phone column plus at least one other column.
@@ -270,7 +271,7 @@ namespace win_app
 
                 for (int i = 1; i <= 30; ++i)
                 {
-                    drvDynamicTable.Columns["Column" + i.ToString("#00") + "DataGridViewTextBoxColumn"].Visible = false;
+                    drvDynamicTable.Columns["column" + i.ToString("#00") + "DataGridViewTextBoxColumn"].Visible = false;
                 }
                 int counter = 1;
                 // Columns are shown in sheet order with the phone column skipped, so the header of
@@ -279,8 +280,8 @@ namespace win_app
                 {
                     if (CurrentSheet.Columns[i].ColumnName == _NumbersCol)
                         continue;
-                    drvDynamicTable.Columns["Column" + counter.ToString("#00") + "DataGridViewTextBoxColumn"].Visible = true;
-                    drvDynamicTable.Columns["Column" + counter.ToString("#00") + "DataGridViewTextBoxColumn"].HeaderText = CurrentSheet.Columns[i].ColumnName;
+                    drvDynamicTable.Columns["column" + counter.ToString("#00") + "DataGridViewTextBoxColumn"].Visible = true;
+                    drvDynamicTable.Columns["column" + counter.ToString("#00") + "DataGridViewTextBoxColumn"].HeaderText = CurrentSheet.Columns[i].ColumnName;
                     ++counter;
                 }
 

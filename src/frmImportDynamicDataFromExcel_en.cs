@@ -233,9 +233,11 @@ namespace win_app
                 hds.Dynamic_Data.Clear();
                 hds.Dynamic_Data.AcceptChanges();
 
+                // The names are as the designer gives them; Mono looks column names up
+                // case-sensitively.
                 for (int i = 1; i <= 30; i++)
                 {
-                    drvDynamicTable.Columns["Column" + i.ToString("#00") + "DataGridViewTextBoxColumn"].Visible = false;
+                    drvDynamicTable.Columns["column" + i.ToString("#00") + "DataGridViewTextBoxColumn"].Visible = false;
                 }
 
                 // A sheet needs the phone column plus at least one field column. With fewer
@@ -301,7 +303,7 @@ namespace win_app
 
                 for (int i = 1; i <= 30; i++)
                 {
-                    drvDynamicTable.Columns["Column" + i.ToString("#00") + "DataGridViewTextBoxColumn"].Visible = false;
+                    drvDynamicTable.Columns["column" + i.ToString("#00") + "DataGridViewTextBoxColumn"].Visible = false;
                 }
 
                 int _Serial = 1;
@@ -314,8 +316,8 @@ namespace win_app
                     if (CurrentSheet.Columns[i].ColumnName == _NumbersCol)
                         continue;
 
-                    drvDynamicTable.Columns["Column" + _Serial.ToString("#00") + "DataGridViewTextBoxColumn"].Visible = true;
-                    drvDynamicTable.Columns["Column" + _Serial.ToString("#00") + "DataGridViewTextBoxColumn"].HeaderText = CurrentSheet.Columns[i].ColumnName;
+                    drvDynamicTable.Columns["column" + _Serial.ToString("#00") + "DataGridViewTextBoxColumn"].Visible = true;
+                    drvDynamicTable.Columns["column" + _Serial.ToString("#00") + "DataGridViewTextBoxColumn"].HeaderText = CurrentSheet.Columns[i].ColumnName;
                     _Serial++;
                 }
 

@@ -94,7 +94,8 @@ namespace win_app.Tests
             try
             {
                 ConfigClass.Web_Server_Connection_Type = type;
-                // The stand-in itself serves as the custom proxy.
+                // A proxy is never used for the loopback address, so with type 2 the request
+                // still goes straight to the stand-in; the proxy settings are only set up.
                 ConfigClass.Proxy_IP = "127.0.0.1";
                 ConfigClass.Proxy_Port = new Uri(ConfigClass.Web_Server_URL).Port;
                 string er;
