@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.IO;
@@ -61,10 +60,9 @@ namespace win_app
                             db_path = folder + "\\" + _database_file_name;
                             if (!File.Exists(db_path))
                             {
-                                // A new database is a copy of the empty one shipped with the
-                                // program, in its Database folder or beside it.
+                                // A new database is a copy of the empty one shipped in the
+                                // program's Database folder.
                                 string empty_db = Application.StartupPath + "\\Database\\" + _database_file_name;
-                                if (!File.Exists(empty_db)) empty_db = Application.StartupPath + "\\" + _database_file_name;
                                 if (!File.Exists(empty_db))
                                 {
                                     if (ConfigClass.Use_Arabic_Interface)
@@ -127,8 +125,6 @@ namespace win_app
                 _basicConnection.Open();
 
                 _basicDataSet = new BasicDataSet();
-                _DB_ADMIN_DA = new BasicDataSetTableAdapters.DB_ADMINTableAdapter();
-                _DB_ADMIN_DA.Connection = _basicConnection;
                 _TEMPLATES_DA = new BasicDataSetTableAdapters.TEMPLATES_DATATableAdapter();
                 _TEMPLATES_DA.Connection = _basicConnection;
                 _GROUPS_DA = new BasicDataSetTableAdapters.GROUPS_DATATableAdapter();
@@ -139,12 +135,10 @@ namespace win_app
                 _USERS_FOR_GROUPS_DA.Connection = _basicConnection;
                 _PHONES_DA = new BasicDataSetTableAdapters.PHONES_DATATableAdapter();
                 _PHONES_DA.Connection = _basicConnection;
-                _SENT_MESSAGES_DA = new BasicDataSetTableAdapters.SENT_MESSAGESTableAdapter();
-                _SENT_MESSAGES_DA.Connection = _basicConnection;
 
                 // These tables are read everywhere through FindBy and Select and filled nowhere
-                // else. PHONES_DATA is only a write buffer and SENT_MESSAGES is queried by range,
-                // so neither is loaded.
+                // else. PHONES_DATA is only a write buffer, so it is not loaded; DB_ADMIN and
+                // SENT_MESSAGES are reached with plain commands only.
                 _GROUPS_DA.Fill(_basicDataSet.GROUPS_DATA);
                 _TEMPLATES_DA.Fill(_basicDataSet.TEMPLATES_DATA);
                 _USERS_FOR_GROUPS_DA.Fill(_basicDataSet.USERS_FOR_GROUPS);
@@ -479,9 +473,9 @@ namespace win_app
 
         /// <summary>
         /// Shared by the group and search updates: refuses an invalid number or one already in
-        /// the group, then rewrites the phone's number, name and note.
+        /// the group, then rewrites the phone's number, name and note (given back as stored).
         /// </summary>
-        private static bool UpdatePhoneRecord(int Group_Id, long Old_Mobile, long New_Mobile, string Person_Name, string Person_Note, out string er)
+        private static bool UpdatePhoneRecord(int Group_Id, long Old_Mobile, long New_Mobile, ref string Person_Name, ref string Person_Note, out string er)
         {
             if (!Is_Valid_Mobile_Number(New_Mobile.ToString()))
             {
@@ -542,10 +536,10 @@ namespace win_app
         {
             try
             {
-                if (!UpdatePhoneRecord(Group_Id, row.Mobile_Number, New_Mobile, Person_Name, Person_Note, out er)) return false;
+                if (!UpdatePhoneRecord(Group_Id, row.Mobile_Number, New_Mobile, ref Person_Name, ref Person_Note, out er)) return false;
                 row.Mobile_Number = New_Mobile;
-                row.Person_Name = (Person_Name.Length > 125) ? Person_Name.Substring(0, 125) : Person_Name;
-                row.Person_Note = (Person_Note.Length > 125) ? Person_Note.Substring(0, 125) : Person_Note;
+                row.Person_Name = Person_Name;
+                row.Person_Note = Person_Note;
                 er = "OK";
                 return true;
             }
@@ -585,12 +579,8 @@ namespace win_app
                     }
                     nNewTemplateId++;
                 }
-                if (!InsertTemplateRecord(nNewTemplateId, tr.Template_Is_Deleted, tr.Template_Is_Unicode, tr.Template_Last_Edit_At,
-                    tr.Template_Name, tr.Template_Body, tr.Template_Originator)) 
-                {
-                    er = "Error in BasicClass.InsertNewTemplate: the template was not saved";
-                    return false;
-                }
+                InsertTemplateRecord(nNewTemplateId, tr.Template_Is_Deleted, tr.Template_Is_Unicode, tr.Template_Last_Edit_At,
+                    tr.Template_Name, tr.Template_Body, tr.Template_Originator);
                 tr.Template_Id = nNewTemplateId;
                 er = "OK";
                 return true;
@@ -603,7 +593,7 @@ namespace win_app
             }
         }
 
-        private static bool InsertTemplateRecord(int Template_Id, bool Is_Deleted, bool Is_Unicode, DateTime Last_Edit_At, string Name, string Body, string Originator)
+        private static void InsertTemplateRecord(int Template_Id, bool Is_Deleted, bool Is_Unicode, DateTime Last_Edit_At, string Name, string Body, string Originator)
         {
             string sSQL = "INSERT INTO TEMPLATES_DATA (Template_Id, Template_Is_Deleted, Template_Is_Unicode, Template_Last_Edit_At, Template_Name, Template_Body, Template_Originator) "
                     + " VALUES ( ?, ?, ?, ?, ?, ?, ? );";
@@ -631,7 +621,6 @@ namespace win_app
             comm.Parameters.Add(param6);
             comm.ExecuteNonQuery();
             comm.Dispose();
-            return true;
         }
 
         /// <summary>
@@ -713,32 +702,12 @@ namespace win_app
         /// </summary>
         internal static bool SearchInGroupsByMobile(HDS_Search.PhonesInCurrentSearchDataTable table, string key, out string er)
         {
-            try
-            {
-                key = (key == null) ? "" : key.Trim();
-                return SearchInGroups(table, key, true, out er);
-            }
-            catch (Exception e)
-            {
-                er = "Exception in BasicClass.SearchInGroupsByMobile: " + e.Message;
-                WriteToLog(er);
-                return false;
-            }
+            return SearchInGroups(table, key, true, out er);
         }
 
         internal static bool SearchInGroupsByNameOrNote(HDS_Search.PhonesInCurrentSearchDataTable table, string key, out string er)
         {
-            try
-            {
-                key = (key == null) ? "" : key.Trim();
-                return SearchInGroups(table, key, false, out er);
-            }
-            catch (Exception e)
-            {
-                er = "Exception in BasicClass.SearchInGroupsByNameOrNote: " + e.Message;
-                WriteToLog(er);
-                return false;
-            }
+            return SearchInGroups(table, key, false, out er);
         }
 
         /// <summary>
@@ -749,6 +718,7 @@ namespace win_app
         {
             try
             {
+                key = (key == null) ? "" : key.Trim();
                 table.Clear();
                 table.AcceptChanges();
                 if (_basicConnection.State != ConnectionState.Open) _basicConnection.Open();
@@ -811,10 +781,10 @@ namespace win_app
         {
             try
             {
-                if (!UpdatePhoneRecord(row.Group_Id, row.Mobile_Number, New_Mobile, Person_Name, Person_Note, out er)) return false;
+                if (!UpdatePhoneRecord(row.Group_Id, row.Mobile_Number, New_Mobile, ref Person_Name, ref Person_Note, out er)) return false;
                 row.Mobile_Number = New_Mobile;
-                row.Person_Name = (Person_Name.Length > 125) ? Person_Name.Substring(0, 125) : Person_Name;
-                row.Person_Note = (Person_Note.Length > 125) ? Person_Note.Substring(0, 125) : Person_Note;
+                row.Person_Name = Person_Name;
+                row.Person_Note = Person_Note;
                 er = "OK";
                 return true;
             }

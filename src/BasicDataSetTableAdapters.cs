@@ -13,99 +13,7 @@ namespace win_app.BasicDataSetTableAdapters
     [System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
     public partial class DB_ADMINTableAdapter : System.ComponentModel.Component
     {
-        private OleDbDataAdapter _adapter;
-
-        private OleDbConnection _connection;
-
-        public DB_ADMINTableAdapter()
-        {
-        }
-
-        private OleDbDataAdapter Adapter
-        {
-            get
-            {
-                if ((this._adapter == null))
-                {
-                    this.InitAdapter();
-                }
-                return this._adapter;
-            }
-        }
-
-        /// <summary>
-        /// There is no stored connection string: the connection is set by whoever creates the adapter.
-        /// </summary>
-        internal OleDbConnection Connection
-        {
-            get
-            {
-                return this._connection;
-            }
-            set
-            {
-                this._connection = value;
-                if ((this.Adapter.InsertCommand != null))
-                {
-                    this.Adapter.InsertCommand.Connection = value;
-                }
-                if ((this.Adapter.DeleteCommand != null))
-                {
-                    this.Adapter.DeleteCommand.Connection = value;
-                }
-                if ((this.Adapter.UpdateCommand != null))
-                {
-                    this.Adapter.UpdateCommand.Connection = value;
-                }
-                if ((this.Adapter.SelectCommand != null))
-                {
-                    this.Adapter.SelectCommand.Connection = value;
-                }
-            }
-        }
-
-        private void InitAdapter()
-        {
-            this._adapter = new OleDbDataAdapter();
-            DataTableMapping tableMapping = new DataTableMapping();
-            tableMapping.SourceTable = "Table";
-            tableMapping.DataSetTable = "DB_ADMIN";
-            tableMapping.ColumnMappings.Add("U_Code", "U_Code");
-            this._adapter.TableMappings.Add(tableMapping);
-            this._adapter.DeleteCommand = new OleDbCommand();
-            this._adapter.DeleteCommand.Connection = this.Connection;
-            this._adapter.DeleteCommand.CommandText = "DELETE FROM DB_ADMIN WHERE ((U_Code = ?))";
-            this._adapter.DeleteCommand.CommandType = CommandType.Text;
-            this._adapter.DeleteCommand.Parameters.Add(new OleDbParameter("Original_U_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "U_Code", DataRowVersion.Original, false, null));
-            this._adapter.InsertCommand = new OleDbCommand();
-            this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO DB_ADMIN (U_Code) VALUES (?)";
-            this._adapter.InsertCommand.CommandType = CommandType.Text;
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("U_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "U_Code", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand = new OleDbCommand();
-            this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE DB_ADMIN SET U_Code = ? WHERE ((U_Code = ?))";
-            this._adapter.UpdateCommand.CommandType = CommandType.Text;
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("U_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "U_Code", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_U_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "U_Code", DataRowVersion.Original, false, null));
-            this._adapter.SelectCommand = new OleDbCommand();
-            this._adapter.SelectCommand.Connection = this.Connection;
-            this._adapter.SelectCommand.CommandText = "SELECT U_Code FROM DB_ADMIN";
-            this._adapter.SelectCommand.CommandType = CommandType.Text;
-        }
-
-        [System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Fill, true)]
-        public virtual int Fill(BasicDataSet.DB_ADMINDataTable dataTable)
-        {
-            dataTable.Clear();
-            int returnValue = this.Adapter.Fill(dataTable);
-            return returnValue;
-        }
-
-        public virtual int Update(BasicDataSet.DB_ADMINDataTable dataTable)
-        {
-            return this.Adapter.Update(dataTable);
-        }
+        // Named by BasicClass only; the code reads and writes this table with its own commands.
     }
 
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -603,10 +511,6 @@ namespace win_app.BasicDataSetTableAdapters
                 {
                     this.Adapter.InsertCommand.Connection = value;
                 }
-                if ((this.Adapter.SelectCommand != null))
-                {
-                    this.Adapter.SelectCommand.Connection = value;
-                }
             }
         }
 
@@ -629,18 +533,6 @@ namespace win_app.BasicDataSetTableAdapters
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Mobile_Number", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Mobile_Number", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Person_Name", OleDbType.WChar, 125, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Person_Name", DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Person_Note", OleDbType.WChar, 125, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Person_Note", DataRowVersion.Current, false, null));
-            this._adapter.SelectCommand = new OleDbCommand();
-            this._adapter.SelectCommand.Connection = this.Connection;
-            this._adapter.SelectCommand.CommandText = "SELECT Group_Id, Mobile_Number, Person_Name, Person_Note FROM PHONES_DATA";
-            this._adapter.SelectCommand.CommandType = CommandType.Text;
-        }
-
-        [System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Fill, true)]
-        public virtual int Fill(BasicDataSet.PHONES_DATADataTable dataTable)
-        {
-            dataTable.Clear();
-            int returnValue = this.Adapter.Fill(dataTable);
-            return returnValue;
         }
 
         public virtual int Update(BasicDataSet.PHONES_DATADataTable dataTable)
@@ -655,138 +547,6 @@ namespace win_app.BasicDataSetTableAdapters
     [System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
     public partial class SENT_MESSAGESTableAdapter : System.ComponentModel.Component
     {
-        private OleDbDataAdapter _adapter;
-
-        private OleDbConnection _connection;
-
-        public SENT_MESSAGESTableAdapter()
-        {
-        }
-
-        private OleDbDataAdapter Adapter
-        {
-            get
-            {
-                if ((this._adapter == null))
-                {
-                    this.InitAdapter();
-                }
-                return this._adapter;
-            }
-        }
-
-        /// <summary>
-        /// There is no stored connection string: the connection is set by whoever creates the adapter.
-        /// </summary>
-        internal OleDbConnection Connection
-        {
-            get
-            {
-                return this._connection;
-            }
-            set
-            {
-                this._connection = value;
-                if ((this.Adapter.InsertCommand != null))
-                {
-                    this.Adapter.InsertCommand.Connection = value;
-                }
-                if ((this.Adapter.DeleteCommand != null))
-                {
-                    this.Adapter.DeleteCommand.Connection = value;
-                }
-                if ((this.Adapter.UpdateCommand != null))
-                {
-                    this.Adapter.UpdateCommand.Connection = value;
-                }
-                if ((this.Adapter.SelectCommand != null))
-                {
-                    this.Adapter.SelectCommand.Connection = value;
-                }
-            }
-        }
-
-        private void InitAdapter()
-        {
-            this._adapter = new OleDbDataAdapter();
-            DataTableMapping tableMapping = new DataTableMapping();
-            tableMapping.SourceTable = "Table";
-            tableMapping.DataSetTable = "SENT_MESSAGES";
-            tableMapping.ColumnMappings.Add("Msg_Serial", "Msg_Serial");
-            tableMapping.ColumnMappings.Add("Msg_Code", "Msg_Code");
-            tableMapping.ColumnMappings.Add("Msg_Batch_Id", "Msg_Batch_Id");
-            tableMapping.ColumnMappings.Add("Msg_Carrier_Id", "Msg_Carrier_Id");
-            tableMapping.ColumnMappings.Add("Msg_U_Code", "Msg_U_Code");
-            tableMapping.ColumnMappings.Add("Msg_Sending_Type", "Msg_Sending_Type");
-            tableMapping.ColumnMappings.Add("Msg_Is_Unicode", "Msg_Is_Unicode");
-            tableMapping.ColumnMappings.Add("Msg_From", "Msg_From");
-            tableMapping.ColumnMappings.Add("Msg_To", "Msg_To");
-            tableMapping.ColumnMappings.Add("Msg_Body", "Msg_Body");
-            tableMapping.ColumnMappings.Add("Msg_Parts", "Msg_Parts");
-            tableMapping.ColumnMappings.Add("Msg_Cost", "Msg_Cost");
-            tableMapping.ColumnMappings.Add("Msg_Inserted_At", "Msg_Inserted_At");
-            tableMapping.ColumnMappings.Add("Msg_Scheduled_At", "Msg_Scheduled_At");
-            tableMapping.ColumnMappings.Add("Msg_Scheduled_Name", "Msg_Scheduled_Name");
-            this._adapter.TableMappings.Add(tableMapping);
-            this._adapter.DeleteCommand = new OleDbCommand();
-            this._adapter.DeleteCommand.Connection = this.Connection;
-            this._adapter.DeleteCommand.CommandText = "DELETE FROM SENT_MESSAGES WHERE ((Msg_Serial = ?))";
-            this._adapter.DeleteCommand.CommandType = CommandType.Text;
-            this._adapter.DeleteCommand.Parameters.Add(new OleDbParameter("Original_Msg_Serial", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Serial", DataRowVersion.Original, false, null));
-            this._adapter.InsertCommand = new OleDbCommand();
-            this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO SENT_MESSAGES (Msg_Code, Msg_Batch_Id, Msg_Carrier_Id, Msg_U_Code, Msg_Sending_Type, Msg_Is_Unicode, Msg_From, Msg_To, Msg_Body, Msg_Parts, Msg_Cost, Msg_Inserted_At, Msg_Scheduled_At, Msg_Scheduled_Name) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
-            this._adapter.InsertCommand.CommandType = CommandType.Text;
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Code", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Batch_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Batch_Id", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Carrier_Id", OleDbType.WChar, 20, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Carrier_Id", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_U_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_U_Code", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Sending_Type", OleDbType.UnsignedTinyInt, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Sending_Type", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Is_Unicode", OleDbType.Boolean, 2, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Is_Unicode", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_From", OleDbType.WChar, 11, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_From", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_To", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_To", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Body", OleDbType.LongVarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Body", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Parts", OleDbType.UnsignedTinyInt, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Parts", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Cost", OleDbType.Single, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Cost", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Inserted_At", OleDbType.Date, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Inserted_At", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Scheduled_At", OleDbType.Date, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Scheduled_At", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Msg_Scheduled_Name", OleDbType.WChar, 125, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Scheduled_Name", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand = new OleDbCommand();
-            this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE SENT_MESSAGES SET Msg_Code = ?, Msg_Batch_Id = ?, Msg_Carrier_Id = ?, Msg_U_Code = ?, Msg_Sending_Type = ?, Msg_Is_Unicode = ?, Msg_From = ?, Msg_To = ?, Msg_Body = ?, Msg_Parts = ?, Msg_Cost = ?, Msg_Inserted_At = ?, Msg_Scheduled_At = ?, Msg_Scheduled_Name = ? WHERE ((Msg_Serial = ?))";
-            this._adapter.UpdateCommand.CommandType = CommandType.Text;
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Code", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Batch_Id", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Batch_Id", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Carrier_Id", OleDbType.WChar, 20, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Carrier_Id", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_U_Code", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_U_Code", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Sending_Type", OleDbType.UnsignedTinyInt, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Sending_Type", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Is_Unicode", OleDbType.Boolean, 2, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Is_Unicode", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_From", OleDbType.WChar, 11, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_From", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_To", OleDbType.Double, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_To", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Body", OleDbType.LongVarWChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Body", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Parts", OleDbType.UnsignedTinyInt, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Parts", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Cost", OleDbType.Single, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Cost", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Inserted_At", OleDbType.Date, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Inserted_At", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Scheduled_At", OleDbType.Date, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Scheduled_At", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Msg_Scheduled_Name", OleDbType.WChar, 125, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Scheduled_Name", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_Msg_Serial", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Msg_Serial", DataRowVersion.Original, false, null));
-            this._adapter.SelectCommand = new OleDbCommand();
-            this._adapter.SelectCommand.Connection = this.Connection;
-            this._adapter.SelectCommand.CommandText = "SELECT Msg_Serial, Msg_Code, Msg_Batch_Id, Msg_Carrier_Id, Msg_U_Code, Msg_Sending_Type, Msg_Is_Unicode, Msg_From, Msg_To, Msg_Body, Msg_Parts, Msg_Cost, Msg_Inserted_At, Msg_Scheduled_At, Msg_Scheduled_Name FROM SENT_MESSAGES";
-            this._adapter.SelectCommand.CommandType = CommandType.Text;
-        }
-
-        [System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Fill, true)]
-        public virtual int Fill(BasicDataSet.SENT_MESSAGESDataTable dataTable)
-        {
-            dataTable.Clear();
-            int returnValue = this.Adapter.Fill(dataTable);
-            return returnValue;
-        }
-
-        public virtual int Update(BasicDataSet.SENT_MESSAGESDataTable dataTable)
-        {
-            return this.Adapter.Update(dataTable);
-        }
+        // Named by BasicClass only; the code reads and writes this table with its own commands.
     }
 }

@@ -119,39 +119,34 @@ namespace win_app
         {
             try
             {
-                FillTemplatesList_Core(selected_id);
+                DataTable dt = new DataTable("TEMPLATES");
+                dt.Columns.Add("Template_Id", typeof(int));
+                dt.Columns.Add("Template_Name", typeof(string));
+                dt.Rows.Add(0, "(No template)");
+                BasicDataSet.TEMPLATES_DATARow[] rows = (BasicDataSet.TEMPLATES_DATARow[])(BasicClass._basicDataSet.TEMPLATES_DATA.Select("Template_Is_Deleted = 0", "Template_Name", DataViewRowState.CurrentRows));
+                if (rows != null)
+                {
+                    foreach (BasicDataSet.TEMPLATES_DATARow row in rows)
+                    {
+                        if (BasicClass.CurrentUser.Parent_Code > 0)
+                        {
+                            if (BasicClass._basicDataSet.USERS_FOR_TEMPLATES.FindByTemplate_IdU_Code(row.Template_Id, BasicClass.CurrentUser.Code) == null)
+                                continue;
+                        }
+                        dt.Rows.Add(row.Template_Id, row.Template_Name);
+                    }
+                }
+                cmbTemplates.DataSource = dt;
+                cmbTemplates.DisplayMember = "Template_Name";
+                cmbTemplates.ValueMember = "Template_Id";
+                cmbTemplates.SelectedValue = selected_id;
+                if (cmbTemplates.SelectedIndex < 0) cmbTemplates.SelectedIndex = 0;
             }
             catch (Exception ex)
             {
                 _er = "Exception in frmGroupManagement_en.FillTemplatesList: " + ex.Message;
                 BasicClass.WriteToLog(_er);
             }
-        }
-
-        void FillTemplatesList_Core(int selected_id)
-        {
-            DataTable dt = new DataTable("TEMPLATES");
-            dt.Columns.Add("Template_Id", typeof(int));
-            dt.Columns.Add("Template_Name", typeof(string));
-            dt.Rows.Add(0, "(No template)");
-            BasicDataSet.TEMPLATES_DATARow[] rows = (BasicDataSet.TEMPLATES_DATARow[])(BasicClass._basicDataSet.TEMPLATES_DATA.Select("Template_Is_Deleted = 0", "Template_Name", DataViewRowState.CurrentRows));
-            if (rows != null)
-            {
-                foreach (BasicDataSet.TEMPLATES_DATARow row in rows)
-                {
-                    if (BasicClass.CurrentUser.Parent_Code > 0)
-                    {
-                        if (BasicClass._basicDataSet.USERS_FOR_TEMPLATES.FindByTemplate_IdU_Code(row.Template_Id, BasicClass.CurrentUser.Code) == null)
-                            continue;
-                    }
-                    dt.Rows.Add(row.Template_Id, row.Template_Name);
-                }
-            }
-            cmbTemplates.DataSource = dt;
-            cmbTemplates.DisplayMember = "Template_Name";
-            cmbTemplates.ValueMember = "Template_Id";
-            cmbTemplates.SelectedValue = selected_id;
-            if (cmbTemplates.SelectedIndex < 0) cmbTemplates.SelectedIndex = 0;
         }
 
         private void cmbTemplates_DropDown(object sender, EventArgs e)
@@ -919,7 +914,7 @@ namespace win_app
                     if (pr == null || pr.Group_Is_Deleted) continue;
                     bgr = bk.GROUPS_DATA.NewGROUPS_DATARow();
                     bgr.Group_Id = pr.Group_Id;
-                    if (bk.GROUPS_DATA.Columns.Contains("Group_Is_Deleted")) bgr["Group_Is_Deleted"] = false;
+                    bgr.Group_Is_Deleted = false;
                     bgr.Template_Id = pr.Template_Id;
                     bgr.Group_Last_Edit_At = pr.Group_Last_Edit_At;
                     bgr.Group_Name = pr.Group_Name;
@@ -931,7 +926,7 @@ namespace win_app
                     foreach (HDS_General.ONLINE_MOBILESRow m in mobiles)
                     {
                         bpr = bk.PHONES_DATA.NewPHONES_DATARow();
-                        bpr["Group_Id"] = pr.Group_Id;
+                        bpr.Group_Id = pr.Group_Id;
                         bpr.Mobile_Number = m.Mobile_Number;
                         bpr.Person_Name = m.IsNull("Person_Name") ? "" : m.Person_Name;
                         bpr.Person_Note = m.IsNull("Person_Note") ? "" : m.Person_Note;

@@ -868,46 +868,9 @@ namespace win_app
         private MultiDirectMessagesDelegate _multi_direct_delegate = null;
         private AsyncCallback _multi_direct_callback = null;
 
-        /// <summary>
-        /// Runs on a worker thread: opens one batch and submits the numbers in chunks of
-        /// BasicClass.Sending_Speed. Each chunk records itself and updates the list through
-        /// BasicClass.UpdateMainFormForMultiSend. A stop request ends the loop before the next
-        /// chunk.
-        /// </summary>
         private void SubmitMultiDirect(int msg_originator_id, long[] msg_to, bool msg_unicode, string msg_body)
         {
-            try
-            {
-                _success = Server_Class.LoadCurrentUserBalance(out _er);
-                if (!_success) return;
-                if (BasicClass.CurrentUser.Balance < BasicClass.Get_Message_Concat(msg_body, msg_unicode) * msg_to.Length)
-                {
-                    _success = false;
-                    _er = "You do not have enough balance to send this message.";
-                    return;
-                }
-
-                int bat_id;
-                _success = Server_Class.MultiDirect_Start_Batch(msg_originator_id, msg_to.Length, msg_unicode, msg_body, out bat_id, out _er);
-                if (!_success) return;
-
-                int speed = (BasicClass.Sending_Speed < 1) ? 1 : BasicClass.Sending_Speed;
-                for (int start = 0; start < msg_to.Length; start += speed)
-                {
-                    if (BasicClass.Stop_Sending) break;
-
-                    long[] chunk = new long[Math.Min(speed, msg_to.Length - start)];
-                    Array.Copy(msg_to, start, chunk, 0, chunk.Length);
-                    _success = Server_Class.MultiDirect_Submit(msg_originator_id, chunk, msg_unicode, msg_body, bat_id, out _er);
-                    if (!_success) return;
-                }
-            }
-            catch (Exception Ex)
-            {
-                _success = false;
-                _er = "Exception in frmNormalMessages_en.SubmitMultiDirect: " + Ex.Message;
-                BasicClass.WriteToLog(_er);
-            }
+            SubmitMulti(msg_originator_id, msg_to, msg_unicode, msg_body, false, DateTime.MinValue, "");
         }
 
         private void SubmitMultiDirect_Callback(IAsyncResult ar)
@@ -931,10 +894,18 @@ namespace win_app
         private MultiScheduledMessagesDelegate _multi_scheduled_delegate = null;
         private AsyncCallback _multi_scheduled_callback = null;
 
-        /// <summary>
-        /// Same as SubmitMultiDirect, for a named batch delivered at the schedule time.
-        /// </summary>
         private void SubmitMultiScheduled(int msg_originator_id, long[] msg_to, bool msg_unicode, string msg_body, DateTime msg_schedule_time, string msg_schedule_name)
+        {
+            SubmitMulti(msg_originator_id, msg_to, msg_unicode, msg_body, true, msg_schedule_time, msg_schedule_name);
+        }
+
+        /// <summary>
+        /// Runs on a worker thread: opens one batch (named and delivered at the schedule time when
+        /// scheduled) and submits the numbers in chunks of BasicClass.Sending_Speed. Each chunk
+        /// records itself and updates the list through BasicClass.UpdateMainFormForMultiSend. A
+        /// stop request ends the loop before the next chunk.
+        /// </summary>
+        private void SubmitMulti(int msg_originator_id, long[] msg_to, bool msg_unicode, string msg_body, bool scheduled, DateTime msg_schedule_time, string msg_schedule_name)
         {
             try
             {
@@ -948,7 +919,10 @@ namespace win_app
                 }
 
                 int bat_id;
-                _success = Server_Class.MultiScheduled_Start_Batch(msg_schedule_name, msg_schedule_time, msg_originator_id, msg_to.Length, msg_unicode, msg_body, out bat_id, out _er);
+                if (scheduled)
+                    _success = Server_Class.MultiScheduled_Start_Batch(msg_schedule_name, msg_schedule_time, msg_originator_id, msg_to.Length, msg_unicode, msg_body, out bat_id, out _er);
+                else
+                    _success = Server_Class.MultiDirect_Start_Batch(msg_originator_id, msg_to.Length, msg_unicode, msg_body, out bat_id, out _er);
                 if (!_success) return;
 
                 int speed = (BasicClass.Sending_Speed < 1) ? 1 : BasicClass.Sending_Speed;
@@ -958,14 +932,17 @@ namespace win_app
 
                     long[] chunk = new long[Math.Min(speed, msg_to.Length - start)];
                     Array.Copy(msg_to, start, chunk, 0, chunk.Length);
-                    _success = Server_Class.MultiScheduled_Submit(msg_originator_id, chunk, msg_unicode, msg_body, msg_schedule_time, msg_schedule_name, bat_id, out _er);
+                    if (scheduled)
+                        _success = Server_Class.MultiScheduled_Submit(msg_originator_id, chunk, msg_unicode, msg_body, msg_schedule_time, msg_schedule_name, bat_id, out _er);
+                    else
+                        _success = Server_Class.MultiDirect_Submit(msg_originator_id, chunk, msg_unicode, msg_body, bat_id, out _er);
                     if (!_success) return;
                 }
             }
             catch (Exception Ex)
             {
                 _success = false;
-                _er = "Exception in frmNormalMessages_en.SubmitMultiScheduled: " + Ex.Message;
+                _er = "Exception in frmNormalMessages_en.SubmitMulti: " + Ex.Message;
                 BasicClass.WriteToLog(_er);
             }
         }

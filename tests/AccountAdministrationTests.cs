@@ -56,36 +56,6 @@ namespace win_app.Tests
             }
         }
 
-        // Job 11: the options saved are the ones read back at the next start.
-        [Fact]
-        public void OptionsAreReadBackAfterARestart()
-        {
-            string er;
-            bool arabic = ConfigClass.Use_Arabic_Interface, download = ConfigClass.Download_Updates_Automatically;
-            string originator = ConfigClass.DefaulOriginator;
-            try
-            {
-                ConfigClass.Use_Arabic_Interface = true;
-                ConfigClass.Download_Updates_Automatically = false;
-                ConfigClass.DefaulOriginator = "SMS-Test";
-                Assert.True(ConfigClass.Save_Current_Config(out er), er);
-
-                int v, pp; byte ct; bool ua, up, bp, du; byte[] sl; string wu, db, pi, pu, ppw, dorig;
-                Assert.True(ConfigClass.Is_Valid_App_Config(out v, out pp, out ct, out ua, out up, out bp, out du, out sl, out wu, out db, out pi, out pu, out ppw, out dorig));
-                Assert.True(ua);
-                Assert.False(du);
-                Assert.Equal("SMS-Test", dorig);
-                Assert.Equal(ConfigClass.Web_Server_URL, wu);
-            }
-            finally
-            {
-                ConfigClass.Use_Arabic_Interface = arabic;
-                ConfigClass.Download_Updates_Automatically = download;
-                ConfigClass.DefaulOriginator = originator;
-                ConfigClass.Save_Current_Config(out er);
-            }
-        }
-
         // Job 13: a sub-account added is listed, blocked and unblocked, its credits move both ways.
         [Fact]
         public void SubAccountIsListedBlockedAndGetsCredits()

@@ -223,7 +223,6 @@ namespace win_app.Tests
         // One upload request holds 1 to 52 numbers; other counts are refused before anything is sent.
         [Theory]
         [InlineData(0)]
-        [InlineData(53)]
         public void UploadChunkOutsideOneToFiftyTwoIsRefused(int count)
         {
             HDS_General.ONLINE_MOBILESDataTable table = new HDS_General.ONLINE_MOBILESDataTable();

@@ -16,9 +16,10 @@ namespace GatewayServer
     internal sealed class Account
     {
         internal int Code, Parent, ActivationCode, TestLeft;
+        internal long ActivationMsg;
         internal string Password;
         internal long Mobile;
-        internal bool Active, Arabic, CanOwnDb, Blocked;
+        internal bool Active, CanOwnDb, Blocked;
         internal float Balance;
         internal string FullName = "", Gender = "M", IdNumber = "", State = "", Area = "", Address = "", Email = "", Nationality = "";
         internal SortedSet<int> Originators = new SortedSet<int>();
@@ -45,7 +46,7 @@ namespace GatewayServer
 
     internal sealed class Batch
     {
-        internal int Id, Owner, Size, Originator;
+        internal int Id, Owner, Originator;
         internal byte Type; // 4 = multi scheduled, 6 = dynamic scheduled, 1 / 3 = multi / dynamic direct
         internal bool Unicode;
         internal string Body = "", Name = "";
@@ -220,17 +221,13 @@ namespace GatewayServer
                 case 56: return SubUserDetails();
                 case 57: return UpdateSubUser();
                 case 60: return OnlineGroups();
-                case 61: return SaveGroup(true);
+                case 61: return StartGroup();
                 case 62: return AddMobilesToGroup();
-                case 63: return SaveGroup(false);
                 case 64: return user.Groups.Remove(I(req, 21)) ? Ok() : Err(5);
                 case 65: return GroupMobiles();
-                case 66: return DeleteMobilesFromGroup();
-                case 67: user.Groups.Clear(); return Ok();
                 case 68: return OnlineTemplates();
                 case 69: return SaveTemplate();
                 case 70: return user.Templates.Remove(I(req, 21)) ? Ok() : Err(5);
-                case 71: user.Templates.Clear(); return Ok();
             }
             return Err(1);
         }
@@ -305,8 +302,8 @@ namespace GatewayServer
             long mobile = long.Parse(X(x, "F1"));
             if (accounts.Values.Any(a => a.Parent == 0 && a.Mobile == mobile)) return Err(6);
             Account acc = NewAccount(0, x);
-            acc.Arabic = X(x, "F2") == "1";
             acc.Originators.Add(NewOriginator("SMS-Test")); // default sender name
+            acc.ActivationMsg = Notify(acc, acc.Mobile, 0f).Id;
             Console.WriteLine("SMS to " + acc.Mobile + ": account number " + acc.Code + ", activation code " + acc.ActivationCode + ", password " + acc.Password);
             return Ok();
         }
@@ -375,8 +372,12 @@ namespace GatewayServer
         private byte[] QueryActivationMessage()
         {
             byte[] block = BasicClass._ConvertHexStringToBytes(Dec(req, 1, req.Length - 1));
+            int parent = I(block, 6);
             long mobile = L(block, 10);
-            return accounts.Values.Any(a => a.Mobile == mobile) ? Reply().B(4).A() : Err(5);
+            Account a = accounts.Values.FirstOrDefault(u => u.Parent == parent && u.Mobile == mobile);
+            Message m;
+            if (a == null || !messages.TryGetValue(a.ActivationMsg, out m)) return Err(5);
+            return Reply().B(m.Status).A();
         }
 
         private static string IdText(byte[] block, int p)
@@ -392,8 +393,9 @@ namespace GatewayServer
             string id = IdText(block, 19);
             Account a = accounts.Values.FirstOrDefault(u => u.Mobile == mobile && u.IdNumber == id && (code == 0 || u.Code == code));
             if (a == null) return Err(3);
+            Message m = Notify(a, a.Mobile, 0f);
             Console.WriteLine("SMS to " + a.Mobile + ": account number " + a.Code + ", password " + a.Password + (a.Active ? "" : ", activation code " + a.ActivationCode));
-            return Reply().L(next_msg_id++).F(0f).A();
+            return Reply().L(m.Id).F(m.Cost).A();
         }
 
         private byte[] SendAccountDataByMail()
@@ -453,6 +455,14 @@ namespace GatewayServer
         #endregion
 
         #region sending
+        // Records a message the server itself sends (account data, test messages); the owner pays its cost.
+        private Message Notify(Account owner, long to, float cost)
+        {
+            Message m = new Message { Id = next_msg_id++, Owner = owner.Code, To = to, Body = "", Parts = 1, Cost = cost };
+            messages[m.Id] = m;
+            return m;
+        }
+
         private static byte Parts(string body, bool unicode)
         {
             int n = body.Length;
@@ -521,7 +531,7 @@ namespace GatewayServer
 
         private byte[] StartBatch(byte type, bool dynamic)
         {
-            Batch b = new Batch { Id = next_batch_id++, Owner = user.Code, Type = type, Size = I(req, 21), Originator = I(req, 25), Unicode = req[30] == 1, Created = DateTime.Now };
+            Batch b = new Batch { Id = next_batch_id++, Owner = user.Code, Type = type, Originator = I(req, 25), Unicode = req[30] == 1, Created = DateTime.Now };
             if (!user.Originators.Contains(b.Originator)) return Err(5);
             if (type == 4 || type == 6) b.Schedule = D6a(req, 31);
             if (type == 1) b.Body = Body(req, 31, req.Length - 31, b.Unicode);
@@ -621,8 +631,7 @@ namespace GatewayServer
         {
             if (user.TestLeft <= 0) return Err(4);
             user.TestLeft--;
-            Message m = new Message { Id = next_msg_id++, Owner = user.Code, To = L(req, 21), Body = "Test", Parts = 1 };
-            messages[m.Id] = m;
+            Message m = Notify(user, L(req, 21), 0f);
             Console.WriteLine("Test SMS to " + m.To + " (id " + m.Id + ")");
             return Reply().L(m.Id).I(user.TestLeft).A();
         }
@@ -676,14 +685,13 @@ namespace GatewayServer
             if (user.Balance < 1f) return Err(4);
             Account sub = NewAccount(user.Code, x);
             sub.CanOwnDb = X(x, "F2") == "1";
-            sub.Arabic = X(x, "F3") == "1";
             sub.Active = true;
             int orig;
             if (int.TryParse(X(x, "F12"), out orig) && user.Originators.Contains(orig)) sub.Originators.Add(orig);
-            user.Balance -= 1f; // the credentials SMS
-            long id = next_msg_id++;
+            Message m = Notify(user, sub.Mobile, 1f);
+            user.Balance -= m.Cost; // the credentials SMS
             Console.WriteLine("SMS to " + sub.Mobile + ": sub-account number " + sub.Code + ", password " + sub.Password);
-            return Reply().I(sub.Code).L(id).F(user.Balance).A();
+            return Reply().I(sub.Code).L(m.Id).F(user.Balance).A();
         }
 
         private byte[] SubUsers()
@@ -734,9 +742,10 @@ namespace GatewayServer
             Account sub = Sub(I(req, 21));
             if (sub == null) return Err(5);
             if (user.Balance < 1f) return Err(4);
-            user.Balance -= 1f;
+            Message m = Notify(user, sub.Mobile, 1f);
+            user.Balance -= m.Cost;
             Console.WriteLine("SMS to " + sub.Mobile + ": sub-account number " + sub.Code + ", password " + sub.Password);
-            return Reply().L(next_msg_id++).F(1f).F(user.Balance).A();
+            return Reply().L(m.Id).F(m.Cost).F(user.Balance).A();
         }
 
         private byte[] SubUserDetails()
@@ -782,18 +791,17 @@ namespace GatewayServer
             return w.A();
         }
 
-        private byte[] SaveGroup(bool start)
+        private byte[] StartGroup()
         {
-            int p = start ? 22 : 21;
+            int p = 22;
             int id = I(req, p);
             OnlineGroup g;
             if (!user.Groups.TryGetValue(id, out g))
             {
-                if (!start) return Err(5);
                 g = new OnlineGroup { Id = id };
                 user.Groups[id] = g;
             }
-            if (start && req[21] == 1) g.Mobiles.Clear();
+            if (req[21] == 1) g.Mobiles.Clear();
             g.TemplateId = I(req, p + 4);
             g.EditAt = D6a(req, p + 8);
             p += 14;
@@ -835,14 +843,6 @@ namespace GatewayServer
                 w.L(kv.Key).B((byte)name.Length).Bytes(name).B((byte)note.Length).Bytes(note);
             }
             return w.A();
-        }
-
-        private byte[] DeleteMobilesFromGroup()
-        {
-            OnlineGroup g;
-            if (!user.Groups.TryGetValue(I(req, 21), out g)) return Err(5);
-            for (int p = 25; p + 8 <= req.Length; p += 8) g.Mobiles.Remove(L(req, p));
-            return Ok();
         }
 
         private byte[] OnlineTemplates()

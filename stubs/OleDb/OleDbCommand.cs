@@ -16,7 +16,6 @@ namespace System.Data.OleDb
         CommandType _commandType = CommandType.Text;
         int _commandTimeout = 30;
         OleDbConnection _connection;
-        OleDbTransaction _transaction;
         readonly OleDbParameterCollection _parameters = new OleDbParameterCollection();
         UpdateRowSource _updatedRowSource = UpdateRowSource.Both;
         bool _designTimeVisible = true;
@@ -25,22 +24,10 @@ namespace System.Data.OleDb
         {
         }
 
-        public OleDbCommand(string cmdText)
-        {
-            CommandText = cmdText;
-        }
-
         public OleDbCommand(string cmdText, OleDbConnection connection)
         {
             CommandText = cmdText;
             _connection = connection;
-        }
-
-        public OleDbCommand(string cmdText, OleDbConnection connection, OleDbTransaction transaction)
-        {
-            CommandText = cmdText;
-            _connection = connection;
-            _transaction = transaction;
         }
 
         public override string CommandText
@@ -73,16 +60,11 @@ namespace System.Data.OleDb
             set { _connection = (OleDbConnection)value; }
         }
 
-        public new OleDbTransaction Transaction
-        {
-            get { return _transaction; }
-            set { _transaction = value; }
-        }
-
+        // The program runs no transactions.
         protected override DbTransaction DbTransaction
         {
-            get { return _transaction; }
-            set { _transaction = (OleDbTransaction)value; }
+            get { return null; }
+            set { if (value != null) throw new NotSupportedException(); }
         }
 
         public new OleDbParameterCollection Parameters { get { return _parameters; } }
@@ -101,14 +83,9 @@ namespace System.Data.OleDb
             set { _designTimeVisible = value; }
         }
 
-        public new OleDbParameter CreateParameter()
-        {
-            return new OleDbParameter();
-        }
-
         protected override DbParameter CreateDbParameter()
         {
-            return CreateParameter();
+            return new OleDbParameter();
         }
 
         public override void Cancel()
@@ -142,10 +119,10 @@ namespace System.Data.OleDb
 
         public new OleDbDataReader ExecuteReader()
         {
-            return ExecuteReader(CommandBehavior.Default);
+            return (OleDbDataReader)ExecuteDbDataReader(CommandBehavior.Default);
         }
 
-        public new OleDbDataReader ExecuteReader(CommandBehavior behavior)
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
             OleDbConnection conn = CheckConnection();
             if (conn.Excel != null)
@@ -153,11 +130,6 @@ namespace System.Data.OleDb
             SqliteCommand c = BuildSqliteCommand();
             // The connection is closed by the reader, so that the wrapper's state follows it.
             return new OleDbDataReader(c.ExecuteReader(behavior & ~CommandBehavior.CloseConnection), conn, behavior);
-        }
-
-        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
-        {
-            return ExecuteReader(behavior);
         }
 
         OleDbConnection CheckConnection()
@@ -172,13 +144,11 @@ namespace System.Data.OleDb
         SqliteCommand BuildSqliteCommand()
         {
             SqliteCommand c = _connection.Sqlite.CreateCommand();
-            c.CommandText = TranslateSql(_commandType == CommandType.TableDirect ? "SELECT * FROM [" + _commandText + "]" : _commandText);
+            c.CommandText = TranslateSql(_commandText);
             c.CommandTimeout = _commandTimeout;
-            if (_transaction != null) c.Transaction = _transaction.Inner;
             // Jet binds parameters by position, whatever their names: each ? takes the next one.
             foreach (OleDbParameter p in _parameters)
             {
-                if (p.Direction != ParameterDirection.Input && p.Direction != ParameterDirection.InputOutput) continue;
                 SqliteParameter sp = c.CreateParameter();
                 object v = ToSqliteValue(p);
                 if (v is DateTime) sp.DbType = DbType.DateTime;

@@ -103,21 +103,10 @@ namespace System.Data.OleDb
             _state = ConnectionState.Closed;
         }
 
-        public new OleDbTransaction BeginTransaction()
-        {
-            return BeginTransaction(IsolationLevel.ReadCommitted);
-        }
-
-        public new OleDbTransaction BeginTransaction(IsolationLevel isolationLevel)
-        {
-            return (OleDbTransaction)BeginDbTransaction(isolationLevel);
-        }
-
+        // The program runs no transactions.
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
         {
-            if (Sqlite == null)
-                throw new InvalidOperationException("The connection is not open.");
-            return new OleDbTransaction(this, Sqlite.BeginTransaction());
+            throw new NotSupportedException();
         }
 
         public override void ChangeDatabase(string databaseName)
@@ -125,14 +114,9 @@ namespace System.Data.OleDb
             throw new NotSupportedException();
         }
 
-        public new OleDbCommand CreateCommand()
-        {
-            return new OleDbCommand("", this);
-        }
-
         protected override DbCommand CreateDbCommand()
         {
-            return CreateCommand();
+            return new OleDbCommand("", this);
         }
 
         /// <summary>
@@ -146,22 +130,10 @@ namespace System.Data.OleDb
             if (schema != OleDbSchemaGuid.Tables || Excel == null)
                 throw new NotSupportedException("Only the sheet list of an Excel connection is available.");
             DataTable t = new DataTable("Tables");
-            t.Columns.Add("TABLE_CATALOG", typeof(string));
-            t.Columns.Add("TABLE_SCHEMA", typeof(string));
+            // The program reads only TABLE_NAME.
             t.Columns.Add("TABLE_NAME", typeof(string));
-            t.Columns.Add("TABLE_TYPE", typeof(string));
-            t.Columns.Add("TABLE_GUID", typeof(Guid));
-            t.Columns.Add("DESCRIPTION", typeof(string));
-            t.Columns.Add("TABLE_PROPID", typeof(long));
-            t.Columns.Add("DATE_CREATED", typeof(DateTime));
-            t.Columns.Add("DATE_MODIFIED", typeof(DateTime));
             foreach (string name in Excel.TableNames())
-            {
-                DataRow r = t.NewRow();
-                r["TABLE_NAME"] = name;
-                r["TABLE_TYPE"] = "TABLE";
-                t.Rows.Add(r);
-            }
+                t.Rows.Add(name);
             return t;
         }
 
@@ -175,39 +147,5 @@ namespace System.Data.OleDb
     public static class OleDbSchemaGuid
     {
         public static readonly Guid Tables = new Guid(0xc8b52229, 0x5cf3, 0x11ce, 0xad, 0xe5, 0x00, 0xaa, 0x00, 0x44, 0x77, 0x3d);
-    }
-
-    public sealed class OleDbTransaction : DbTransaction
-    {
-        readonly OleDbConnection _connection;
-        internal readonly SqliteTransaction Inner;
-
-        internal OleDbTransaction(OleDbConnection connection, SqliteTransaction inner)
-        {
-            _connection = connection;
-            Inner = inner;
-        }
-
-        public new OleDbConnection Connection { get { return _connection; } }
-
-        protected override DbConnection DbConnection { get { return _connection; } }
-
-        public override IsolationLevel IsolationLevel { get { return Inner.IsolationLevel; } }
-
-        public override void Commit()
-        {
-            Inner.Commit();
-        }
-
-        public override void Rollback()
-        {
-            Inner.Rollback();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing) Inner.Dispose();
-            base.Dispose(disposing);
-        }
     }
 }

@@ -18,16 +18,6 @@ namespace System.Data.OleDb
         {
         }
 
-        public OleDbDataAdapter(OleDbCommand selectCommand)
-        {
-            _selectCommand = selectCommand;
-        }
-
-        public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection)
-        {
-            _selectCommand = new OleDbCommand(selectCommandText, selectConnection);
-        }
-
         public new OleDbCommand SelectCommand
         {
             get { return _selectCommand; }

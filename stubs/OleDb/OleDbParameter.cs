@@ -12,11 +12,8 @@ namespace System.Data.OleDb
     {
         string _name = "";
         OleDbType _oleDbType = OleDbType.VarWChar;
-        bool _typeSet;
         ParameterDirection _direction = ParameterDirection.Input;
         bool _isNullable;
-        byte _precision;
-        byte _scale;
         int _size;
         string _sourceColumn = "";
         bool _sourceColumnNullMapping;
@@ -25,12 +22,6 @@ namespace System.Data.OleDb
 
         public OleDbParameter()
         {
-        }
-
-        public OleDbParameter(string name, object value)
-        {
-            _name = name;
-            Value = value;
         }
 
         public OleDbParameter(string name, OleDbType dataType)
@@ -45,31 +36,12 @@ namespace System.Data.OleDb
             _size = size;
         }
 
-        public OleDbParameter(string name, OleDbType dataType, int size, string srcColumn)
-            : this(name, dataType, size)
-        {
-            SourceColumn = srcColumn;
-        }
-
-        public OleDbParameter(string parameterName, OleDbType dbType, int size, ParameterDirection direction, bool isNullable,
-            byte precision, byte scale, string srcColumn, DataRowVersion srcVersion, object value)
-            : this(parameterName, dbType, size, srcColumn)
-        {
-            _direction = direction;
-            _isNullable = isNullable;
-            _precision = precision;
-            _scale = scale;
-            _sourceVersion = srcVersion;
-            _value = value;
-        }
-
         public OleDbParameter(string parameterName, OleDbType dbType, int size, ParameterDirection direction,
             byte precision, byte scale, string sourceColumn, DataRowVersion sourceVersion, bool sourceColumnNullMapping, object value)
-            : this(parameterName, dbType, size, sourceColumn)
+            : this(parameterName, dbType, size)
         {
+            SourceColumn = sourceColumn;
             _direction = direction;
-            _precision = precision;
-            _scale = scale;
             _sourceVersion = sourceVersion;
             _sourceColumnNullMapping = sourceColumnNullMapping;
             _value = value;
@@ -78,7 +50,7 @@ namespace System.Data.OleDb
         public OleDbType OleDbType
         {
             get { return _oleDbType; }
-            set { _oleDbType = value; _typeSet = true; }
+            set { _oleDbType = value; }
         }
 
         public override DbType DbType
@@ -138,7 +110,6 @@ namespace System.Data.OleDb
         public override void ResetDbType()
         {
             _oleDbType = OleDbType.VarWChar;
-            _typeSet = false;
         }
 
         public override ParameterDirection Direction
@@ -157,18 +128,6 @@ namespace System.Data.OleDb
         {
             get { return _name; }
             set { _name = value ?? ""; }
-        }
-
-        public override byte Precision
-        {
-            get { return _precision; }
-            set { _precision = value; }
-        }
-
-        public override byte Scale
-        {
-            get { return _scale; }
-            set { _scale = value; }
         }
 
         public override int Size
@@ -198,33 +157,7 @@ namespace System.Data.OleDb
         public override object Value
         {
             get { return _value; }
-            set
-            {
-                _value = value;
-                // A parameter given only a value takes its type from it.
-                if (!_typeSet && value != null && value != DBNull.Value)
-                {
-                    switch (Type.GetTypeCode(value.GetType()))
-                    {
-                        case TypeCode.Boolean: _oleDbType = OleDbType.Boolean; break;
-                        case TypeCode.Byte: _oleDbType = OleDbType.UnsignedTinyInt; break;
-                        case TypeCode.Int16: _oleDbType = OleDbType.SmallInt; break;
-                        case TypeCode.Int32: _oleDbType = OleDbType.Integer; break;
-                        case TypeCode.Int64: _oleDbType = OleDbType.BigInt; break;
-                        case TypeCode.Single: _oleDbType = OleDbType.Single; break;
-                        case TypeCode.Double: _oleDbType = OleDbType.Double; break;
-                        case TypeCode.Decimal: _oleDbType = OleDbType.Decimal; break;
-                        case TypeCode.DateTime: _oleDbType = OleDbType.DBTimeStamp; break;
-                        case TypeCode.String: _oleDbType = OleDbType.VarWChar; break;
-                        default: _oleDbType = OleDbType.Variant; break;
-                    }
-                }
-            }
-        }
-
-        public override string ToString()
-        {
-            return _name;
+            set { _value = value; }
         }
     }
 
@@ -236,43 +169,11 @@ namespace System.Data.OleDb
         {
         }
 
-        public new OleDbParameter this[int index]
-        {
-            get { return _items[index]; }
-            set { _items[index] = value; }
-        }
-
-        public new OleDbParameter this[string parameterName]
-        {
-            get { return _items[IndexOfChecked(parameterName)]; }
-            set { _items[IndexOfChecked(parameterName)] = value; }
-        }
-
         public OleDbParameter Add(OleDbParameter value)
         {
             if (value == null) throw new ArgumentNullException("value");
             _items.Add(value);
             return value;
-        }
-
-        public OleDbParameter Add(string parameterName, OleDbType oleDbType)
-        {
-            return Add(new OleDbParameter(parameterName, oleDbType));
-        }
-
-        public OleDbParameter Add(string parameterName, OleDbType oleDbType, int size)
-        {
-            return Add(new OleDbParameter(parameterName, oleDbType, size));
-        }
-
-        public OleDbParameter Add(string parameterName, OleDbType oleDbType, int size, string sourceColumn)
-        {
-            return Add(new OleDbParameter(parameterName, oleDbType, size, sourceColumn));
-        }
-
-        public OleDbParameter AddWithValue(string parameterName, object value)
-        {
-            return Add(new OleDbParameter(parameterName, value));
         }
 
         public override int Add(object value)

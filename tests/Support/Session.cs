@@ -24,6 +24,7 @@ namespace win_app.Tests
         internal int Account;
         internal string Password;
         internal long Mobile;
+        static readonly Random _random = new Random();
 
         public Session()
         {
@@ -46,7 +47,7 @@ namespace win_app.Tests
             string er;
             Assert.True(WebConnection.Initialize(out er), er);
 
-            Mobile = 96550000000 + new Random().Next(1000000, 9999999);
+            Mobile = NewMobile();
             Register(Mobile, out Account, out Password);
             Assert.True(Server_Class.LoginToSystem(Account, Password, out er), er);
 
@@ -56,12 +57,25 @@ namespace win_app.Tests
             Assert.True(BasicClass.InitializeCurrentUserAndBasicDataSet(out er), er);
         }
 
+        /// <summary>A mobile number not registered yet.</summary>
+        internal static long NewMobile()
+        {
+            return 96550000000 + _random.Next(1000000, 9999999);
+        }
+
+        /// <summary>Registers an account; the stand-in's SMS gives its number, activation code and password.</summary>
+        internal Match AddBasicUser(long mobile)
+        {
+            string er;
+            Assert.True(Server_Class.AddBasicUser(mobile.ToString(), "M", "280010100001", "Test User", "Capital", "Sharq", "Street 1", "user@example.com", "Kuwaiti", false, out er), er);
+            return Regex.Match(WaitFor(l => l.StartsWith("SMS to " + mobile + ":")), @"account number (\d+), activation code (\d+), password (\S+)");
+        }
+
         /// <summary>Registers and activates an account with the code the stand-in "sends by SMS".</summary>
         internal void Register(long mobile, out int account, out string password)
         {
             string er;
-            Assert.True(Server_Class.AddBasicUser(mobile.ToString(), "M", "280010100001", "Test User", "Capital", "Sharq", "Street 1", "user@example.com", "Kuwaiti", false, out er), er);
-            Match m = Regex.Match(WaitFor(l => l.StartsWith("SMS to " + mobile + ":")), @"account number (\d+), activation code (\d+), password (\S+)");
+            Match m = AddBasicUser(mobile);
             account = int.Parse(m.Groups[1].Value);
             password = m.Groups[3].Value;
             Assert.True(Server_Class.ActivateUser(account, int.Parse(m.Groups[2].Value), mobile, out er), er);
@@ -89,6 +103,17 @@ namespace win_app.Tests
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
             return port;
+        }
+
+        /// <summary>A file of tests/Data.</summary>
+        internal static string FindData(string name)
+        {
+            for (DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); d != null; d = d.Parent)
+            {
+                string f = Path.Combine(d.FullName, "tests", "Data", name);
+                if (File.Exists(f)) return f;
+            }
+            throw new FileNotFoundException(name);
         }
 
         static string FindGateway()
