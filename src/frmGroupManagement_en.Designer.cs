@@ -423,6 +423,7 @@ namespace win_app
             this.dgvGroups.Size = new System.Drawing.Size(785, 267);
             this.dgvGroups.TabIndex = 125;
             this.dgvGroups.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvGroups_CellDoubleClick);
+            this.dgvGroups.ContextMenuStrip = this.cmsGroups;
             this.dgvGroups.CellContextMenuStripNeeded += new System.Windows.Forms.DataGridViewCellContextMenuStripNeededEventHandler(this.dgvGroups_CellContextMenuStripNeeded);
             this.dgvGroups.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvGroups_CellClick);
             // 

@@ -1402,6 +1402,7 @@ namespace win_app
             this.dgvScheduledBatchs.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvScheduledBatchs.Size = new System.Drawing.Size(786, 148);
             this.dgvScheduledBatchs.TabIndex = 114;
+            this.dgvScheduledBatchs.ContextMenuStrip = this.cmsScheduledBatchs;
             this.dgvScheduledBatchs.CellContextMenuStripNeeded += new System.Windows.Forms.DataGridViewCellContextMenuStripNeededEventHandler(this.dgvScheduledBatchs_CellContextMenuStripNeeded);
             // 
             // serialDataGridViewTextBoxColumn2
@@ -1566,6 +1567,7 @@ namespace win_app
             this.dgvScheduledMessages.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvScheduledMessages.Size = new System.Drawing.Size(786, 146);
             this.dgvScheduledMessages.TabIndex = 115;
+            this.dgvScheduledMessages.ContextMenuStrip = this.cmsScheduledMessages;
             this.dgvScheduledMessages.CellContextMenuStripNeeded += new System.Windows.Forms.DataGridViewCellContextMenuStripNeededEventHandler(this.dgvScheduledMessages_CellContextMenuStripNeeded);
             // 
             // counterDataGridViewTextBoxColumn

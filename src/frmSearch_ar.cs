@@ -754,6 +754,7 @@ namespace win_app
             this.dgvSerch.Size = new Size(0x298, 0xc5);
             this.dgvSerch.TabIndex = 5;
             this.dgvSerch.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvSerch_CellDoubleClick);
+            this.dgvSerch.ContextMenuStrip = this.cmsPhones;
             this.dgvSerch.CellContextMenuStripNeeded += new DataGridViewCellContextMenuStripNeededEventHandler(this.dgvSerch_CellContextMenuStripNeeded);
             this.dgvSerch.CellContentClick += new DataGridViewCellEventHandler(this.dgvSerch_CellContentClick);
             this.serialDataGridViewTextBoxColumn.DataPropertyName = "Serial";

@@ -1314,6 +1314,7 @@ namespace win_app
             this.dgvSerch.Size = new Size(664, 197);
             this.dgvSerch.TabIndex = 5;
             this.dgvSerch.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvSerch_CellDoubleClick);
+            this.dgvSerch.ContextMenuStrip = this.cmsPhones;
             this.dgvSerch.CellContextMenuStripNeeded += new DataGridViewCellContextMenuStripNeededEventHandler(this.dgvSerch_CellContextMenuStripNeeded);
             this.dgvSerch.CellContentClick += new DataGridViewCellEventHandler(this.dgvSerch_CellContentClick);
             // 

@@ -272,6 +272,7 @@ namespace win_app
             this.dgvSentMessagesReport.ShowRowErrors = false;
             this.dgvSentMessagesReport.Size = new System.Drawing.Size(785, 237);
             this.dgvSentMessagesReport.TabIndex = 12;
+            this.dgvSentMessagesReport.ContextMenuStrip = this.cmsSentMessages;
             this.dgvSentMessagesReport.CellContextMenuStripNeeded += new System.Windows.Forms.DataGridViewCellContextMenuStripNeededEventHandler(this.dgvSentMessagesReport_CellContextMenuStripNeeded);
             // 
             // msgSerialDataGridViewTextBoxColumn

@@ -158,6 +158,7 @@ namespace win_app
             this.dgvRequestedOriginatoes.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvRequestedOriginatoes.Size = new System.Drawing.Size(663, 337);
             this.dgvRequestedOriginatoes.TabIndex = 0;
+            this.dgvRequestedOriginatoes.ContextMenuStrip = this.cmsOrigin;
             this.dgvRequestedOriginatoes.CellContextMenuStripNeeded += new System.Windows.Forms.DataGridViewCellContextMenuStripNeededEventHandler(this.dgvRequestedOriginatoes_CellContextMenuStripNeeded);
             // 
             // serialDataGridViewTextBoxColumn

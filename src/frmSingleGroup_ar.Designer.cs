@@ -245,6 +245,7 @@ namespace win_app
             this.dgvCurrentGrop.Size = new System.Drawing.Size(665, 198);
             this.dgvCurrentGrop.TabIndex = 121;
             this.dgvCurrentGrop.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvCurrentGrop_CellDoubleClick);
+            this.dgvCurrentGrop.ContextMenuStrip = this.cmsPhones;
             this.dgvCurrentGrop.CellContextMenuStripNeeded += new System.Windows.Forms.DataGridViewCellContextMenuStripNeededEventHandler(this.dgvCurrentGrop_CellContextMenuStripNeeded);
             this.dgvCurrentGrop.VisibleChanged += new System.EventHandler(this.dgvCurrentGrop_VisibleChanged);
             this.dgvCurrentGrop.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvCurrentGrop_CellContentClick);

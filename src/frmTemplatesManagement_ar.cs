@@ -1054,6 +1054,7 @@ namespace win_app
             this.dgvTemplates.Size = new System.Drawing.Size(785, 313);
             this.dgvTemplates.TabIndex = 125;
             this.dgvTemplates.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTemplates_CellDoubleClick);
+            this.dgvTemplates.ContextMenuStrip = this.cmsTemplates;
             this.dgvTemplates.CellContextMenuStripNeeded += new System.Windows.Forms.DataGridViewCellContextMenuStripNeededEventHandler(this.dgvTemplates_CellContextMenuStripNeeded);
             this.dgvTemplates.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTemplates_CellClick);
             // 

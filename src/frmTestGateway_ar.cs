@@ -828,6 +828,7 @@ namespace win_app
             this.dgvSentMessages.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvSentMessages.Size = new Size(578, 162);
             this.dgvSentMessages.TabIndex = 2;
+            this.dgvSentMessages.ContextMenuStrip = this.cmsSentMessages;
             this.dgvSentMessages.CellContextMenuStripNeeded += new DataGridViewCellContextMenuStripNeededEventHandler(this.dgvSentMessages_CellContextMenuStripNeeded);
             // 
             // msgSerialDataGridViewTextBoxColumn

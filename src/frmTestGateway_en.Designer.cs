@@ -321,6 +321,7 @@ namespace win_app
             this.dgvSentMessages.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvSentMessages.Size = new System.Drawing.Size(578, 160);
             this.dgvSentMessages.TabIndex = 2;
+            this.dgvSentMessages.ContextMenuStrip = this.cmsSentMessages;
             this.dgvSentMessages.CellContextMenuStripNeeded += new System.Windows.Forms.DataGridViewCellContextMenuStripNeededEventHandler(this.dgvSentMessages_CellContextMenuStripNeeded);
             // 
             // msgSerialDataGridViewTextBoxColumn
