@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace win_app.Tests
@@ -299,6 +300,28 @@ namespace win_app.Tests
             Assert.False(BasicClass._basicDataSet.GROUPS_DATA.FindByGroup_Id(id).Group_Is_Deleted);
             Assert.Equal(n, Mobiles(id));
             Assert.Equal("first", Phones(id)[0].Person_Note);
+        }
+
+        // Mono's DataGridView never asks for a cell's menu (CellContextMenuStripNeeded): a right-click
+        // opens the grid's own ContextMenuStrip, so each grid with a row menu must carry it.
+        [Fact]
+        public void EachGridOpensItsRowMenuOnARightClick()
+        {
+            HDS_Groups.GROUPS_DATARow g = PanelRow(NewGroup("Menus"));
+            Form[] forms = { new frmGroupManagement_en(), new frmGroupManagement_ar(), new frmSingleGroup_en(g, 2), new frmSingleGroup_ar(g, 2),
+                new frmSearch_en(), new frmSearch_ar(), new frmTemplatesManagement_en(), new frmTemplatesManagement_ar(),
+                new frmScheduledMessagesManagement_en(), new frmScheduledMessagesManagement_ar(), new frmSentMessagesReport_en(), new frmSentMessagesReport_ar(),
+                new frmTestGateway_en(), new frmTestGateway_ar(), new frmShowRequestedOriginators_en(), new frmShowRequestedOriginators_ar() };
+            string[][] grids = { new[] { "dgvGroups", "cmsGroups" }, new[] { "dgvCurrentGrop", "cmsPhones" }, new[] { "dgvSerch", "cmsPhones" },
+                new[] { "dgvTemplates", "cmsTemplates" }, new[] { "dgvScheduledBatchs", "cmsScheduledBatchs", "dgvScheduledMessages", "cmsScheduledMessages" },
+                new[] { "dgvSentMessagesReport", "cmsSentMessages" }, new[] { "dgvSentMessages", "cmsSentMessages" }, new[] { "dgvRequestedOriginatoes", "cmsOrigin" } };
+            for (int i = 0; i < forms.Length; i++)
+            {
+                Func<string, object> field = name => forms[i].GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(forms[i]);
+                for (int j = 0; j < grids[i / 2].Length; j += 2)
+                    Assert.Same(field(grids[i / 2][j + 1]), ((DataGridView)field(grids[i / 2][j])).ContextMenuStrip);
+                forms[i].Dispose();
+            }
         }
     }
 }
