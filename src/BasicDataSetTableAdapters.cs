@@ -1,12 +1,57 @@
-// Table adapters of BasicDataSet, in the form the Visual Studio DataSet designer gives them.
-// The typed DataSet itself is generated from BasicDataSet.xsd at build time; its adapters are
-// kept here. Every adapter works over the connection BasicClass hands it (BasicClass._basicConnection).
+// Table adapters of BasicDataSet, in the form the Visual Studio DataSet designer gives them, with
+// what they share (adapter and connection) in one base class. The typed DataSet itself is generated
+// from BasicDataSet.xsd at build time. Every adapter works over the connection BasicClass hands it
+// (BasicClass._basicConnection).
 using System.Data;
 using System.Data.Common;
 using System.Data.OleDb;
 
 namespace win_app.BasicDataSetTableAdapters
 {
+    /// <summary>
+    /// What the adapters below share: the OleDbDataAdapter, built on first use by InitAdapter, and
+    /// the connection set by whoever creates the adapter (there is no stored connection string),
+    /// handed on to each command.
+    /// </summary>
+    public abstract class BasicDataSetTableAdapter : System.ComponentModel.Component
+    {
+        protected OleDbDataAdapter _adapter;
+
+        private OleDbConnection _connection;
+
+        protected OleDbDataAdapter Adapter
+        {
+            get
+            {
+                if ((this._adapter == null))
+                {
+                    this.InitAdapter();
+                }
+                return this._adapter;
+            }
+        }
+
+        internal OleDbConnection Connection
+        {
+            get
+            {
+                return this._connection;
+            }
+            set
+            {
+                this._connection = value;
+                foreach (OleDbCommand command in new[] { this.Adapter.InsertCommand, this.Adapter.DeleteCommand, this.Adapter.UpdateCommand, this.Adapter.SelectCommand })
+                {
+                    if ((command != null))
+                    {
+                        command.Connection = value;
+                    }
+                }
+            }
+        }
+
+        protected abstract void InitAdapter();
+    }
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ComponentModel.ToolboxItem(true)]
     [System.ComponentModel.DataObjectAttribute(true)]
@@ -20,60 +65,9 @@ namespace win_app.BasicDataSetTableAdapters
     [System.ComponentModel.ToolboxItem(true)]
     [System.ComponentModel.DataObjectAttribute(true)]
     [System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
-    public partial class TEMPLATES_DATATableAdapter : System.ComponentModel.Component
+    public partial class TEMPLATES_DATATableAdapter : BasicDataSetTableAdapter
     {
-        private OleDbDataAdapter _adapter;
-
-        private OleDbConnection _connection;
-
-        public TEMPLATES_DATATableAdapter()
-        {
-        }
-
-        private OleDbDataAdapter Adapter
-        {
-            get
-            {
-                if ((this._adapter == null))
-                {
-                    this.InitAdapter();
-                }
-                return this._adapter;
-            }
-        }
-
-        /// <summary>
-        /// There is no stored connection string: the connection is set by whoever creates the adapter.
-        /// </summary>
-        internal OleDbConnection Connection
-        {
-            get
-            {
-                return this._connection;
-            }
-            set
-            {
-                this._connection = value;
-                if ((this.Adapter.InsertCommand != null))
-                {
-                    this.Adapter.InsertCommand.Connection = value;
-                }
-                if ((this.Adapter.DeleteCommand != null))
-                {
-                    this.Adapter.DeleteCommand.Connection = value;
-                }
-                if ((this.Adapter.UpdateCommand != null))
-                {
-                    this.Adapter.UpdateCommand.Connection = value;
-                }
-                if ((this.Adapter.SelectCommand != null))
-                {
-                    this.Adapter.SelectCommand.Connection = value;
-                }
-            }
-        }
-
-        private void InitAdapter()
+        protected override void InitAdapter()
         {
             this._adapter = new OleDbDataAdapter();
             DataTableMapping tableMapping = new DataTableMapping();
@@ -139,60 +133,9 @@ namespace win_app.BasicDataSetTableAdapters
     [System.ComponentModel.ToolboxItem(true)]
     [System.ComponentModel.DataObjectAttribute(true)]
     [System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
-    public partial class GROUPS_DATATableAdapter : System.ComponentModel.Component
+    public partial class GROUPS_DATATableAdapter : BasicDataSetTableAdapter
     {
-        private OleDbDataAdapter _adapter;
-
-        private OleDbConnection _connection;
-
-        public GROUPS_DATATableAdapter()
-        {
-        }
-
-        private OleDbDataAdapter Adapter
-        {
-            get
-            {
-                if ((this._adapter == null))
-                {
-                    this.InitAdapter();
-                }
-                return this._adapter;
-            }
-        }
-
-        /// <summary>
-        /// There is no stored connection string: the connection is set by whoever creates the adapter.
-        /// </summary>
-        internal OleDbConnection Connection
-        {
-            get
-            {
-                return this._connection;
-            }
-            set
-            {
-                this._connection = value;
-                if ((this.Adapter.InsertCommand != null))
-                {
-                    this.Adapter.InsertCommand.Connection = value;
-                }
-                if ((this.Adapter.DeleteCommand != null))
-                {
-                    this.Adapter.DeleteCommand.Connection = value;
-                }
-                if ((this.Adapter.UpdateCommand != null))
-                {
-                    this.Adapter.UpdateCommand.Connection = value;
-                }
-                if ((this.Adapter.SelectCommand != null))
-                {
-                    this.Adapter.SelectCommand.Connection = value;
-                }
-            }
-        }
-
-        private void InitAdapter()
+        protected override void InitAdapter()
         {
             this._adapter = new OleDbDataAdapter();
             DataTableMapping tableMapping = new DataTableMapping();
@@ -255,60 +198,9 @@ namespace win_app.BasicDataSetTableAdapters
     [System.ComponentModel.ToolboxItem(true)]
     [System.ComponentModel.DataObjectAttribute(true)]
     [System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
-    public partial class USERS_FOR_TEMPLATESTableAdapter : System.ComponentModel.Component
+    public partial class USERS_FOR_TEMPLATESTableAdapter : BasicDataSetTableAdapter
     {
-        private OleDbDataAdapter _adapter;
-
-        private OleDbConnection _connection;
-
-        public USERS_FOR_TEMPLATESTableAdapter()
-        {
-        }
-
-        private OleDbDataAdapter Adapter
-        {
-            get
-            {
-                if ((this._adapter == null))
-                {
-                    this.InitAdapter();
-                }
-                return this._adapter;
-            }
-        }
-
-        /// <summary>
-        /// There is no stored connection string: the connection is set by whoever creates the adapter.
-        /// </summary>
-        internal OleDbConnection Connection
-        {
-            get
-            {
-                return this._connection;
-            }
-            set
-            {
-                this._connection = value;
-                if ((this.Adapter.InsertCommand != null))
-                {
-                    this.Adapter.InsertCommand.Connection = value;
-                }
-                if ((this.Adapter.DeleteCommand != null))
-                {
-                    this.Adapter.DeleteCommand.Connection = value;
-                }
-                if ((this.Adapter.UpdateCommand != null))
-                {
-                    this.Adapter.UpdateCommand.Connection = value;
-                }
-                if ((this.Adapter.SelectCommand != null))
-                {
-                    this.Adapter.SelectCommand.Connection = value;
-                }
-            }
-        }
-
-        private void InitAdapter()
+        protected override void InitAdapter()
         {
             this._adapter = new OleDbDataAdapter();
             DataTableMapping tableMapping = new DataTableMapping();
@@ -364,60 +256,9 @@ namespace win_app.BasicDataSetTableAdapters
     [System.ComponentModel.ToolboxItem(true)]
     [System.ComponentModel.DataObjectAttribute(true)]
     [System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
-    public partial class USERS_FOR_GROUPSTableAdapter : System.ComponentModel.Component
+    public partial class USERS_FOR_GROUPSTableAdapter : BasicDataSetTableAdapter
     {
-        private OleDbDataAdapter _adapter;
-
-        private OleDbConnection _connection;
-
-        public USERS_FOR_GROUPSTableAdapter()
-        {
-        }
-
-        private OleDbDataAdapter Adapter
-        {
-            get
-            {
-                if ((this._adapter == null))
-                {
-                    this.InitAdapter();
-                }
-                return this._adapter;
-            }
-        }
-
-        /// <summary>
-        /// There is no stored connection string: the connection is set by whoever creates the adapter.
-        /// </summary>
-        internal OleDbConnection Connection
-        {
-            get
-            {
-                return this._connection;
-            }
-            set
-            {
-                this._connection = value;
-                if ((this.Adapter.InsertCommand != null))
-                {
-                    this.Adapter.InsertCommand.Connection = value;
-                }
-                if ((this.Adapter.DeleteCommand != null))
-                {
-                    this.Adapter.DeleteCommand.Connection = value;
-                }
-                if ((this.Adapter.UpdateCommand != null))
-                {
-                    this.Adapter.UpdateCommand.Connection = value;
-                }
-                if ((this.Adapter.SelectCommand != null))
-                {
-                    this.Adapter.SelectCommand.Connection = value;
-                }
-            }
-        }
-
-        private void InitAdapter()
+        protected override void InitAdapter()
         {
             this._adapter = new OleDbDataAdapter();
             DataTableMapping tableMapping = new DataTableMapping();
@@ -473,48 +314,9 @@ namespace win_app.BasicDataSetTableAdapters
     [System.ComponentModel.ToolboxItem(true)]
     [System.ComponentModel.DataObjectAttribute(true)]
     [System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
-    public partial class PHONES_DATATableAdapter : System.ComponentModel.Component
+    public partial class PHONES_DATATableAdapter : BasicDataSetTableAdapter
     {
-        private OleDbDataAdapter _adapter;
-
-        private OleDbConnection _connection;
-
-        public PHONES_DATATableAdapter()
-        {
-        }
-
-        private OleDbDataAdapter Adapter
-        {
-            get
-            {
-                if ((this._adapter == null))
-                {
-                    this.InitAdapter();
-                }
-                return this._adapter;
-            }
-        }
-
-        /// <summary>
-        /// There is no stored connection string: the connection is set by whoever creates the adapter.
-        /// </summary>
-        internal OleDbConnection Connection
-        {
-            get
-            {
-                return this._connection;
-            }
-            set
-            {
-                this._connection = value;
-                if ((this.Adapter.InsertCommand != null))
-                {
-                    this.Adapter.InsertCommand.Connection = value;
-                }
-            }
-        }
-
-        private void InitAdapter()
+        protected override void InitAdapter()
         {
             this._adapter = new OleDbDataAdapter();
             DataTableMapping tableMapping = new DataTableMapping();
