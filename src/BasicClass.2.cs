@@ -315,7 +315,7 @@ namespace win_app
             {
                 if (ID.Length != 12) return false;
                 if (ID.StartsWith("0")) return false;
-                if (!ID.StartsWith("2")) return false;
+                if (!ID.StartsWith("2") && !ID.StartsWith("3")) return false;
 
 
                 Match match = Regex.Match(ID, @"\d{" + ID.Length + "}");
@@ -325,7 +325,7 @@ namespace win_app
                 int month = int.Parse(ID.Substring(3, 2));
                 int day = int.Parse(ID.Substring(5, 2));
 
-                year += 1900;
+                year += ID.StartsWith("3") ? 2000 : 1900;
 
                 if (year >= DateTime.Now.Year) return false;
 

@@ -157,6 +157,17 @@ namespace win_app.Tests
             Assert.True(Server_Class.ActivateUser(account, code, mobile, out er), er);
         }
 
+        // Job 3: the registration windows take a civil ID of the 1900s (2...) or of the 2000s
+        // (3...), from an age of 17.
+        [Theory]
+        [InlineData("285010112345", true)]
+        [InlineData("303010112345", true)]
+        [InlineData("320010112345", false)]
+        public void CivilIdRule(string id, bool valid)
+        {
+            Assert.Equal(valid, BasicClass.Is_Valid_Kuwaiti_ID(id));
+        }
+
         // Job 3: the account data is sent again to the mobile and to the mail of the account.
         [Fact]
         public void AccountDataIsSentAgainByMobileAndMail()
