@@ -555,15 +555,16 @@ namespace win_app
 				// The description goes as UTF-16 big-endian, so its byte length is twice its
 				// character count. For example, 12 characters become 24 bytes.
 				short num = (short)(Origin_Description.Length * 2);
+				byte[] nameBytes = Encoding.UTF8.GetBytes(Origin_Name);
 				// 24 = 1 code + 20 sid + 1 name-length byte + 2 description-length bytes.
-				byte[] array = new byte[24 + Origin_Name.Length + num];
+				byte[] array = new byte[24 + nameBytes.Length + num];
 				array[0] = 48;
 				sid.CopyTo(array, 1);
 				// The name length is one byte, so names are limited to 255.
-				array[21] = (byte)Origin_Name.Length;
+				array[21] = (byte)nameBytes.Length;
 				int num2 = 22;
-				Encoding.UTF8.GetBytes(Origin_Name).CopyTo(array, num2);
-				num2 += Origin_Name.Length;
+				nameBytes.CopyTo(array, num2);
+				num2 += nameBytes.Length;
 				BitConverter.GetBytes(num).CopyTo(array, num2);
 				num2 += 2;
 				// An empty description sends only its zero length field and no text bytes.
@@ -664,13 +665,14 @@ namespace win_app
 			{
 				// 22 = 1 code + 20 sid + 1 length byte, followed by the name bytes. An empty
 				// cursor sends only the zero length.
-				byte[] array = new byte[22 + Last_Origin_Name.Length];
+				byte[] nameBytes = Encoding.UTF8.GetBytes(Last_Origin_Name);
+				byte[] array = new byte[22 + nameBytes.Length];
 				array[0] = 49;
 				sid.CopyTo(array, 1);
-				array[21] = (byte)Last_Origin_Name.Length;
+				array[21] = (byte)nameBytes.Length;
 				if (Last_Origin_Name.Length > 0)
 				{
-					Encoding.UTF8.GetBytes(Last_Origin_Name).CopyTo(array, 22);
+					nameBytes.CopyTo(array, 22);
 				}
 				byte[] array2 = WebConnection.SendData(array, out er);
 				if (array2 == null)
@@ -745,11 +747,12 @@ namespace win_app
 		{
 			try
 			{
-				byte[] array = new byte[22 + Origin_Name.Length];
+				byte[] nameBytes = Encoding.UTF8.GetBytes(Origin_Name);
+				byte[] array = new byte[22 + nameBytes.Length];
 				array[0] = 50;
 				sid.CopyTo(array, 1);
-				array[21] = (byte)Origin_Name.Length;
-				Encoding.UTF8.GetBytes(Origin_Name).CopyTo(array, 22);
+				array[21] = (byte)nameBytes.Length;
+				nameBytes.CopyTo(array, 22);
 				byte[] array2 = WebConnection.SendData(array, out er);
 				if (array2 == null)
 				{
