@@ -322,7 +322,7 @@ namespace win_app
 
 				// The 36 fixed bytes are code 1, sid 20, unicode flag 1, id 4, date 6, name length
 				// 1, body length 2, originator length 1.
-				byte[] bts = new byte[36 + BF_Template_Name.Length + BF_Template_Body.Length + T_Originator.Length];
+				byte[] bts = new byte[36 + BF_Template_Name.Length + BF_Template_Body.Length + Encoding.UTF8.GetByteCount(T_Originator)];
 				bts[0] = 69;
 				sid.CopyTo(bts, 1);
 				bts[21] = T_Is_Unicode ? (byte)1 : (byte)0;
@@ -345,7 +345,7 @@ namespace win_app
 				BF_Template_Body.CopyTo(bts, pos);
 				pos += BF_Template_Body.Length;
 
-				bts[pos] = (byte)T_Originator.Length;
+				bts[pos] = (byte)Encoding.UTF8.GetByteCount(T_Originator);
 				pos++;
 				if (T_Originator.Length > 0)
 				{
