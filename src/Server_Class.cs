@@ -653,9 +653,9 @@ namespace win_app
                 }
 
                 // The fixed part of a login reply runs through byte 44, the name length, so 45
-                // bytes is the true minimum. Below 55 the reply is still rejected, so a reply is
-                // never accepted unless it holds at least 10 bytes past the length byte.
-                if (r_bts.Length < 55)
+                // bytes is the true minimum. Below 45 the reply is rejected; the name bytes that
+                // follow the length byte are checked when they are copied.
+                if (r_bts.Length < 45)
                 {
                     er = "Error in Server_Class.LoginToSystem: Invalid response_004";
                     BasicClass.WriteToLog("Error in Server_Class.LoginToSystem: Invalid response_004 " + "r_bts.Length == " + r_bts.Length);
