@@ -15,6 +15,13 @@ namespace win_app
         private string Nationality_Name = "";
         private string State_Name = "";
         private string Area_Name = "";
+        private string Mobile_Text = "";
+        private bool Can_Own_DB = true;
+        private string Gender_Code = "M";
+        private string ID_Number = "";
+        private string Full_Name = "";
+        private string Address_Text = "";
+        private string Email_Text = "";
         private System.Windows.Forms.PictureBox pbRegister;
         private System.Windows.Forms.BindingSource nATIONALITIESDATABindingSource;
         private HDS_AddSubUser helperDataSet;
@@ -266,6 +273,13 @@ namespace win_app
                 this.Nationality_Name = this.cmbU_Nationality.Text;
                 this.State_Name = this.cmbU_State_Name.Text;
                 this.Area_Name = this.cmbU_Area_Name.Text;
+                this.Mobile_Text = lblCountryCode.Text + txtU_Mobile.Text;
+                this.Can_Own_DB = this.rdoCan_Own_DB.Checked;
+                this.Gender_Code = rdoMaleU_Gender.Checked ? "M" : "F";
+                this.ID_Number = txtU_ID_Number.Text.Trim();
+                this.Full_Name = txtU_FullName.Text.Trim();
+                this.Address_Text = txtU_Address.Text.Trim();
+                this.Email_Text = txtU_Email.Text;
 
                 // Lock other forms
                 BasicClass._is_system_busy = true;
@@ -298,10 +312,10 @@ namespace win_app
                 // Gender is sent as "M" or "F" from the male radio button, and
                 // rdoCan_Own_DB.Checked is sent as the database permission.
                 _success = Server_Class.AddSubUser(
-                    long.Parse(lblCountryCode.Text + txtU_Mobile.Text),
-                    this.rdoCan_Own_DB.Checked,
-                    true, rdoMaleU_Gender.Checked ? "M" : "F",
-                    txtU_ID_Number.Text.Trim(), txtU_FullName.Text.Trim(), State_Name, Area_Name, txtU_Address.Text.Trim(), txtU_Email.Text,
+                    long.Parse(Mobile_Text),
+                    this.Can_Own_DB,
+                    true, Gender_Code,
+                    ID_Number, Full_Name, State_Name, Area_Name, Address_Text, Email_Text,
                     Nationality_Name, Originator_Id, out _er);
             }
             catch (System.Exception Ex)
