@@ -68,6 +68,13 @@ namespace win_app
         string Nationality_Name = "";
         string State_Name = "";
         string Area_Name = "";
+        long Mobile_Number = 0;
+        bool Can_Own_DB = true;
+        string Gender = "M";
+        string ID_Number = "";
+        string Full_Name = "";
+        string Address = "";
+        string Email = "";
 
 
         internal frmAddSubUser_en()
@@ -276,6 +283,16 @@ namespace win_app
                 Nationality_Name = cmbU_Nationality.Text;
                 State_Name = cmbU_State_Name.Text;
                 Area_Name = cmbU_Area_Name.Text;
+                // The country code label and the mobile digits form one number. For example, "965"
+                // + "12345678" gives 96512345678, which fits in a long. Is_Valid_Kuwaiti_Mobile
+                // has already checked the same string above.
+                Mobile_Number = long.Parse(this.lblCountryCode.Text + this.txtU_Mobile.Text);
+                Can_Own_DB = this.rdoCan_Own_DB.Checked;
+                Gender = this.rdoMaleU_Gender.Checked ? "M" : "F";
+                ID_Number = this.txtU_ID_Number.Text.Trim();
+                Full_Name = this.txtU_FullName.Text.Trim();
+                Address = this.txtU_Address.Text.Trim();
+                Email = this.txtU_Email.Text;
                 
 
                 BasicClass._is_system_busy = true;
@@ -304,14 +321,12 @@ namespace win_app
         {
             try
             {
-                // The country code label and the mobile digits form one number. For example, "965"
-                // + "12345678" gives 96512345678, which fits in a long. Is_Valid_Kuwaiti_Mobile
-                // has already checked the same string in btnRegister_Click.
-                _success = Server_Class.AddSubUser(long.Parse(this.lblCountryCode.Text + this.txtU_Mobile.Text),
-                        this.rdoCan_Own_DB.Checked, true
-                        , this.rdoMaleU_Gender.Checked ? "M" : "F", this.txtU_ID_Number.Text.Trim()
-                        , this.txtU_FullName.Text.Trim(), State_Name, Area_Name
-                        , this.txtU_Address.Text.Trim(), this.txtU_Email.Text,
+                // All values were copied from the controls on the UI thread in btnRegister_Click.
+                _success = Server_Class.AddSubUser(Mobile_Number,
+                        Can_Own_DB, true
+                        , Gender, ID_Number
+                        , Full_Name, State_Name, Area_Name
+                        , Address, Email,
                         Nationality_Name, Originator_Id, out _er);
             }
             catch (Exception ex)
