@@ -136,6 +136,7 @@ namespace win_app
                 this._success = false;
                 _er = "Exception in frmAdministration_ar.LoadSubUsers_Callback: " + ex.Message;
                 BasicClass.WriteToLog(_er);
+                BasicClass._is_system_busy = false;
             }
         }
 
