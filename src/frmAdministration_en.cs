@@ -206,6 +206,9 @@ namespace win_app
 
                 _er = "Exception in frmAdministration_en.LoadSubUsers_Callback: " + ex.Message;
                 BasicClass.WriteToLog(_er);
+
+                // The update method did not run, so release the busy state here.
+                BasicClass._is_system_busy = false;
             }
         }
         /// <summary>
