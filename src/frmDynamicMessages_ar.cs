@@ -373,6 +373,7 @@ namespace win_app
                     }
                 }
 
+                BasicClass._is_system_busy = true;
                 _success = true;
                 // The grid is unbound and hidden while the worker fills hds.Dynamic_Sending, so
                 // binding does not react to rows added off the UI thread.
@@ -525,6 +526,7 @@ namespace win_app
                     }
                 }
 
+                BasicClass._is_system_busy = true;
                 _success = true;
                 dgvDynamicMessages.Visible = false;
                 dgvDynamicMessages.DataSource = null;
