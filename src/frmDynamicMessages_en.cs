@@ -411,6 +411,7 @@ namespace win_app
 
                 pbImporDynamicTable.Visible = true;
 
+                BasicClass._is_system_busy = true;
                 _load_groups_delegate = new FillNumbersInCurrentGroupDelegate(LoadGroups);
                 _load_groups_call_back = new AsyncCallback(LoadGroups_Callback);
                 _load_groups_delegate.BeginInvoke(arl, _load_groups_call_back, null);
@@ -591,6 +592,7 @@ namespace win_app
 
                 pbImporDynamicTable.Visible = true;
 
+                BasicClass._is_system_busy = true;
                 _import_dynamic_delegate = new ImporDynamicDataDelegate(ImportDynamicData);
                 _import_dynamic_call_back = new AsyncCallback(ImportDynamicData_Callback);
                 _import_dynamic_delegate.BeginInvoke(f_Import_Dynamic.hds.Dynamic_Data, _import_dynamic_call_back, null);
