@@ -103,8 +103,17 @@ namespace win_app
                 MethodInvoker mi = new MethodInvoker(StartLogin_UpdateInterface);
                 this.Invoke(mi);
             }
-            catch 
+            catch (Exception ex)
             {
+                _success = false;
+                _er = "Exception in frmLogin_ar.StartLogin_Callback: " + ex.Message;
+                try
+                {
+                    this.Invoke(new MethodInvoker(StartLogin_UpdateInterface));
+                }
+                catch
+                {
+                }
             }
         }
         private void StartLogin_UpdateInterface()
