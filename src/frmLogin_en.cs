@@ -131,8 +131,20 @@ namespace win_app
                 MethodInvoker method = new MethodInvoker(this.StartLogin_UpdateInterface);
                 this.Invoke(method);
             }
-            catch
+            catch (Exception ee)
             {
+                _success = false;
+                _er = "Exception in frmLogin_en.StartLogin_Callback: " + ee.Message;
+                BasicClass._is_system_busy = false;
+                BasicClass.WriteToLog(_er);
+                try
+                {
+                    if (!this.IsDisposed)
+                        this.BeginInvoke(new MethodInvoker(this.StartLogin_UpdateInterface));
+                }
+                catch
+                {
+                }
             }
         }
 
