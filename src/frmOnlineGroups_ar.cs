@@ -579,7 +579,7 @@ namespace win_app
                             continue;
                         }
 
-                        Online_Group_Rows[i].Start_Send = true;
+                        this.Invoke((MethodInvoker)delegate { Online_Group_Rows[i].Start_Send = true; });
                     }
 
                     this._success = this.DownloadNumbersFromOnlineGroup(Online_Group_Rows[i], out this._er);
@@ -682,7 +682,7 @@ namespace win_app
                     if (Online_Mobiles.Count < 1)
                     {
                         this.last_mobile = 0;
-                        Online_Group_Row.End_Send = true;
+                        this.Invoke((MethodInvoker)delegate { Online_Group_Row.End_Send = true; });
                         return true;
                     }
 
@@ -898,7 +898,7 @@ namespace win_app
 
                         // Set only after the server accepts the group header, so a retry of this
                         // group skips StartBackingUpGroup.
-                        Current_Group_Rows[i].Start_Send = true;
+                        this.Invoke((MethodInvoker)delegate { Current_Group_Rows[i].Start_Send = true; });
                     }
 
                     this._success = this.UploadNumbersFromCuttentGroup(Current_Group_Rows[i], out this._er);
@@ -993,7 +993,7 @@ namespace win_app
                     if (Online_Mobiles.Count < 1)
                     {
                         this.last_mobile = 0;
-                        Current_Group_Row.End_Send = true;
+                        this.Invoke((MethodInvoker)delegate { Current_Group_Row.End_Send = true; });
                         return true;
                     }
 
