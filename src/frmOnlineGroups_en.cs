@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
@@ -30,6 +31,10 @@ namespace win_app
         /// progress; 0 means start from the beginning.
         /// </summary>
         private long last_mobile = 0;
+        /// <summary>
+        /// Download cursor saved per group, so a resumed group continues from its own position.
+        /// </summary>
+        private Dictionary<int, long> download_cursors = new Dictionary<int, long>();
         private int SentOrReceivedNumbers = 0;
 
         #endregion
@@ -114,6 +119,7 @@ namespace win_app
                 // group resumed after this pages from the beginning.
                 this.group_id = 0;
                 this.last_mobile = 0;
+                this.download_cursors.Clear();
                 this.SentOrReceivedNumbers = 0;
 
                 // _is_system_busy gates every long operation on this screen. It is set before the
@@ -489,8 +495,8 @@ namespace win_app
                     Thread.Sleep(200);
 
                     // Start_Send means the local group header already exists. A resumed run
-                    // therefore skips InsertDownloadedGroup and keeps paging from last_mobile. The
-                    // cursor is zeroed only when a group starts fresh.
+                    // therefore skips InsertDownloadedGroup and keeps paging from the cursor saved
+                    // for that group. The cursor is zeroed only when a group starts fresh.
                     if (!Rows[i].Start_Send)
                     {
                         this.last_mobile = 0;
@@ -504,9 +510,15 @@ namespace win_app
                         }
                         Rows[i].Start_Send = true;
                     }
+                    else
+                    {
+                        long saved_cursor;
+                        this.last_mobile = this.download_cursors.TryGetValue(Rows[i].Group_Id, out saved_cursor) ? saved_cursor : 0;
+                    }
 
 
                     this._success = DownloadNumbersFromOnlineGroup(Rows[i], out this._er);
+                    this.download_cursors[Rows[i].Group_Id] = this.last_mobile;
                     if (!this._success)
                     { return; }
                 }
