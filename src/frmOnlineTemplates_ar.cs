@@ -560,7 +560,11 @@ namespace win_app
                     _success = Server_Class.DeleteOnlineTemplate(rows[i].Template_Id, out _er);
                     // Stops at the first failure. Templates already deleted stay deleted on the
                     // server and are gone from the buffer; the rest remain.
-                    if (!_success) return;
+                    if (!_success)
+                    {
+                        _OnlineTemplates.AcceptChanges();
+                        return;
+                    }
 
                     // Removing the row from the buffer lets ShowOnlineTemplates drop it without
                     // reloading from the server.
