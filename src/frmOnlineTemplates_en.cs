@@ -366,7 +366,7 @@ namespace win_app
                 }
 
                 // The templates tree and the local list are rebuilt only if at least one download
-                // succeeded. The rebuilt local rows all come back with Selected true.
+                // succeeded. The rebuilt local rows all come back unselected.
                 if (count > 0)
                 {
                     BasicClass._frmTemplatesManagement_en.BuildTemplatesNodes();
@@ -379,19 +379,20 @@ namespace win_app
                         if (BasicClass.CurrentUser.Parent_Code == 0)
                         {
                             hds.CURRENT_TEMPLATES.AddCURRENT_TEMPLATESRow(tr.Template_Id, tr.Template_Last_Edit_At, tr.Template_Name, tr.Template_Is_Unicode,
-                                                                         tr.Template_Body, tr.Template_Originator, true);
+                                                                         tr.Template_Body, tr.Template_Originator, false);
                         }
                         else
                         {
                             if (BasicClass._basicDataSet.USERS_FOR_TEMPLATES.FindByTemplate_IdU_Code(tr.Template_Id, BasicClass.CurrentUser.Code) != null)
                             {
                                 hds.CURRENT_TEMPLATES.AddCURRENT_TEMPLATESRow(tr.Template_Id, tr.Template_Last_Edit_At, tr.Template_Name, tr.Template_Is_Unicode,
-                                                                         tr.Template_Body, tr.Template_Originator, true);
+                                                                         tr.Template_Body, tr.Template_Originator, false);
                             }
                         }
                     }
 
                     hds.CURRENT_TEMPLATES.AcceptChanges();
+                    chkSelectAllCurrentTemplates.Checked = false;
                 }
             }
             catch (Exception ex)
