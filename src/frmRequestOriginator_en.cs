@@ -184,6 +184,12 @@ namespace win_app
 
                 // Allow it to enter Originator Field to acceptable control keys
                 if (e.KeyChar == (char)8) return; 
+                // Other control keys (Ctrl+A, Ctrl+V, ...) are served by KeyDown, so they are swallowed silently
+                if (char.IsControl(e.KeyChar))
+                {
+                    e.Handled = true;
+                    return;
+                }
                 // existence of characters not allowed in field Requester name
                 if (_allowed_chars.IndexOf(e.KeyChar) < 0)
                 {
