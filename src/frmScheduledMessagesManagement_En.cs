@@ -702,11 +702,11 @@ namespace win_app
 
                         // A key already in the temp table is skipped, so an overlapping page
                         // cannot add a second row with the same key.
-                        if (_temp_list.FindBymsg_trans_id(last_msg_id) != null) { continue; }
+                        if (_temp_list.FindBymsg_trans_id(_list[i].msg_trans_id) != null) { continue; }
 
                         HDS_ScheduledMessagesManagement.TempSingleScheduledRow row = _temp_list.NewTempSingleScheduledRow();
 
-                        row.msg_trans_id = last_msg_id;
+                        row.msg_trans_id = _list[i].msg_trans_id;
                         row.msg_to = _list[i].msg_to;
                         row.msg_is_unicode = _list[i].msg_is_unicode;
                         row.msg_concat = _list[i].msg_concat;
