@@ -22,6 +22,10 @@ namespace win_app
         private bool _success = false;
         private string _er = "";
         /// <summary>
+        /// Search text read on the UI thread before the worker starts.
+        /// </summary>
+        private string _searchText = "";
+        /// <summary>
         /// Kept in a field so the callback can call EndInvoke on the same delegate instance.
         /// </summary>
         private VoidDelegate _delegate = null;
@@ -179,6 +183,7 @@ namespace win_app
                     // another thread. The worker fills the same table the grid shows, so the grid
                     // must not redraw from it while rows change. SeachInGroups_Callback later
                     // clears the flag and rebinds the grid.
+                    this._searchText = this.txtSearchByMobile.Text;
                     this._delegate = new VoidDelegate(this.SeachInGroups_ByMobile);
                     this._callback = new AsyncCallback(this.SeachInGroups_Callback);
                     this._delegate.BeginInvoke(this._callback, null);
@@ -242,6 +247,7 @@ namespace win_app
                     // detached and both search buttons are disabled before the worker runs.
                     // SeachInGroups_Callback undoes all of this through
                     // SeachInGroups_UpdateInterface.
+                    this._searchText = this.txtSearchByNameOrNote.Text;
                     this._delegate = new VoidDelegate(this.SeachInGroups_ByNameOrNote);
                     this._callback = new AsyncCallback(this.SeachInGroups_Callback);
                     this._delegate.BeginInvoke(this._callback, null);
@@ -915,7 +921,7 @@ namespace win_app
         {
             try
             {
-                this._success = BasicClass.SearchInGroupsByMobile(this.helperDataSet.PhonesInCurrentSearch, this.txtSearchByMobile.Text, out this._er);
+                this._success = BasicClass.SearchInGroupsByMobile(this.helperDataSet.PhonesInCurrentSearch, this._searchText, out this._er);
             }
             catch (Exception exception)
             {
@@ -929,7 +935,7 @@ namespace win_app
         {
             try
             {
-                this._success = BasicClass.SearchInGroupsByNameOrNote(this.helperDataSet.PhonesInCurrentSearch, this.txtSearchByNameOrNote.Text, out this._er);
+                this._success = BasicClass.SearchInGroupsByNameOrNote(this.helperDataSet.PhonesInCurrentSearch, this._searchText, out this._er);
             }
             catch (Exception exception)
             {
