@@ -134,8 +134,8 @@ namespace win_app
                 //fill sent messages table
                 _success = true;
                 // The busy flag is raised before the work starts. Every handler on this screen
-                // refuses to run while it is set, and each UpdateInterface method is the only
-                // place that clears it.
+                // refuses to run while it is set. Each UpdateInterface method clears it, and so
+                // does the callback when it fails to reach the interface.
                 BasicClass._is_system_busy = true;
 
                 //update interface
@@ -191,6 +191,7 @@ namespace win_app
             }
             catch (Exception ex)
             {
+                BasicClass._is_system_busy = false;
                 _er = "Exception in frmSentMessagesReport_en.GetSentMessages_Callback: " + ex.Message;
                 BasicClass.WriteToLog(_er);
                 MyMessageBox.Show(_er);
