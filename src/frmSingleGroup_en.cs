@@ -1294,6 +1294,7 @@ namespace win_app
                     MyMessageBox.Show("Current user cannot edit this group");
                     return;
                 }
+                StopPastOrImport = false;
                 frmImportFromExcel_en fi = new frmImportFromExcel_en();
                 fi.ShowDialog();
                 if (fi.DialogResult != DialogResult.OK) return;
@@ -1339,6 +1340,7 @@ namespace win_app
                     MyMessageBox.Show("Current user cannot edit this group");
                     return;
                 }
+                StopPastOrImport = false;
                 frmImportFromVcfOrContact_en fi = new frmImportFromVcfOrContact_en();
                 fi.OpenForStudent = false;
                 fi.ShowDialog();
@@ -1384,6 +1386,7 @@ namespace win_app
                     MyMessageBox.Show("Current user cannot edit this group");
                     return;
                 }
+                StopPastOrImport = false;
                 frmImportFromUGF_en fi = new frmImportFromUGF_en();
                 fi.OpenForStudent = false;
                 fi.ShowDialog();
