@@ -38,6 +38,12 @@ namespace win_app
 		/// </summary>
 		private int _current_originator_id = 0;
 
+		/// <summary>
+		/// Credit amount parsed on the UI thread before BeginInvoke, so the balance workers do not
+		/// have to read the text boxes.
+		/// </summary>
+		private int _credit_number = 0;
+
 		internal HDS_Administration.SUB_USERSRow _sub_user_row = null;
 
 		/// <summary>
@@ -269,9 +275,10 @@ namespace win_app
 				BasicClass._is_system_busy = true;
 				pbBalance.Visible = true;
 				btnAddBalance.Enabled = false;
-				// The box stays disabled while the worker runs, so the text the worker parses
-				// again is the value checked here.
+				// The box stays disabled while the worker runs, so the value the worker sends is
+				// the value checked here.
 				txtAddBalance.Enabled = false;
+				_credit_number = int.Parse(txtAddBalance.Text);
 				_delegate = AddBalance;
 				_callback = AddBalance_Callback;
 				_delegate.BeginInvoke(_callback, null);
@@ -289,7 +296,7 @@ namespace win_app
 		{
 			try
 			{
-				int creditNumber = int.Parse(txtAddBalance.Text);
+				int creditNumber = _credit_number;
 				// The server returns the sub-user's new balance through the out parameter.
 				_success = Server_Class.AddCreditsToSubUser(_sub_user_row.U_Code, creditNumber, out _sub_user_balance, out _er);
 			}
@@ -411,6 +418,7 @@ namespace win_app
 				pbBalance.Visible = true;
 				btnRemoveBalance.Enabled = false;
 				txtRemoveBalance.Enabled = false;
+				_credit_number = int.Parse(txtRemoveBalance.Text);
 				_delegate = RemoveBalance;
 				_callback = RemoveBalance_Callback;
 				_delegate.BeginInvoke(_callback, null);
@@ -428,7 +436,7 @@ namespace win_app
 		{
 			try
 			{
-				int creditNumber = int.Parse(txtRemoveBalance.Text);
+				int creditNumber = _credit_number;
 				_success = Server_Class.RemoveCreditsFromSubUser(_sub_user_row.U_Code, creditNumber, out _sub_user_balance, out _er);
 			}
 			catch (Exception ex)
