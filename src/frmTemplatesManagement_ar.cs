@@ -267,6 +267,12 @@ namespace win_app
 
                 if (oTempRow == null) return;
 
+                if (BasicClass.CurrentUser.Parent_Code > 0)
+                {
+                    BasicDataSet.USERS_FOR_TEMPLATESRow oUSERS_FOR_TEMPLATES_ROW = BasicClass._basicDataSet.USERS_FOR_TEMPLATES.FindByTemplate_IdU_Code(oTempRow.Template_Id, BasicClass.CurrentUser.Code);
+                    if (oUSERS_FOR_TEMPLATES_ROW == null || !oUSERS_FOR_TEMPLATES_ROW.U_Can_Edit) return;
+                }
+
                 frmSingleTemplate_ar ofrmSingleTemplate_ar = new frmSingleTemplate_ar(oTempRow);
                 DialogResult oDR = ofrmSingleTemplate_ar.ShowDialog();
                 if (oDR == DialogResult.OK)
