@@ -52,6 +52,7 @@ namespace win_app
 
         private int _test_msg_balance = 0;
         private byte _message_status = 0;
+        private string _test_mobile_number = "";
 
         private QueryMessageDelegate _query_message_delegate = null;
 
@@ -156,6 +157,7 @@ namespace win_app
                 // _delegate is shared with the balance refresh. The busy flag keeps the two from
                 // overlapping; otherwise a second BeginInvoke would overwrite the delegate that
                 // the first callback calls EndInvoke on.
+                _test_mobile_number = mobileNumber;
                 _delegate = new VoidDelegate(this.SendTestMessage);
                 _call_back = new AsyncCallback(this.SendTestMessage_Callback);
                 _delegate.BeginInvoke(_call_back, null);
@@ -181,7 +183,7 @@ namespace win_app
             try
             {                
                 // mobile numbers
-                string mobileNumber = this.lblCountryCode.Text + this.txtSendTestMessage.Text;
+                string mobileNumber = _test_mobile_number;
                 long MsgTo = long.Parse(mobileNumber);
 
                 // send test message
