@@ -22,6 +22,13 @@ namespace win_app
         private string _State_Name = "";
         private string _Area_Name = "";
 
+        private bool _Can_Own_DB = true;
+        private string _Gender = "M";
+        private string _ID_Number = "";
+        private string _Full_Name = "";
+        private string _Address = "";
+        private string _Email = "";
+
         private XmlDocument _doc = null;
 
         #endregion
@@ -348,11 +355,17 @@ namespace win_app
                     return;
                 }
 
-                // The combo texts are copied here on the UI thread, and the worker sends these
-                // copies. The server receives display names, not ids.
+                // The combo texts and the other inputs are copied here on the UI thread, and the
+                // worker sends these copies. The server receives display names, not ids.
                 _Nationality_Name = this.cmbU_Nationality.Text;
                 _State_Name       = this.cmbU_State_Name.Text;
                 _Area_Name        = this.cmbU_Area_Name.Text;
+                _Can_Own_DB       = this.rdoCan_Own_DB.Checked;
+                _Gender           = this.rdoMaleU_Gender.Checked ? "M" : "F";
+                _ID_Number        = this.txtU_ID_Number.Text.Trim();
+                _Full_Name        = this.txtU_FullName.Text.Trim();
+                _Address          = this.txtU_Address.Text.Trim();
+                _Email            = this.txtU_Email.Text;
 
                 BasicClass._is_system_busy = true;
 
@@ -384,14 +397,14 @@ namespace win_app
                 _success = Server_Class.UpdateSubUser(
                                 _sub_user_row.U_Code,
                                 _sub_user_row.U_Mobile,
-                                this.rdoCan_Own_DB.Checked,
-                                this.rdoMaleU_Gender.Checked? "M" : "F",
-                                this.txtU_ID_Number.Text.Trim(),
-                                this.txtU_FullName.Text.Trim(),
+                                _Can_Own_DB,
+                                _Gender,
+                                _ID_Number,
+                                _Full_Name,
                                 _State_Name,
                                 _Area_Name,
-                                this.txtU_Address.Text.Trim(),
-                                this.txtU_Email.Text,
+                                _Address,
+                                _Email,
                                 _Nationality_Name,
                                 out _er);
             }
