@@ -187,6 +187,12 @@ namespace win_app
 
                 // المسموح بها مفاتيح التعديل بتوفرها في قبول الادخال في حقل اسم المرسل
                 if (e.KeyChar == (char)8) return; 
+                // Other control keys (Ctrl+A, Ctrl+V, ...) are served by KeyDown, so they are swallowed silently
+                if (char.IsControl(e.KeyChar))
+                {
+                    e.Handled = true;
+                    return;
+                }
                 // تواجد حروف غير مسموح بها في حقل اسم المرسل
                 if (_allowed_chars.IndexOf(e.KeyChar) < 0)
                 {
