@@ -66,6 +66,12 @@ namespace win_app
         private string _Nationality_Name = "";
         private string _State_Name = "";
         private string _Area_Name = "";
+        private bool _Can_Own_DB = true;
+        private string _Gender = "M";
+        private string _ID_Number = "";
+        private string _Full_Name = "";
+        private string _Address = "";
+        private string _Email = "";
         private XmlDocument _doc = null;
         private System.ComponentModel.IContainer components = null;
 
@@ -305,6 +311,12 @@ namespace win_app
                 _Nationality_Name = cmbU_Nationality.Text;
                 _State_Name = cmbU_State_Name.Text;
                 _Area_Name = cmbU_Area_Name.Text;
+                _Can_Own_DB = rdoCan_Own_DB.Checked;
+                _Gender = rdoMaleU_Gender.Checked ? "M" : "F";
+                _ID_Number = txtU_ID_Number.Text.Trim();
+                _Full_Name = txtU_FullName.Text.Trim();
+                _Address = txtU_Address.Text.Trim();
+                _Email = txtU_Email.Text;
 
                 //update interface
                 BasicClass._is_system_busy = true;
@@ -334,11 +346,11 @@ namespace win_app
         {
             try
             {
-                _success = Server_Class.UpdateSubUser(_sub_user_row.U_Code, _sub_user_row.U_Mobile, rdoCan_Own_DB.Checked,
-                    rdoMaleU_Gender.Checked ? "M" : "F",
-                    txtU_ID_Number.Text.Trim(), txtU_FullName.Text.Trim(),
-                    _State_Name, _Area_Name, txtU_Address.Text.Trim(),
-                    txtU_Email.Text,
+                _success = Server_Class.UpdateSubUser(_sub_user_row.U_Code, _sub_user_row.U_Mobile, _Can_Own_DB,
+                    _Gender,
+                    _ID_Number, _Full_Name,
+                    _State_Name, _Area_Name, _Address,
+                    _Email,
                     _Nationality_Name,
                     out _er);
             }
