@@ -54,6 +54,10 @@ namespace win_app
         /// </summary>
         bool _success = false;
         string _er = "";
+        /// <summary>
+        /// Search text read on the UI thread before the worker starts.
+        /// </summary>
+        string _searchText = "";
         private VoidDelegate _delegate = null;
         private AsyncCallback _callback = null;
         private IContainer components = null;
@@ -115,6 +119,7 @@ namespace win_app
 
                 btnSeachByNameOrNote.Enabled = false;
                 btnSeachByMobile.Enabled = false;
+                _searchText = txtSearchByMobile.Text;
                 _delegate = new VoidDelegate(SeachInGroups_ByMobile);
                 _callback = new AsyncCallback(SeachInGroups_Callback);
                 _delegate.BeginInvoke(_callback, null);
@@ -153,6 +158,7 @@ namespace win_app
 
                 btnSeachByNameOrNote.Enabled = false;
                 btnSeachByMobile.Enabled = false;
+                _searchText = txtSearchByNameOrNote.Text;
                 _delegate = new VoidDelegate(SeachInGroups_ByNameOrNote);
                 _callback = new AsyncCallback(SeachInGroups_Callback);
                 _delegate.BeginInvoke(_callback, null);
@@ -170,7 +176,7 @@ namespace win_app
         {
             try
             {
-                _success = BasicClass.SearchInGroupsByMobile(hds.PhonesInCurrentSearch, txtSearchByMobile.Text, out _er);
+                _success = BasicClass.SearchInGroupsByMobile(hds.PhonesInCurrentSearch, _searchText, out _er);
             }
             catch (Exception er)
             {
@@ -183,7 +189,7 @@ namespace win_app
         {
             try
             {
-                _success = BasicClass.SearchInGroupsByNameOrNote(hds.PhonesInCurrentSearch, txtSearchByNameOrNote.Text, out _er);
+                _success = BasicClass.SearchInGroupsByNameOrNote(hds.PhonesInCurrentSearch, _searchText, out _er);
             }
             catch (Exception er)
             {
