@@ -15,6 +15,7 @@ namespace win_app
         string _er = "";
         int _test_msg_balance = 0;
         byte _message_status = 0;
+        string _test_mobile_number = "";
         QueryMessageDelegate _query_message_delegate = null;
         /// <summary>
         /// Shared by the send and refresh paths. Each callback calls EndInvoke on this field, so it
@@ -109,6 +110,7 @@ namespace win_app
                 BasicClass._is_system_busy = true;
                 pbSendTestMessage.Visible = true;
                 btnSendTestMessage.Enabled = false;
+                _test_mobile_number = no;
                 _delegate = new VoidDelegate(SendTestMessage);
                 _call_back = new AsyncCallback(SendTestMessage_Callback);
                 _delegate.BeginInvoke(_call_back, null);
@@ -128,7 +130,7 @@ namespace win_app
         {
             try
             {
-                string no = lblCountryCode.Text + txtSendTestMessage.Text;
+                string no = _test_mobile_number;
                 // Int64 is needed because the 11-digit number overflows int. For example, "965" +
                 // "12345678" gives 96512345678, which is greater than 2147483647.
                 Int64 client_gsm = Int64.Parse(no);
