@@ -25,6 +25,12 @@ namespace win_app
 
         int _current_originator_id                            = 0;
 
+        /// <summary>
+        /// Credit amount parsed on the UI thread before BeginInvoke, so the balance workers do not
+        /// have to read the text boxes.
+        /// </summary>
+        int _credit_number                                    = 0;
+
         internal HDS_Administration.SUB_USERSRow  _sub_user_row          = null;
 
         HDS_SubUserManagement.ORIGINATORSDataTable _sub_user_originators = new HDS_SubUserManagement.ORIGINATORSDataTable(); //stroes the Originator used by the current Sub_User
@@ -273,8 +279,9 @@ namespace win_app
                 pbBalance.Visible = true;
                 btnAddBalance.Enabled = false;
                 // The text box stays disabled until AddBalance_UpdateInterface, so the worker
-                // reads the validated amount.
+                // sends the validated amount.
                 txtAddBalance.Enabled = false;
+                _credit_number = int.Parse(txtAddBalance.Text);
 
                 _delegate = new VoidDelegate(AddBalance);
                 _callback = new AsyncCallback(AddBalance_Callback);
@@ -293,9 +300,8 @@ namespace win_app
         {
             try
             {
-                // This is read on the worker thread. txtAddBalance was disabled before the call
-                // started, so it still holds the value checked in btnAddBalance_Click.
-                int units = int.Parse(txtAddBalance.Text);
+                // Parsed in btnAddBalance_Click from the value checked there.
+                int units = _credit_number;
                 // The server returns the sub-user's new balance. UpdateInterface copies it into
                 // the row and label only on success.
                 _success = Server_Class.AddCreditsToSubUser(_sub_user_row.U_Code, units, out _sub_user_balance, out _er);
@@ -428,9 +434,9 @@ namespace win_app
                 BasicClass._is_system_busy = true;
                 pbBalance.Visible = true;
                 btnRemoveBalance.Enabled = false;
-                // Disabled for the same reason as the add box: RemoveBalance reads this text on
-                // the worker thread.
+                // Disabled for the same reason as the add box.
                 txtRemoveBalance.Enabled = false;
+                _credit_number = int.Parse(txtRemoveBalance.Text);
                 
                 _delegate = new VoidDelegate(RemoveBalance);
                 _callback = new AsyncCallback(RemoveBalance_Callback);
@@ -449,7 +455,7 @@ namespace win_app
         {
             try
             {
-                int units = int.Parse(txtRemoveBalance.Text);
+                int units = _credit_number;
                 _success = Server_Class.RemoveCreditsFromSubUser(_sub_user_row.U_Code, units, out _sub_user_balance, out _er);
             }
             catch (Exception ex)
