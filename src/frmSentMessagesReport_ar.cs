@@ -192,6 +192,7 @@ namespace win_app
             }
             catch (Exception Exp)
             {
+                BasicClass._is_system_busy = false;
                 _er = "Exception in frmSentMessagesReport_ar.GetSentMessages_Callback: " + Exp.Message;
                 BasicClass.WriteToLog(_er);
                 MyMessageBox.Show(_er);
