@@ -508,7 +508,7 @@ namespace win_app
                             MyMessageBox.Show(this._er);
                             continue;
                         }
-                        Rows[i].Start_Send = true;
+                        this.Invoke((MethodInvoker)delegate { Rows[i].Start_Send = true; });
                     }
                     else
                     {
@@ -614,7 +614,7 @@ namespace win_app
                     if (dt.Count < 1)
                     {
                         last_mobile = 0;
-                        Online_Group_Row.End_Send = true;
+                        this.Invoke((MethodInvoker)delegate { Online_Group_Row.End_Send = true; });
                         return true;
                     }
                     BasicClass.InsertPhonesFromOnlineGroup(Online_Group_Row.Group_Id, dt);
@@ -814,7 +814,7 @@ namespace win_app
                             MyMessageBox.Show(this._er);
                             continue;
                         }
-                        Rows[i].Start_Send = true;
+                        this.Invoke((MethodInvoker)delegate { Rows[i].Start_Send = true; });
                     }
 
                     this._success = UploadNumbersFromCuttentGroup(Rows[i], out this._er);
@@ -903,7 +903,7 @@ namespace win_app
                     if (dt.Count < 1)
                     {
                         this.last_mobile = 0;
-                        Current_Group_Row.End_Send = true;
+                        this.Invoke((MethodInvoker)delegate { Current_Group_Row.End_Send = true; });
                         return true;
                     }
 
