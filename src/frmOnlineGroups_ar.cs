@@ -91,10 +91,14 @@ namespace win_app
         /// Paging cursor shared by upload and download. It holds the highest mobile number handled
         /// so far in the current group, and each page request asks for numbers after it. It is
         /// reset to 0 when a group starts, when a group finishes, and in StartLoadOnlineGroups.
-        /// Because it survives a stop, a group whose Start_Send is already true continues from
-        /// here.
+        /// A group whose Start_Send is already true continues from the cursor saved for it in
+        /// download_cursors.
         /// </summary>
         private Int64 last_mobile = 0;
+        /// <summary>
+        /// Download cursor saved per group, so a resumed group continues from its own position.
+        /// </summary>
+        private Dictionary<int, long> download_cursors = new Dictionary<int, long>();
         private int SentOrReceivedNumbers = 0;
 
         private System.ComponentModel.IContainer components = null;
@@ -177,6 +181,7 @@ namespace win_app
                 // A reload discards the paging cursor and progress of any stopped transfer.
                 this.group_id = 0;
                 this.last_mobile = 0;
+                this.download_cursors.Clear();
                 this.SentOrReceivedNumbers = 0;
 
                 // The flag is set here and cleared only in LoadOnlineGroups_UpdateInterface. The
@@ -581,8 +586,14 @@ namespace win_app
 
                         this.Invoke((MethodInvoker)delegate { Online_Group_Rows[i].Start_Send = true; });
                     }
+                    else
+                    {
+                        long saved_cursor;
+                        this.last_mobile = this.download_cursors.TryGetValue(Online_Group_Rows[i].Group_Id, out saved_cursor) ? saved_cursor : 0;
+                    }
 
                     this._success = this.DownloadNumbersFromOnlineGroup(Online_Group_Rows[i], out this._er);
+                    this.download_cursors[Online_Group_Rows[i].Group_Id] = this.last_mobile;
                     if (!this._success) return;
                 }
             }
