@@ -585,7 +585,11 @@ namespace win_app
                 for (int i = 0; i < rows.Length; i++)
                 {
                     _success = Server_Class.DeleteOnlineTemplate(rows[i].Template_Id, out _er);
-                    if (!_success) return;
+                    if (!_success)
+                    {
+                        _OnlineTemplates.AcceptChanges();
+                        return;
+                    }
                     // Removes the template from the local copy only after the server delete has
                     // succeeded, so no fetch is needed to show the result.
                     _OnlineTemplates.FindByTemplate_Id(rows[i].Template_Id).Delete();
