@@ -330,8 +330,8 @@ namespace win_app
                 {
                     BasicClass._frmTemplatesManagement_ar.BuildTemplatesNodes();
 
-                    // Rebuilds the local list like ShowCurrentTemplates, except that every row
-                    // comes back with Selected true, not only the downloaded ones.
+                    // Rebuilds the local list like ShowCurrentTemplates; every row comes back
+                    // unselected.
                     hds.CURRENT_TEMPLATES.Clear();
                     hds.CURRENT_TEMPLATES.AcceptChanges();
 
@@ -343,7 +343,7 @@ namespace win_app
                         {
                             hds.CURRENT_TEMPLATES.AddCURRENT_TEMPLATESRow(r.Template_Id, r.Template_Last_Edit_At,
                                 r.Template_Name, r.Template_Is_Unicode, r.Template_Body, r.Template_Originator,
-                                true);
+                                false);
                         }
                         else
                         {
@@ -351,12 +351,13 @@ namespace win_app
                             {
                                 hds.CURRENT_TEMPLATES.AddCURRENT_TEMPLATESRow(r.Template_Id, r.Template_Last_Edit_At,
                                     r.Template_Name, r.Template_Is_Unicode, r.Template_Body, r.Template_Originator,
-                                    true);
+                                    false);
                             }
                         }
                     }
 
                     hds.CURRENT_TEMPLATES.AcceptChanges();
+                    chkSelectAllCurrentTemplates.Checked = false;
                 }
             }
             catch (Exception exc)
