@@ -398,10 +398,10 @@ namespace win_app
                         // FindBymsg_trans_id means msg_trans_id is the key of collected_data.
                         // Adding a row whose key is already there would throw, so a repeated id is
                         // skipped instead.
-                        if (collected_data.FindBymsg_trans_id(last_msg_trans_id) != null) continue;
+                        if (collected_data.FindBymsg_trans_id(retrieved_data[i].msg_trans_id) != null) continue;
 
                         temp_row = collected_data.NewTempSingleScheduledRow();
-                        temp_row.msg_trans_id = last_msg_trans_id;
+                        temp_row.msg_trans_id = retrieved_data[i].msg_trans_id;
                         temp_row.msg_to = retrieved_data[i].msg_to;
                         temp_row.msg_is_unicode = retrieved_data[i].msg_is_unicode;
                         temp_row.msg_concat = retrieved_data[i].msg_concat;
