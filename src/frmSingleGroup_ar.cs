@@ -1369,6 +1369,7 @@ namespace win_app
 
                 // The import dialog is modal and runs before the busy flag is set. Cancelling it,
                 // or importing no rows, leaves the form unchanged.
+                StopPastOrImport = false;
                 frmImportFromExcel_ar f = new frmImportFromExcel_ar();
                 f.ShowDialog();
                 if (f.DialogResult != DialogResult.OK) return;
@@ -1417,6 +1418,7 @@ namespace win_app
                     return;
                 }
 
+                StopPastOrImport = false;
                 frmImportFromVcfOrContact_ar f = new frmImportFromVcfOrContact_ar();
                 f.OpenForStudent = false;
                 f.ShowDialog();
@@ -1463,6 +1465,7 @@ namespace win_app
                     return;
                 }
 
+                StopPastOrImport = false;
                 frmImportFromUGF_ar f = new frmImportFromUGF_ar();
                 f.OpenForStudent = false;
                 f.ShowDialog();
