@@ -430,6 +430,7 @@ namespace win_app
             }
             catch (Exception ex)
             {
+                BasicClass._basicDataSet.USERS_FOR_GROUPS.RejectChanges();
                 _er = "Exception in frmSubUsersGroupsAndTemplates.dgvGroups_CellContentClick: " + ex.Message;
                 BasicClass.WriteToLog(_er);
                 MyMessageBox.Show(_er);
@@ -533,6 +534,7 @@ namespace win_app
             }
             catch (Exception ex)
             {
+                BasicClass._basicDataSet.USERS_FOR_TEMPLATES.RejectChanges();
                 _er = "Exception in frmSubUsersGroupsAndTemplates.dgvTemplates_CellContentClick: " + ex.Message;
                 BasicClass.WriteToLog(_er);
                 MyMessageBox.Show(_er);
