@@ -229,6 +229,11 @@ namespace win_app
                 HDS_Templates.TEMPLATES_DATARow template_dr = hds.TEMPLATES_DATA.FindByTemplate_Id(template_id);
                 if (template_dr == null) return;
 
+                if (BasicClass.CurrentUser.Parent_Code > 0) {
+                    BasicDataSet.USERS_FOR_TEMPLATESRow perm_row = BasicClass._basicDataSet.USERS_FOR_TEMPLATES.FindByTemplate_IdU_Code(template_dr.Template_Id, BasicClass.CurrentUser.Code);
+                    if (perm_row == null || !perm_row.U_Can_Edit) return;
+                }
+
                 frmSingleTemplate_en frm_st = new win_app.frmSingleTemplate_en(template_dr);
                 DialogResult dr = frm_st.ShowDialog();
                 if (dr == DialogResult.OK) {
