@@ -1,5 +1,5 @@
 // A stand-in for the SMS gateway server, for running the program here.
-// The two program names that the linked codec file (BasicClass.2.cs) needs in order to compile;
+// The two program names that the linked codec file (BasicClass.ChecksAndCodec.cs) needs in order to compile;
 // the stand-in calls only its codec (EncodeOrDecode), Get_DateTime_Bytes and the hex helpers.
 using System;
 
