@@ -37,7 +37,7 @@ namespace win_app
 		/// Holds ORIGINATORS and SUB_USER_ORIGINATORS, which the two binding sources feed to
 		/// lstAllOriginators and lstSubUserOriginators.
 		/// </summary>
-		public HDS_SubUserManagement garrolor;
+		public HDS_SubUserManagement helperDataSet;
 
 		private BindingSource sUBUSERORIGINATORSBindingSource;
 
@@ -93,14 +93,14 @@ namespace win_app
 			btnRemoveOriginator = new Button();
 			lstSubUserOriginators = new ListBox();
 			sUBUSERORIGINATORSBindingSource = new BindingSource(components);
-			garrolor = new HDS_SubUserManagement();
+			helperDataSet = new HDS_SubUserManagement();
 			lstAllOriginators = new ListBox();
 			oRIGINATORSBindingSource = new BindingSource(components);
 			pbOriginators = new PictureBox();
 			panel1 = new Panel();
 			((ISupportInitialize)pbBalance).BeginInit();
 			((ISupportInitialize)sUBUSERORIGINATORSBindingSource).BeginInit();
-			((ISupportInitialize)garrolor).BeginInit();
+			((ISupportInitialize)helperDataSet).BeginInit();
 			((ISupportInitialize)oRIGINATORSBindingSource).BeginInit();
 			((ISupportInitialize)pbOriginators).BeginInit();
 			panel1.SuspendLayout();
@@ -272,10 +272,10 @@ namespace win_app
 			lstSubUserOriginators.TabIndex = 94;
 			lstSubUserOriginators.ValueMember = "Originator_Id";
 			sUBUSERORIGINATORSBindingSource.DataMember = "SUB_USER_ORIGINATORS";
-			sUBUSERORIGINATORSBindingSource.DataSource = garrolor;
-			garrolor.DataSetName = "GARROLOR_SubUserManagement";
-			garrolor.Locale = new System.Globalization.CultureInfo("");
-			garrolor.SchemaSerializationMode = SchemaSerializationMode.IncludeSchema;
+			sUBUSERORIGINATORSBindingSource.DataSource = helperDataSet;
+			helperDataSet.DataSetName = "HDS_SubUserManagement";
+			helperDataSet.Locale = new System.Globalization.CultureInfo("");
+			helperDataSet.SchemaSerializationMode = SchemaSerializationMode.IncludeSchema;
 			lstAllOriginators.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			lstAllOriginators.DataSource = oRIGINATORSBindingSource;
 			lstAllOriginators.DisplayMember = "Originator_Name";
@@ -291,7 +291,7 @@ namespace win_app
 			lstAllOriginators.TabIndex = 93;
 			lstAllOriginators.ValueMember = "Originator_Id";
 			oRIGINATORSBindingSource.DataMember = "ORIGINATORS";
-			oRIGINATORSBindingSource.DataSource = garrolor;
+			oRIGINATORSBindingSource.DataSource = helperDataSet;
 			pbOriginators.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			pbOriginators.BackColor = Color.Transparent;
 			pbOriginators.Cursor = Cursors.Default;
@@ -348,7 +348,7 @@ namespace win_app
 			base.FormClosing += new FormClosingEventHandler(frmSubUserManagement_en_FormClosing);
 			((ISupportInitialize)pbBalance).EndInit();
 			((ISupportInitialize)sUBUSERORIGINATORSBindingSource).EndInit();
-			((ISupportInitialize)garrolor).EndInit();
+			((ISupportInitialize)helperDataSet).EndInit();
 			((ISupportInitialize)oRIGINATORSBindingSource).EndInit();
 			((ISupportInitialize)pbOriginators).EndInit();
 			panel1.ResumeLayout(false);

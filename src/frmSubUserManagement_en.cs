@@ -48,7 +48,7 @@ namespace win_app
 
 		/// <summary>
 		/// Working copy of the sub-user's originators. Workers write only this table. The bound
-		/// garrolor.SUB_USER_ORIGINATORS is rebuilt from it on the UI thread by
+		/// helperDataSet.SUB_USER_ORIGINATORS is rebuilt from it on the UI thread by
 		/// ShowSubUserOriginators.
 		/// </summary>
 		private HDS_SubUserManagement.ORIGINATORSDataTable _sub_user_originators = new HDS_SubUserManagement.ORIGINATORSDataTable();
@@ -73,8 +73,8 @@ namespace win_app
 				lblSubUserBalance.Text = _sub_user_row.U_Balance.ToString("#0.0");
 				lblSubUserAccountStatus.Text = (_sub_user_row.U_Blocked_By_Parent ? "Blocked Account" : "Active Account");
 				lblSubUserAccountStatus.ForeColor = (_sub_user_row.U_Blocked_By_Parent ? System.Drawing.Color.Red : System.Drawing.Color.Green);
-				// Fills garrolor.ORIGINATORS, the table behind lstAllOriginators.
-				BasicClass.FillSenderTable(garrolor.ORIGINATORS);
+				// Fills helperDataSet.ORIGINATORS, the table behind lstAllOriginators.
+				BasicClass.FillSenderTable(helperDataSet.ORIGINATORS);
 			}
 			catch (Exception ex)
 			{
@@ -585,7 +585,7 @@ namespace win_app
 			try
 			{
 				// Cleared first so that originators no longer assigned disappear from the list.
-				garrolor.SUB_USER_ORIGINATORS.Clear();
+				helperDataSet.SUB_USER_ORIGINATORS.Clear();
 				// An empty filter selects every row, sorted by name. The cast relies on the typed
 				// table building its Select result as an array of its own row type.
 				HDS_SubUserManagement.ORIGINATORSRow[] array = (HDS_SubUserManagement.ORIGINATORSRow[])_sub_user_originators.Select("", "Originator_Name");
@@ -593,10 +593,10 @@ namespace win_app
 				{
 					// Originator_Id is the table's key, so a duplicate id throws here and is
 					// reported by the catch.
-					garrolor.SUB_USER_ORIGINATORS.AddSUB_USER_ORIGINATORSRow(originatorRow.Originator_Id, originatorRow.Originator_Name);
+					helperDataSet.SUB_USER_ORIGINATORS.AddSUB_USER_ORIGINATORSRow(originatorRow.Originator_Id, originatorRow.Originator_Name);
 				}
 				// Marks the rebuilt rows as unchanged.
-				garrolor.SUB_USER_ORIGINATORS.AcceptChanges();
+				helperDataSet.SUB_USER_ORIGINATORS.AcceptChanges();
 			}
 			catch (Exception ex)
 			{
@@ -636,7 +636,7 @@ namespace win_app
 		{
 			try
 			{
-				// Only the server call runs on the worker. garrolor.ORIGINATORS is refilled on the
+				// Only the server call runs on the worker. helperDataSet.ORIGINATORS is refilled on the
 				// UI thread afterwards.
 				_success = Server_Class.ReloadUserOriginators(out _er);
 			}
@@ -677,7 +677,7 @@ namespace win_app
 					_success = true;
 				}
 				// Refilled whether or not the reload succeeded.
-				BasicClass.FillSenderTable(garrolor.ORIGINATORS);
+				BasicClass.FillSenderTable(helperDataSet.ORIGINATORS);
 			}
 			catch (Exception ex)
 			{
@@ -720,7 +720,7 @@ namespace win_app
 				}
 				// SelectedValue is an int because the list's ValueMember is Originator_Id.
 				int num = (int)lstAllOriginators.SelectedValue;
-				HDS_SubUserManagement.ORIGINATORSRow originatorRow = garrolor.ORIGINATORS.FindByOriginator_Id(num);
+				HDS_SubUserManagement.ORIGINATORSRow originatorRow = helperDataSet.ORIGINATORS.FindByOriginator_Id(num);
 				if (originatorRow == null)
 				{
 					MyMessageBox.Show("Error");
@@ -728,7 +728,7 @@ namespace win_app
 				}
 				// An originator already assigned is refused, which keeps the key unique when the
 				// list is rebuilt.
-				HDS_SubUserManagement.SUB_USER_ORIGINATORSRow subUserOriginatorRow = garrolor.SUB_USER_ORIGINATORS.FindByOriginator_Id(num);
+				HDS_SubUserManagement.SUB_USER_ORIGINATORSRow subUserOriginatorRow = helperDataSet.SUB_USER_ORIGINATORS.FindByOriginator_Id(num);
 				if (subUserOriginatorRow != null)
 				{
 					MyMessageBox.Show("Error");
@@ -756,7 +756,7 @@ namespace win_app
 		{
 			try
 			{
-				HDS_SubUserManagement.ORIGINATORSRow originatorRow = garrolor.ORIGINATORS.FindByOriginator_Id(_current_originator_id);
+				HDS_SubUserManagement.ORIGINATORSRow originatorRow = helperDataSet.ORIGINATORS.FindByOriginator_Id(_current_originator_id);
 				if (originatorRow == null)
 				{
 					_success = false;
@@ -836,7 +836,7 @@ namespace win_app
 				{
 					MyMessageBox.Show("The application processing another operation please wait.");
 				}
-				else if (garrolor.SUB_USER_ORIGINATORS.Count < 2)
+				else if (helperDataSet.SUB_USER_ORIGINATORS.Count < 2)
 				{
 					MyMessageBox.Show("You cannot remove the only originator that sub user have.");
 				}
@@ -860,7 +860,7 @@ namespace win_app
 				else
 				{
 					int num = (int)lstSubUserOriginators.SelectedValue;
-					HDS_SubUserManagement.SUB_USER_ORIGINATORSRow subUserOriginatorRow = garrolor.SUB_USER_ORIGINATORS.FindByOriginator_Id(num);
+					HDS_SubUserManagement.SUB_USER_ORIGINATORSRow subUserOriginatorRow = helperDataSet.SUB_USER_ORIGINATORS.FindByOriginator_Id(num);
 					if (subUserOriginatorRow == null)
 					{
 						MyMessageBox.Show("Error");
@@ -897,7 +897,7 @@ namespace win_app
 		{
 			try
 			{
-				HDS_SubUserManagement.SUB_USER_ORIGINATORSRow subUserOriginatorRow = garrolor.SUB_USER_ORIGINATORS.FindByOriginator_Id(_current_originator_id);
+				HDS_SubUserManagement.SUB_USER_ORIGINATORSRow subUserOriginatorRow = helperDataSet.SUB_USER_ORIGINATORS.FindByOriginator_Id(_current_originator_id);
 				if (subUserOriginatorRow == null)
 				{
 					_success = false;
