@@ -16,80 +16,80 @@ namespace win_app
 			{
 				// Request layout: byte 0 is the operation code, bytes 1-20 hold sid, and the
 				// payload starts at 21. That gives 29 = 1 + 20 + 8 for the Int64 cursor.
-				byte[] array = new byte[29];
-				array[0] = 42;
-				sid.CopyTo(array, 1);
-				BitConverter.GetBytes(Last_Msg_Id).CopyTo(array, 21);
-				byte[] array2 = WebConnection.SendData(array, out er);
-				if (array2 == null)
+				byte[] send_bts = new byte[29];
+				send_bts[0] = 42;
+				sid.CopyTo(send_bts, 1);
+				BitConverter.GetBytes(Last_Msg_Id).CopyTo(send_bts, 21);
+				byte[] r_bts = WebConnection.SendData(send_bts, out er);
+				if (r_bts == null)
 				{
 					return null;
 				}
-				if (array2.Length < 2)
+				if (r_bts.Length < 2)
 				{
 					er = "Error in Server_Class.GetSingleScheduledMessages: Invalid response_001";
-					BasicClass.WriteToLog("Error in Server_Class.GetSingleScheduledMessages: Invalid response_001 r_bts.Length == " + array2.Length);
+					BasicClass.WriteToLog("Error in Server_Class.GetSingleScheduledMessages: Invalid response_001 r_bts.Length == " + r_bts.Length);
 					return null;
 				}
 				// Every reply's first byte is the request code plus 128, so 42 is answered with
 				// 170. A mismatch means the reply belongs to some other operation.
-				if (array2[0] != 170)
+				if (r_bts[0] != 170)
 				{
 					er = "Error in Server_Class.GetSingleScheduledMessages: Invalid response_002";
-					BasicClass.WriteToLog("Error in Server_Class.GetSingleScheduledMessages: Invalid response_002 r_bts[0] == " + array2[0]);
+					BasicClass.WriteToLog("Error in Server_Class.GetSingleScheduledMessages: Invalid response_002 r_bts[0] == " + r_bts[0]);
 					return null;
 				}
 				// A nonzero status byte carries a server error code. ErrorBox turns it, together
 				// with the reply code, into a readable message.
-				if (array2[1] != 0)
+				if (r_bts[1] != 0)
 				{
-					er = ErrorBox.GetError(array2[0], array2[1]);
+					er = ErrorBox.GetError(r_bts[0], r_bts[1]);
 					BasicClass.WriteToLog("Error in Server_Class.GetSingleScheduledMessages: " + er);
 					return null;
 				}
 				// A two-byte success reply means no rows are left. Callers get an empty table, not
 				// null, so they can tell "finished" from "failed".
-				if (array2.Length == 2)
+				if (r_bts.Length == 2)
 				{
 					er = "OK";
 					return new HDS_ScheduledMessagesManagement.TempSingleScheduledDataTable();
 				}
-				if (array2.Length < 35)
+				if (r_bts.Length < 35)
 				{
 					er = "Error in Server_Class.GetSingleScheduledMessages: Invalid response_003";
-					BasicClass.WriteToLog("Error in Server_Class.GetSingleScheduledMessages: Invalid response_003 r_bts.Length = " + array2.Length);
+					BasicClass.WriteToLog("Error in Server_Class.GetSingleScheduledMessages: Invalid response_003 r_bts.Length = " + r_bts.Length);
 					return null;
 				}
 				HDS_ScheduledMessagesManagement.TempSingleScheduledDataTable tempSingleScheduledDataTable = new HDS_ScheduledMessagesManagement.TempSingleScheduledDataTable();
 				HDS_ScheduledMessagesManagement.TempSingleScheduledRow tempSingleScheduledRow;
-				short num = 0;
+				short length = 0;
 				// Records start right after the two header bytes and repeat until the end of the
 				// buffer. A record is 8 id, 8 recipient, 1 unicode flag, 1 concat, 4 cost, 6 date,
 				// 1 sender length, the sender, 2 body length, then the body. The fixed part is 31
 				// bytes. A truncated record makes a read throw, and the catch turns that into
 				// null, so a partial table is never returned.
 				int i = 2;
-				while (i < array2.Length)
+				while (i < r_bts.Length)
 				{
 					tempSingleScheduledRow = tempSingleScheduledDataTable.NewTempSingleScheduledRow();
-					tempSingleScheduledRow.msg_trans_id = BitConverter.ToInt64(array2, i);
+					tempSingleScheduledRow.msg_trans_id = BitConverter.ToInt64(r_bts, i);
 					i += 8;
-					tempSingleScheduledRow.msg_to = BitConverter.ToInt64(array2, i);
+					tempSingleScheduledRow.msg_to = BitConverter.ToInt64(r_bts, i);
 					i += 8;
-					tempSingleScheduledRow.msg_is_unicode = array2[i++] == 1;
-					tempSingleScheduledRow.msg_concat = array2[i++];
-					tempSingleScheduledRow.msg_cost = BitConverter.ToSingle(array2, i);
+					tempSingleScheduledRow.msg_is_unicode = r_bts[i++] == 1;
+					tempSingleScheduledRow.msg_concat = r_bts[i++];
+					tempSingleScheduledRow.msg_cost = BitConverter.ToSingle(r_bts, i);
 					i += 4;
-					tempSingleScheduledRow.msg_scheduled_time = Get_date_time_from_bytes(array2, i);
+					tempSingleScheduledRow.msg_scheduled_time = Get_date_time_from_bytes(r_bts, i);
 					i += 6;
 					// The sender length is a single byte, so at most 255 bytes. It counts bytes,
 					// not characters.
-					num = array2[i++];
-					tempSingleScheduledRow.msg_from = Encoding.UTF8.GetString(array2, i, num);
-					i += num;
+					length = r_bts[i++];
+					tempSingleScheduledRow.msg_from = Encoding.UTF8.GetString(r_bts, i, length);
+					i += length;
 					// The body length is a byte count. A unicode body of 5 characters arrives as
 					// 10.
-					num = BitConverter.ToInt16(array2, i);
+					length = BitConverter.ToInt16(r_bts, i);
 					i += 2;
 					// The flag chooses the decoding. Unicode bodies are UTF-16 big-endian; the
 					// rest are UTF-8.
@@ -97,13 +97,13 @@ namespace win_app
 					{
 						// Bare LF becomes CRLF so that Windows Forms text boxes show the line
 						// breaks.
-						tempSingleScheduledRow.msg_body = Encoding.BigEndianUnicode.GetString(array2, i, num).Replace("\n", "\r\n");
+						tempSingleScheduledRow.msg_body = Encoding.BigEndianUnicode.GetString(r_bts, i, length).Replace("\n", "\r\n");
 					}
 					else
 					{
-						tempSingleScheduledRow.msg_body = Encoding.UTF8.GetString(array2, i, num).Replace("\n", "\r\n");
+						tempSingleScheduledRow.msg_body = Encoding.UTF8.GetString(r_bts, i, length).Replace("\n", "\r\n");
 					}
-					i += num;
+					i += length;
 					tempSingleScheduledDataTable.AddTempSingleScheduledRow(tempSingleScheduledRow);
 				}
 				// Accepting changes leaves every row Unchanged, so later edits can be told apart
@@ -129,13 +129,13 @@ namespace win_app
 			{
 				System.Collections.SortedList sortedList = new System.Collections.SortedList();
 				System.Collections.SortedList subUsers = null;
-				int num = 0;
+				int last_sub_user_code = 0;
 				User user = null;
 				while (true)
 				{
 					// The highest code seen so far is the cursor, so each call asks for the codes
 					// above it. The first call sends 0.
-					subUsers = GetSubUsers(num, out er);
+					subUsers = GetSubUsers(last_sub_user_code, out er);
 					if (subUsers == null)
 					{
 						return false;
@@ -156,9 +156,9 @@ namespace win_app
 							return false;
 						}
 						sortedList.Add(user.Code, user);
-						if (num < user.Code)
+						if (last_sub_user_code < user.Code)
 						{
-							num = user.Code;
+							last_sub_user_code = user.Code;
 						}
 					}
 					// Pages hold up to 10 entries. A short page is the last one, which saves a
@@ -188,39 +188,39 @@ namespace win_app
 			try
 			{
 				// 25 = 1 code byte + 20 sid bytes + 4-byte Int32 cursor.
-				byte[] array = new byte[25];
-				array[0] = 43;
-				sid.CopyTo(array, 1);
-				BitConverter.GetBytes(Last_Sub_User_Code).CopyTo(array, 21);
-				byte[] array2 = WebConnection.SendData(array, out er);
-				if (array2 == null)
+				byte[] send_bts = new byte[25];
+				send_bts[0] = 43;
+				sid.CopyTo(send_bts, 1);
+				BitConverter.GetBytes(Last_Sub_User_Code).CopyTo(send_bts, 21);
+				byte[] r_bts = WebConnection.SendData(send_bts, out er);
+				if (r_bts == null)
 				{
 					return null;
 				}
-				if (array2.Length < 2)
+				if (r_bts.Length < 2)
 				{
 					er = "Error in Server_Class.GetSubUsers: Invalid response_001";
-					BasicClass.WriteToLog("Error in Server_Class.GetSubUsers: Invalid response_001 r_bts.Length == " + array2.Length);
+					BasicClass.WriteToLog("Error in Server_Class.GetSubUsers: Invalid response_001 r_bts.Length == " + r_bts.Length);
 					return null;
 				}
-				if (array2[0] != 171)
+				if (r_bts[0] != 171)
 				{
 					er = "Error in Server_Class.GetSubUsers: Invalid response_002";
-					BasicClass.WriteToLog("Error in Server_Class.GetSubUsers: Invalid response_002 r_bts[0] == " + array2[0]);
+					BasicClass.WriteToLog("Error in Server_Class.GetSubUsers: Invalid response_002 r_bts[0] == " + r_bts[0]);
 					return null;
 				}
 				// For this request a success reply always carries a length field. A bare two-byte
 				// reply with status 0 is therefore malformed, and with a nonzero status it is a
 				// server error.
-				if (array2.Length == 2)
+				if (r_bts.Length == 2)
 				{
-					if (array2[1] == 0)
+					if (r_bts[1] == 0)
 					{
 						er = "Error in Server_Class.GetSubUsers: Invalid response_003";
 						BasicClass.WriteToLog("Error in Server_Class.GetSubUsers: Invalid response_003 r_bts.Length == 2 && r_bts[1] == 0");
 						return null;
 					}
-					er = ErrorBox.GetError(array2[0], array2[1]);
+					er = ErrorBox.GetError(r_bts[0], r_bts[1]);
 					BasicClass.WriteToLog("Error in Server_Class.GetSubUsers: " + er);
 					return null;
 				}
@@ -228,25 +228,25 @@ namespace win_app
 				{
 					// Six bytes means the header plus a 4-byte length and no data, which is an
 					// empty page.
-					if (array2.Length == 6)
+					if (r_bts.Length == 6)
 					{
 						er = "Ok";
 						return new System.Collections.SortedList();
 					}
-					if (array2.Length < 25)
+					if (r_bts.Length < 25)
 					{
 						er = "Error in Server_Class.GetSubUsers: Invalid response_004";
-						BasicClass.WriteToLog("Error in Server_Class.GetSubUsers: Invalid response_004 r_bts.Length == " + array2.Length);
+						BasicClass.WriteToLog("Error in Server_Class.GetSubUsers: Invalid response_004 r_bts.Length == " + r_bts.Length);
 						return null;
 					}
 					// The Int32 at offset 2 gives the size of the serialized list that starts at
 					// offset 6. If it claims more than the reply holds, Array.Copy throws and the
 					// catch returns null.
-					int sortedListByteArrayLength = BitConverter.ToInt32(array2, 2);
-					byte[] array3 = new byte[sortedListByteArrayLength];
-					Array.Copy(array2, 6, array3, 0, sortedListByteArrayLength);
+					int sortedListByteArrayLength = BitConverter.ToInt32(r_bts, 2);
+					byte[] list_bts = new byte[sortedListByteArrayLength];
+					Array.Copy(r_bts, 6, list_bts, 0, sortedListByteArrayLength);
 					// The current user's code goes to the parser together with the bytes.
-					System.Collections.SortedList sortedList = Get_Sub_Users_From_bytes(array3, BasicClass.CurrentUser.Code);
+					System.Collections.SortedList sortedList = Get_Sub_Users_From_bytes(list_bts, BasicClass.CurrentUser.Code);
 					if (sortedList == null)
 					{
 						er = "Error in Server_Class.GetSubUsers: Invalid response_005";
@@ -280,36 +280,36 @@ namespace win_app
 				{
 					return false;
 				}
-				byte[] array = new byte[29];
-				array[0] = 45;
-				sid.CopyTo(array, 1);
-				BitConverter.GetBytes(msg_to).CopyTo(array, 21);
-				byte[] array2 = WebConnection.SendData(array, out er);
-				if (array2 == null)
+				byte[] send_bts = new byte[29];
+				send_bts[0] = 45;
+				sid.CopyTo(send_bts, 1);
+				BitConverter.GetBytes(msg_to).CopyTo(send_bts, 21);
+				byte[] r_bts = WebConnection.SendData(send_bts, out er);
+				if (r_bts == null)
 				{
 					return false;
 				}
-				if (array2.Length < 2)
+				if (r_bts.Length < 2)
 				{
 					er = "Error in Server_Class.SendTestMessage: Invalid response_001";
-					BasicClass.WriteToLog("Error in Server_Class.SendTestMessage: Invalid response_001 r_bts.Length == " + array2.Length);
+					BasicClass.WriteToLog("Error in Server_Class.SendTestMessage: Invalid response_001 r_bts.Length == " + r_bts.Length);
 					return false;
 				}
-				if (array2[0] != 173)
+				if (r_bts[0] != 173)
 				{
 					er = "Error in Server_Class.SendTestMessage: Invalid response_002";
-					BasicClass.WriteToLog("Error in Server_Class.SendTestMessage: Invalid response_002 r_bts[0] == " + array2[0]);
+					BasicClass.WriteToLog("Error in Server_Class.SendTestMessage: Invalid response_002 r_bts[0] == " + r_bts[0]);
 					return false;
 				}
-				if (array2.Length == 2)
+				if (r_bts.Length == 2)
 				{
-					if (array2[1] == 0)
+					if (r_bts[1] == 0)
 					{
 						er = "Error in Server_Class.SendTestMessage: Invalid response_003";
 						BasicClass.WriteToLog("Error in Server_Class.SendTestMessage: Invalid response_003 r_bts.Length == 2 && r_bts[1] == 0");
 						return false;
 					}
-					er = ErrorBox.GetError(array2[0], array2[1]);
+					er = ErrorBox.GetError(r_bts[0], r_bts[1]);
 					BasicClass.WriteToLog("Error in Server_Class.SendTestMessage: " + er);
 					return false;
 				}
@@ -317,20 +317,20 @@ namespace win_app
 				{
 					// A success reply is exactly 14 bytes: 2 header bytes, an 8-byte message id
 					// and a 4-byte balance.
-					if (array2.Length != 14)
+					if (r_bts.Length != 14)
 					{
 						er = "Error in Server_Class.SendTestMessage: Invalid response_006";
-						BasicClass.WriteToLog("Error in Server_Class.SendTestMessage: Invalid response_006 r_bts.Length == " + array2.Length);
+						BasicClass.WriteToLog("Error in Server_Class.SendTestMessage: Invalid response_006 r_bts.Length == " + r_bts.Length);
 						return false;
 					}
-					if (array2[1] != 0)
+					if (r_bts[1] != 0)
 					{
 						er = "Error in Server_Class.SendTestMessage: Invalid response_007";
 						BasicClass.WriteToLog("Error in Server_Class.SendTestMessage: Invalid response_007 r_bts[1] != 0");
 						return false;
 					}
-					msg_id = BitConverter.ToInt64(array2, 2);
-					TestBalance = BitConverter.ToInt32(array2, 10);
+					msg_id = BitConverter.ToInt64(r_bts, 2);
+					TestBalance = BitConverter.ToInt32(r_bts, 10);
 					return true;
 				}
 			}
@@ -355,10 +355,10 @@ namespace win_app
 				Sub_User_Originators.Clear();
 				Sub_User_Originators.AcceptChanges();
 				HDS_General.ORIGINATORSDataTable subUserOriginators = null;
-				int num = 0;
+				int last_originator_id = 0;
 				while (true)
 				{
-					subUserOriginators = GetSubUserOriginators(Sub_User_Code, num, out er);
+					subUserOriginators = GetSubUserOriginators(Sub_User_Code, last_originator_id, out er);
 					if (subUserOriginators == null)
 					{
 						return false;
@@ -378,9 +378,9 @@ namespace win_app
 						}
 						Sub_User_Originators.AddORIGINATORSRow(subUserOriginators[i].Originator_Id, subUserOriginators[i].Originator_Name);
 						// The highest id seen so far becomes the cursor for the next page.
-						if (num < subUserOriginators[i].Originator_Id)
+						if (last_originator_id < subUserOriginators[i].Originator_Id)
 						{
-							num = subUserOriginators[i].Originator_Id;
+							last_originator_id = subUserOriginators[i].Originator_Id;
 						}
 					}
 					// A page holds up to 10 rows. Fewer than 10 marks the last page.
@@ -405,59 +405,59 @@ namespace win_app
 			try
 			{
 				// 29 = 1 + 20 sid bytes + 4 for the sub-user code + 4 for the cursor.
-				byte[] array = new byte[29];
-				array[0] = 46;
-				sid.CopyTo(array, 1);
-				BitConverter.GetBytes(Sub_User_Code).CopyTo(array, 21);
-				BitConverter.GetBytes(Last_Originator_Id).CopyTo(array, 25);
-				byte[] array2 = WebConnection.SendData(array, out er);
-				if (array2 == null)
+				byte[] send_bts = new byte[29];
+				send_bts[0] = 46;
+				sid.CopyTo(send_bts, 1);
+				BitConverter.GetBytes(Sub_User_Code).CopyTo(send_bts, 21);
+				BitConverter.GetBytes(Last_Originator_Id).CopyTo(send_bts, 25);
+				byte[] r_bts = WebConnection.SendData(send_bts, out er);
+				if (r_bts == null)
 				{
 					return null;
 				}
-				if (array2.Length < 2)
+				if (r_bts.Length < 2)
 				{
 					er = "Error in Server_Class.GetSubUserOriginators: Invalid response_001";
-					BasicClass.WriteToLog("Error in Server_Class.GetSubUserOriginators: Invalid response_001 r_bts.Length == " + array2.Length);
+					BasicClass.WriteToLog("Error in Server_Class.GetSubUserOriginators: Invalid response_001 r_bts.Length == " + r_bts.Length);
 					return null;
 				}
-				if (array2[0] != 174)
+				if (r_bts[0] != 174)
 				{
 					er = "Error in Server_Class.GetSubUserOriginators: Invalid response_002";
-					BasicClass.WriteToLog("Error in Server_Class.GetSubUserOriginators: Invalid response_002 r_bts[0] == " + array2[0]);
+					BasicClass.WriteToLog("Error in Server_Class.GetSubUserOriginators: Invalid response_002 r_bts[0] == " + r_bts[0]);
 					return null;
 				}
-				if (array2.Length == 2)
+				if (r_bts.Length == 2)
 				{
-					if (array2[1] == 0)
+					if (r_bts[1] == 0)
 					{
 						er = "Error in Server_Class.GetSubUserOriginators: Invalid response_003";
 						BasicClass.WriteToLog("Error in Server_Class.GetSubUserOriginators: Invalid response_003 r_bts.Length == 2 && r_bts[1] == 0");
 						return null;
 					}
-					er = ErrorBox.GetError(array2[0], array2[1]);
+					er = ErrorBox.GetError(r_bts[0], r_bts[1]);
 					BasicClass.WriteToLog("Error in Server_Class.GetSubUserOriginators: " + er);
 					return null;
 				}
-				else if (array2.Length == 6)
+				else if (r_bts.Length == 6)
 				{
 					er = "Ok";
 					return new HDS_General.ORIGINATORSDataTable();
 				}
 				else
 				{
-					if (array2.Length < 12)
+					if (r_bts.Length < 12)
 					{
 						er = "Error in Server_Class.GetSubUserOriginators: Invalid response_004";
-						BasicClass.WriteToLog("Error in Server_Class.GetSubUserOriginators: Invalid response_004 r_bts.Length == " + array2.Length);
+						BasicClass.WriteToLog("Error in Server_Class.GetSubUserOriginators: Invalid response_004 r_bts.Length == " + r_bts.Length);
 						return null;
 					}
 					// The blob length is at offset 2 and the blob at offset 6, the same framing
 					// the sub-user reply uses.
-					int dataTableByteArrayLength = BitConverter.ToInt32(array2, 2);
-					byte[] array3 = new byte[dataTableByteArrayLength];
-					Array.Copy(array2, 6, array3, 0, dataTableByteArrayLength);
-					HDS_General.ORIGINATORSDataTable originators_From_bytes = Get_Originators_From_bytes(array3);
+					int dataTableByteArrayLength = BitConverter.ToInt32(r_bts, 2);
+					byte[] list_bts = new byte[dataTableByteArrayLength];
+					Array.Copy(r_bts, 6, list_bts, 0, dataTableByteArrayLength);
+					HDS_General.ORIGINATORSDataTable originators_From_bytes = Get_Originators_From_bytes(list_bts);
 					if (originators_From_bytes == null)
 					{
 						er = "Error in Server_Class.GetSubUserOriginators: Invalid response_005";
@@ -483,40 +483,40 @@ namespace win_app
 		{
 			try
 			{
-				byte[] array = new byte[25];
-				array[0] = 47;
-				sid.CopyTo(array, 1);
-				BitConverter.GetBytes(Sub_User_Code).CopyTo(array, 21);
-				byte[] array2 = WebConnection.SendData(array, out er);
-				if (array2 == null)
+				byte[] send_bts = new byte[25];
+				send_bts[0] = 47;
+				sid.CopyTo(send_bts, 1);
+				BitConverter.GetBytes(Sub_User_Code).CopyTo(send_bts, 21);
+				byte[] r_bts = WebConnection.SendData(send_bts, out er);
+				if (r_bts == null)
 				{
 					Success = false;
 					return -0f;
 				}
-				if (array2.Length < 2)
+				if (r_bts.Length < 2)
 				{
 					er = "Error in Server_Class.GetSubUserBalance: Invalid response_001";
-					BasicClass.WriteToLog("Error in Server_Class.GetSubUserBalance: Invalid response_001 r_bts.Length == " + array2.Length);
+					BasicClass.WriteToLog("Error in Server_Class.GetSubUserBalance: Invalid response_001 r_bts.Length == " + r_bts.Length);
 					Success = false;
 					return -0f;
 				}
-				if (array2[0] != 175)
+				if (r_bts[0] != 175)
 				{
 					er = "Error in Server_Class.GetSubUserBalance: Invalid response_002";
-					BasicClass.WriteToLog("Error in Server_Class.GetSubUserBalance: Invalid response_002 r_bts[0] == " + array2[0]);
+					BasicClass.WriteToLog("Error in Server_Class.GetSubUserBalance: Invalid response_002 r_bts[0] == " + r_bts[0]);
 					Success = false;
 					return -0f;
 				}
-				if (array2.Length == 2)
+				if (r_bts.Length == 2)
 				{
-					if (array2[1] == 0)
+					if (r_bts[1] == 0)
 					{
 						er = "Error in Server_Class.GetSubUserBalance: Invalid response_003";
-						BasicClass.WriteToLog("Error in Server_Class.GetSubUserBalance: Invalid response_003 r_bts.Length == 2 && r_bts[1] == " + array2[1]);
+						BasicClass.WriteToLog("Error in Server_Class.GetSubUserBalance: Invalid response_003 r_bts.Length == 2 && r_bts[1] == " + r_bts[1]);
 						Success = false;
 						return -0f;
 					}
-					er = ErrorBox.GetError(array2[0], array2[1]);
+					er = ErrorBox.GetError(r_bts[0], r_bts[1]);
 					BasicClass.WriteToLog("Error in Server_Class.GetSubUserBalance: " + er);
 					Success = false;
 					return -0f;
@@ -524,16 +524,16 @@ namespace win_app
 				else
 				{
 					// A success reply is 2 header bytes plus one 4-byte float.
-					if (array2.Length != 6)
+					if (r_bts.Length != 6)
 					{
 						er = "Error in Server_Class.GetSubUserBalance: Invalid response_004";
-						BasicClass.WriteToLog("Error in Server_Class.GetSubUserBalance: Invalid response_004 r_bts.Length == " + array2.Length);
+						BasicClass.WriteToLog("Error in Server_Class.GetSubUserBalance: Invalid response_004 r_bts.Length == " + r_bts.Length);
 						Success = false;
 						return -0f;
 					}
 					er = "OK";
 					Success = true;
-					return BitConverter.ToSingle(array2, 2);
+					return BitConverter.ToSingle(r_bts, 2);
 				}
 			}
 			catch (Exception ex)
@@ -554,50 +554,50 @@ namespace win_app
 			{
 				// The description goes as UTF-16 big-endian, so its byte length is twice its
 				// character count. For example, 12 characters become 24 bytes.
-				short num = (short)(Origin_Description.Length * 2);
+				short description_length = (short)(Origin_Description.Length * 2);
 				byte[] nameBytes = Encoding.UTF8.GetBytes(Origin_Name);
 				// 24 = 1 code + 20 sid + 1 name-length byte + 2 description-length bytes.
-				byte[] array = new byte[24 + nameBytes.Length + num];
-				array[0] = 48;
-				sid.CopyTo(array, 1);
+				byte[] send_bts = new byte[24 + nameBytes.Length + description_length];
+				send_bts[0] = 48;
+				sid.CopyTo(send_bts, 1);
 				// The name length is one byte, so names are limited to 255.
-				array[21] = (byte)nameBytes.Length;
-				int num2 = 22;
-				nameBytes.CopyTo(array, num2);
-				num2 += nameBytes.Length;
-				BitConverter.GetBytes(num).CopyTo(array, num2);
-				num2 += 2;
+				send_bts[21] = (byte)nameBytes.Length;
+				int index = 22;
+				nameBytes.CopyTo(send_bts, index);
+				index += nameBytes.Length;
+				BitConverter.GetBytes(description_length).CopyTo(send_bts, index);
+				index += 2;
 				// An empty description sends only its zero length field and no text bytes.
-				if (num > 1)
+				if (description_length > 1)
 				{
-					Encoding.BigEndianUnicode.GetBytes(Origin_Description).CopyTo(array, num2);
+					Encoding.BigEndianUnicode.GetBytes(Origin_Description).CopyTo(send_bts, index);
 				}
-				byte[] array2 = WebConnection.SendData(array, out er);
-				if (array2 == null)
+				byte[] r_bts = WebConnection.SendData(send_bts, out er);
+				if (r_bts == null)
 				{
 					return false;
 				}
-				if (array2.Length < 2)
+				if (r_bts.Length < 2)
 				{
 					er = "Error in Server_Class.RequestOriginator: Invalid response_001";
-					BasicClass.WriteToLog("Error in Server_Class.RequestOriginator: Invalid response_001 r_bts.Length == " + array2.Length);
+					BasicClass.WriteToLog("Error in Server_Class.RequestOriginator: Invalid response_001 r_bts.Length == " + r_bts.Length);
 					return false;
 				}
-				if (array2[0] != 176)
+				if (r_bts[0] != 176)
 				{
 					er = "Error in Server_Class.RequestOriginator: Invalid response_002";
-					BasicClass.WriteToLog("Error in Server_Class.RequestOriginator: Invalid response_002 r_bts[0] == " + array2[0]);
+					BasicClass.WriteToLog("Error in Server_Class.RequestOriginator: Invalid response_002 r_bts[0] == " + r_bts[0]);
 					return false;
 				}
-				if (array2.Length != 2)
+				if (r_bts.Length != 2)
 				{
 					er = "Error in Server_Class.RequestOriginator: Invalid response_003";
 					BasicClass.WriteToLog("Error in Server_Class.RequestOriginator: Invalid response_003 (r_bts.Length != 2) ");
 					return false;
 				}
-				if (array2[1] != 0)
+				if (r_bts[1] != 0)
 				{
-					er = ErrorBox.GetError(array2[0], array2[1]);
+					er = ErrorBox.GetError(r_bts[0], r_bts[1]);
 					BasicClass.WriteToLog("Error in Server_Class.RequestOriginator: " + er);
 					return false;
 				}
@@ -621,13 +621,13 @@ namespace win_app
 				origin_table.Clear();
 				origin_table.AcceptChanges();
 				HDS_RequestedOriginators.REQUESTED_ORIGINATORSDataTable userRequestedOriginators = null;
-				string text = "";
-				int num = 0;
+				string last_origin_name = "";
+				int serial = 0;
 				while (true)
 				{
 					// The cursor is the last name received, and the first call sends an empty
 					// name. Paging therefore follows the server's order by name.
-					userRequestedOriginators = GetUserRequestedOriginators(text, out er);
+					userRequestedOriginators = GetUserRequestedOriginators(last_origin_name, out er);
 					if (userRequestedOriginators == null)
 					{
 						return false;
@@ -638,9 +638,9 @@ namespace win_app
 					}
 					for (int i = 0; i < userRequestedOriginators.Count; i++)
 					{
-						num++;
-						origin_table.AddREQUESTED_ORIGINATORSRow(num, userRequestedOriginators[i].Origin_Status, userRequestedOriginators[i].Origin_Requested_At, userRequestedOriginators[i].Origin_Name, userRequestedOriginators[i].Origin_Description, userRequestedOriginators[i].Origin_Status_Name);
-						text = userRequestedOriginators[i].Origin_Name;
+						serial++;
+						origin_table.AddREQUESTED_ORIGINATORSRow(serial, userRequestedOriginators[i].Origin_Status, userRequestedOriginators[i].Origin_Requested_At, userRequestedOriginators[i].Origin_Name, userRequestedOriginators[i].Origin_Description, userRequestedOriginators[i].Origin_Status_Name);
+						last_origin_name = userRequestedOriginators[i].Origin_Name;
 					}
 					// Pages hold up to 10 rows. A short page ends the loop.
 					if (userRequestedOriginators.Count < 10)
@@ -666,44 +666,44 @@ namespace win_app
 				// 22 = 1 code + 20 sid + 1 length byte, followed by the name bytes. An empty
 				// cursor sends only the zero length.
 				byte[] nameBytes = Encoding.UTF8.GetBytes(Last_Origin_Name);
-				byte[] array = new byte[22 + nameBytes.Length];
-				array[0] = 49;
-				sid.CopyTo(array, 1);
-				array[21] = (byte)nameBytes.Length;
+				byte[] send_bts = new byte[22 + nameBytes.Length];
+				send_bts[0] = 49;
+				sid.CopyTo(send_bts, 1);
+				send_bts[21] = (byte)nameBytes.Length;
 				if (Last_Origin_Name.Length > 0)
 				{
-					nameBytes.CopyTo(array, 22);
+					nameBytes.CopyTo(send_bts, 22);
 				}
-				byte[] array2 = WebConnection.SendData(array, out er);
-				if (array2 == null)
+				byte[] r_bts = WebConnection.SendData(send_bts, out er);
+				if (r_bts == null)
 				{
 					return null;
 				}
-				if (array2.Length < 2)
+				if (r_bts.Length < 2)
 				{
 					er = "Error in Server_Class.GetUserRequestedOriginators: Invalid response_001";
-					BasicClass.WriteToLog("Error in Server_Class.GetUserRequestedOriginators: Invalid response_001 r_bts.Length == " + array2.Length);
+					BasicClass.WriteToLog("Error in Server_Class.GetUserRequestedOriginators: Invalid response_001 r_bts.Length == " + r_bts.Length);
 					return null;
 				}
-				if (array2[0] != 177)
+				if (r_bts[0] != 177)
 				{
 					er = "Error in Server_Class.GetUserRequestedOriginators: Invalid response_002";
-					BasicClass.WriteToLog("Error in Server_Class.GetUserRequestedOriginators: Invalid response_002 r_bts[0] == " + array2[0]);
+					BasicClass.WriteToLog("Error in Server_Class.GetUserRequestedOriginators: Invalid response_002 r_bts[0] == " + r_bts[0]);
 					return null;
 				}
-				if (array2.Length == 2)
+				if (r_bts.Length == 2)
 				{
-					if (array2[1] == 0)
+					if (r_bts[1] == 0)
 					{
 						er = "Error in Server_Class.GetUserRequestedOriginators: Invalid response_003";
 						BasicClass.WriteToLog("Error in Server_Class.GetUserRequestedOriginators: Invalid response_003 r_bts.Length == 2 && r_bts[1] == 0");
 						return null;
 					}
-					er = ErrorBox.GetError(array2[0], array2[1]);
+					er = ErrorBox.GetError(r_bts[0], r_bts[1]);
 					BasicClass.WriteToLog("Error in Server_Class.GetUserRequestedOriginators: " + er);
 					return null;
 				}
-				else if (array2.Length == 6)
+				else if (r_bts.Length == 6)
 				{
 					er = "Ok";
 					return new HDS_RequestedOriginators.REQUESTED_ORIGINATORSDataTable();
@@ -712,16 +712,16 @@ namespace win_app
 				{
 					// A data reply must be at least 17 bytes: the 6-byte header and length plus
 					// the smallest serialized table.
-					if (array2.Length < 17)
+					if (r_bts.Length < 17)
 					{
 						er = "Error in Server_Class.GetUserRequestedOriginators: Invalid response_004";
-						BasicClass.WriteToLog("Error in Server_Class.GetUserRequestedOriginators: Invalid response_004 r_bts.Length == " + array2.Length);
+						BasicClass.WriteToLog("Error in Server_Class.GetUserRequestedOriginators: Invalid response_004 r_bts.Length == " + r_bts.Length);
 						return null;
 					}
-					int dataTableByteArrayLength = BitConverter.ToInt32(array2, 2);
-					byte[] array3 = new byte[dataTableByteArrayLength];
-					Array.Copy(array2, 6, array3, 0, dataTableByteArrayLength);
-					HDS_RequestedOriginators.REQUESTED_ORIGINATORSDataTable requested_Originators_From_bytes = Get_Requested_Originators_From_bytes(array3);
+					int dataTableByteArrayLength = BitConverter.ToInt32(r_bts, 2);
+					byte[] list_bts = new byte[dataTableByteArrayLength];
+					Array.Copy(r_bts, 6, list_bts, 0, dataTableByteArrayLength);
+					HDS_RequestedOriginators.REQUESTED_ORIGINATORSDataTable requested_Originators_From_bytes = Get_Requested_Originators_From_bytes(list_bts);
 					if (requested_Originators_From_bytes == null)
 					{
 						er = "Error in Server_Class.GetUserRequestedOriginators: Invalid response_005";
@@ -748,37 +748,37 @@ namespace win_app
 			try
 			{
 				byte[] nameBytes = Encoding.UTF8.GetBytes(Origin_Name);
-				byte[] array = new byte[22 + nameBytes.Length];
-				array[0] = 50;
-				sid.CopyTo(array, 1);
-				array[21] = (byte)nameBytes.Length;
-				nameBytes.CopyTo(array, 22);
-				byte[] array2 = WebConnection.SendData(array, out er);
-				if (array2 == null)
+				byte[] send_bts = new byte[22 + nameBytes.Length];
+				send_bts[0] = 50;
+				sid.CopyTo(send_bts, 1);
+				send_bts[21] = (byte)nameBytes.Length;
+				nameBytes.CopyTo(send_bts, 22);
+				byte[] r_bts = WebConnection.SendData(send_bts, out er);
+				if (r_bts == null)
 				{
 					return false;
 				}
-				if (array2.Length < 2)
+				if (r_bts.Length < 2)
 				{
 					er = "Error in Server_Class.CancelRequestedOriginator: Invalid response_001";
-					BasicClass.WriteToLog("Error in Server_Class.CancelRequestedOriginator: Invalid response_001 r_bts.Length == " + array2.Length);
+					BasicClass.WriteToLog("Error in Server_Class.CancelRequestedOriginator: Invalid response_001 r_bts.Length == " + r_bts.Length);
 					return false;
 				}
-				if (array2[0] != 178)
+				if (r_bts[0] != 178)
 				{
 					er = "Error in Server_Class.CancelRequestedOriginator: Invalid response_002";
-					BasicClass.WriteToLog("Error in Server_Class.CancelRequestedOriginator: Invalid response_002 r_bts[0] == " + array2[0]);
+					BasicClass.WriteToLog("Error in Server_Class.CancelRequestedOriginator: Invalid response_002 r_bts[0] == " + r_bts[0]);
 					return false;
 				}
-				if (array2.Length != 2)
+				if (r_bts.Length != 2)
 				{
 					er = "Error in Server_Class.CancelRequestedOriginator: Invalid response_003";
 					BasicClass.WriteToLog("Error in Server_Class.CancelRequestedOriginator: Invalid response_003 (r_bts.Length != 2) ");
 					return false;
 				}
-				if (array2[1] != 0)
+				if (r_bts[1] != 0)
 				{
-					er = ErrorBox.GetError(array2[0], array2[1]);
+					er = ErrorBox.GetError(r_bts[0], r_bts[1]);
 					BasicClass.WriteToLog("Error in Server_Class.CancelRequestedOriginator: " + er);
 					return false;
 				}
@@ -888,48 +888,48 @@ namespace win_app
 			{
 				TestBalance = 0;
 				// Only the code byte and sid are sent, 1 + 20 = 21 bytes, with no payload.
-				byte[] array = new byte[21];
-				array[0] = 52;
-				sid.CopyTo(array, 1);
-				byte[] array2 = WebConnection.SendData(array, out er);
-				if (array2 == null)
+				byte[] send_bts = new byte[21];
+				send_bts[0] = 52;
+				sid.CopyTo(send_bts, 1);
+				byte[] r_bts = WebConnection.SendData(send_bts, out er);
+				if (r_bts == null)
 				{
 					return false;
 				}
-				if (array2.Length < 2)
+				if (r_bts.Length < 2)
 				{
 					er = "Error in Server_Class.GetTestMessagesBalance: Invalid response_001";
-					BasicClass.WriteToLog("Error in Server_Class.GetTestMessagesBalance: Invalid response_001 r_bts.Length == " + array2.Length);
+					BasicClass.WriteToLog("Error in Server_Class.GetTestMessagesBalance: Invalid response_001 r_bts.Length == " + r_bts.Length);
 					return false;
 				}
-				if (array2[0] != 180)
+				if (r_bts[0] != 180)
 				{
 					er = "Error in Server_Class.GetTestMessagesBalance: Invalid response_002";
-					BasicClass.WriteToLog("Error in Server_Class.GetTestMessagesBalance: Invalid response_002 r_bts[0] == " + array2[0]);
+					BasicClass.WriteToLog("Error in Server_Class.GetTestMessagesBalance: Invalid response_002 r_bts[0] == " + r_bts[0]);
 					return false;
 				}
-				if (array2.Length == 2)
+				if (r_bts.Length == 2)
 				{
-					if (array2[1] == 0)
+					if (r_bts[1] == 0)
 					{
 						er = "Error in Server_Class.GetTestMessagesBalance: Invalid response_003";
-						BasicClass.WriteToLog("Error in Server_Class.GetTestMessagesBalance: Invalid response_003 r_bts.Length == 2 && r_bts[1] == " + array2[1]);
+						BasicClass.WriteToLog("Error in Server_Class.GetTestMessagesBalance: Invalid response_003 r_bts.Length == 2 && r_bts[1] == " + r_bts[1]);
 						return false;
 					}
-					er = ErrorBox.GetError(array2[0], array2[1]);
+					er = ErrorBox.GetError(r_bts[0], r_bts[1]);
 					BasicClass.WriteToLog("Error in Server_Class.GetTestMessagesBalance: " + er);
 					return false;
 				}
 				else
 				{
 					// A success reply is the 2 header bytes plus an Int32 count.
-					if (array2.Length != 6)
+					if (r_bts.Length != 6)
 					{
 						er = "Error in Server_Class.GetTestMessagesBalance: Invalid response_004";
-						BasicClass.WriteToLog("Error in Server_Class.GetTestMessagesBalance: Invalid response_004 r_bts.Length == " + array2.Length);
+						BasicClass.WriteToLog("Error in Server_Class.GetTestMessagesBalance: Invalid response_004 r_bts.Length == " + r_bts.Length);
 						return false;
 					}
-					TestBalance = BitConverter.ToInt32(array2, 2);
+					TestBalance = BitConverter.ToInt32(r_bts, 2);
 					er = "OK";
 					return true;
 				}

@@ -21,61 +21,61 @@ namespace win_app
                 // Every request uses the same framing: byte 0 is the opcode, bytes 1 to 20 hold
                 // the 20-byte sid, and the payload starts at offset 0x15 (21). Here the request is
                 // 29 bytes: 1 + 20 + 4-byte sub-user code + 4-byte units.
-                byte[] buffer = new byte[0x1d];
-                buffer[0] = 0x21;
-                sid.CopyTo(buffer, 1);
+                byte[] send_bts = new byte[0x1d];
+                send_bts[0] = 0x21;
+                sid.CopyTo(send_bts, 1);
                 // BitConverter writes in machine byte order, which on this platform is
                 // little-endian. The server reads integers in that order.
-                BitConverter.GetBytes(Sub_User_Code).CopyTo(buffer, 0x15);
-                BitConverter.GetBytes(units).CopyTo(buffer, 0x19);
+                BitConverter.GetBytes(Sub_User_Code).CopyTo(send_bts, 0x15);
+                BitConverter.GetBytes(units).CopyTo(send_bts, 0x19);
                 // A null reply means the transport itself failed. er has already been set by
                 // SendData, so it is passed on unchanged.
-                byte[] buffer2 = WebConnection.SendData(buffer, out er);
-                if (buffer2 == null)
+                byte[] r_bts = WebConnection.SendData(send_bts, out er);
+                if (r_bts == null)
                 {
                     return false;
                 }
-                if (buffer2.Length < 2)
+                if (r_bts.Length < 2)
                 {
                     er = "Error in Server_Class.AddCreditsToSubUser: Invalid response_001";
-                    BasicClass.WriteToLog("Error in Server_Class.AddCreditsToSubUser: Invalid response_001 r_bts.Length == " + buffer2.Length);
+                    BasicClass.WriteToLog("Error in Server_Class.AddCreditsToSubUser: Invalid response_001 r_bts.Length == " + r_bts.Length);
                     return false;
                 }
                 // Each reply echoes the request opcode plus 0x80, here 0x21 becoming 0xa1. A
                 // mismatch is treated as a malformed reply.
-                if (buffer2[0] != 0xa1)
+                if (r_bts[0] != 0xa1)
                 {
                     er = "Error in Server_Class.AddCreditsToSubUser: Invalid response_002";
-                    BasicClass.WriteToLog("Error in Server_Class.AddCreditsToSubUser: Invalid response_002 r_bts[0] == " + buffer2[0]);
+                    BasicClass.WriteToLog("Error in Server_Class.AddCreditsToSubUser: Invalid response_002 r_bts[0] == " + r_bts[0]);
                     return false;
                 }
                 // A 2-byte reply is an error report. Its status byte must be nonzero; a zero
                 // status at this length is treated as malformed, because success replies are
                 // longer.
-                if (buffer2.Length == 2)
+                if (r_bts.Length == 2)
                 {
-                    if (buffer2[1] == 0)
+                    if (r_bts[1] == 0)
                     {
                         er = "Error in Server_Class.AddCreditsToSubUser: Invalid response_003";
-                        BasicClass.WriteToLog("Error in Server_Class.AddCreditsToSubUser: Invalid response_003 r_bts[1] == " + buffer2[1]);
+                        BasicClass.WriteToLog("Error in Server_Class.AddCreditsToSubUser: Invalid response_003 r_bts[1] == " + r_bts[1]);
                         return false;
                     }
                     // The error text is looked up from both the reply opcode and the status, so
                     // the same status value can mean different things for different requests.
-                    er = ErrorBox.GetError(buffer2[0], buffer2[1]);
+                    er = ErrorBox.GetError(r_bts[0], r_bts[1]);
                     BasicClass.WriteToLog("Error in Server_Class.AddCreditsToSubUser: " + er);
                     return false;
                 }
                 // A success reply is exactly 10 bytes: 2 header bytes plus two 4-byte floats, the
                 // account balance and then the sub-user balance.
-                if (buffer2.Length != 10)
+                if (r_bts.Length != 10)
                 {
                     er = "Error in Server_Class.AddCreditsToSubUser: Invalid response_004";
                     BasicClass.WriteToLog("Error in Server_Class.AddCreditsToSubUser: Invalid response_004 (r_bts.Length != 10) ");
                     return false;
                 }
-                BasicClass.CurrentUser.Balance = BitConverter.ToSingle(buffer2, 2);
-                sub_user_balance = BitConverter.ToSingle(buffer2, 6);
+                BasicClass.CurrentUser.Balance = BitConverter.ToSingle(r_bts, 2);
+                sub_user_balance = BitConverter.ToSingle(r_bts, 6);
                 // Failures while updating the local cache are swallowed. The server has already
                 // applied the transfer, so true is still returned.
                 try
@@ -111,31 +111,31 @@ namespace win_app
         {
             try
             {
-                byte[] buffer = new byte[0x1d];
-                buffer[0] = 0x23;
-                sid.CopyTo(buffer, 1);
-                BitConverter.GetBytes(Sub_User_Code).CopyTo(buffer, 0x15);
-                BitConverter.GetBytes(originator_id).CopyTo(buffer, 0x19);
-                byte[] buffer2 = WebConnection.SendData(buffer, out er);
-                if (buffer2 == null)
+                byte[] send_bts = new byte[0x1d];
+                send_bts[0] = 0x23;
+                sid.CopyTo(send_bts, 1);
+                BitConverter.GetBytes(Sub_User_Code).CopyTo(send_bts, 0x15);
+                BitConverter.GetBytes(originator_id).CopyTo(send_bts, 0x19);
+                byte[] r_bts = WebConnection.SendData(send_bts, out er);
+                if (r_bts == null)
                 {
                     return false;
                 }
-                if (buffer2.Length != 2)
+                if (r_bts.Length != 2)
                 {
                     er = "Error in Server_Class.AddOriginatorToSubUser: Invalid response_001";
-                    BasicClass.WriteToLog("Error in Server_Class.AddOriginatorToSubUser: Invalid response_001 r_bts.Length == " + buffer2.Length);
+                    BasicClass.WriteToLog("Error in Server_Class.AddOriginatorToSubUser: Invalid response_001 r_bts.Length == " + r_bts.Length);
                     return false;
                 }
-                if (buffer2[0] != 0xa3)
+                if (r_bts[0] != 0xa3)
                 {
                     er = "Error in Server_Class.AddOriginatorToSubUser: Invalid response_002";
-                    BasicClass.WriteToLog("Error in Server_Class.AddOriginatorToSubUser: Invalid response_002 r_bts[0] == " + buffer2[0]);
+                    BasicClass.WriteToLog("Error in Server_Class.AddOriginatorToSubUser: Invalid response_002 r_bts[0] == " + r_bts[0]);
                     return false;
                 }
-                if (buffer2[1] != 0)
+                if (r_bts[1] != 0)
                 {
-                    er = ErrorBox.GetError(buffer2[0], buffer2[1]);
+                    er = ErrorBox.GetError(r_bts[0], r_bts[1]);
                     BasicClass.WriteToLog("Error in Server_Class.AddOriginatorToSubUser: " + er);
                     return false;
                 }
@@ -191,8 +191,8 @@ namespace win_app
                 }
                 // The XML text passes through EncodeOrDecode before being framed. A null
                 // result stops the request.
-                byte[] sourceArray = (byte[])BasicClass.EncodeOrDecode(xml);
-                if (sourceArray == null)
+                byte[] xml_bts = (byte[])BasicClass.EncodeOrDecode(xml);
+                if (xml_bts == null)
                 {
                     er = "Error in Server_Class.AddSubUser: Internal System Error_002";
                     BasicClass.WriteToLog("Error in Server_Class.AddSubUser: temp = null");
@@ -200,53 +200,53 @@ namespace win_app
                 }
                 // This request has a variable length: the 21-byte header followed by all of the
                 // converted bytes.
-                byte[] buffer2 = new byte[sourceArray.Length + 0x15];
-                buffer2[0] = 30;
-                sid.CopyTo(buffer2, 1);
-                sourceArray.CopyTo(buffer2, 0x15);
-                byte[] buffer3 = WebConnection.SendData(buffer2, out er);
-                if (buffer3 == null)
+                byte[] send_bts = new byte[xml_bts.Length + 0x15];
+                send_bts[0] = 30;
+                sid.CopyTo(send_bts, 1);
+                xml_bts.CopyTo(send_bts, 0x15);
+                byte[] r_bts = WebConnection.SendData(send_bts, out er);
+                if (r_bts == null)
                 {
                     return false;
                 }
-                if (buffer3.Length < 2)
+                if (r_bts.Length < 2)
                 {
                     er = "Error in Server_Class.AddSubUser: Invalid response_001";
-                    BasicClass.WriteToLog("Error in Server_Class.AddSubUser: Invalid response_001 r_bts.Length = " + buffer3.Length);
+                    BasicClass.WriteToLog("Error in Server_Class.AddSubUser: Invalid response_001 r_bts.Length = " + r_bts.Length);
                     return false;
                 }
-                if (buffer3[0] != 0x9e)
+                if (r_bts[0] != 0x9e)
                 {
                     er = "Error in Server_Class.AddSubUser: Invalid response_002";
-                    BasicClass.WriteToLog("Error in Server_Class.AddSubUser: Invalid response_002 r_bts[0] = " + buffer3[0]);
+                    BasicClass.WriteToLog("Error in Server_Class.AddSubUser: Invalid response_002 r_bts[0] = " + r_bts[0]);
                     return false;
                 }
-                if (buffer3.Length == 2)
+                if (r_bts.Length == 2)
                 {
-                    if (buffer3[1] == 0)
+                    if (r_bts[1] == 0)
                     {
                         er = "Error in Server_Class.AddSubUser: Invalid response_003";
                         BasicClass.WriteToLog("Error in Server_Class.AddSubUser: Invalid response_003 r_bts[1] == 0");
                         return false;
                     }
-                    er = ErrorBox.GetError(buffer3[0], buffer3[1]);
+                    er = ErrorBox.GetError(r_bts[0], r_bts[1]);
                     BasicClass.WriteToLog("Error in Server_Class.AddSubUser: " + er);
                     return false;
                 }
                 // A success reply is 18 bytes: 2 header bytes, a 4-byte new user code, an 8-byte
                 // id and a 4-byte float for the new account balance.
-                if (buffer3.Length != 0x12)
+                if (r_bts.Length != 0x12)
                 {
                     er = "Error in Server_Class.AddSubUser: Invalid response_004";
-                    BasicClass.WriteToLog("Error in Server_Class.AddSubUser: Invalid response_004 r_bts.Length == " + buffer3.Length);
+                    BasicClass.WriteToLog("Error in Server_Class.AddSubUser: Invalid response_004 r_bts.Length == " + r_bts.Length);
                     return false;
                 }
-                int num = BitConverter.ToInt32(buffer3, 2);
+                int new_sub_user_code = BitConverter.ToInt32(r_bts, 2);
                 // This id is recorded with the mobile number through
                 // InsertToSentMessages_For_Add_Sub_User.
-                long num2 = BitConverter.ToInt64(buffer3, 6);
-                float single = BitConverter.ToSingle(buffer3, 14);
-                BasicClass.CurrentUser.Balance = single;
+                long msg_id = BitConverter.ToInt64(r_bts, 6);
+                float new_balance = BitConverter.ToSingle(r_bts, 14);
+                BasicClass.CurrentUser.Balance = new_balance;
                 // The cache is created when it is missing, so the first sub-user can be added to
                 // it.
                 if (BasicClass.CurrentUser.Sub_Users == null)
@@ -255,13 +255,13 @@ namespace win_app
                 }
                 // If the code is already cached, the existing entry is kept as it is rather than
                 // being replaced.
-                if (!BasicClass.CurrentUser.Sub_Users.ContainsKey(num))
+                if (!BasicClass.CurrentUser.Sub_Users.ContainsKey(new_sub_user_code))
                 {
                     // The new sub-user starts with a local balance of 0.
-                    User user = new User(num, BasicClass.CurrentUser.Code, 0f, U_Mobile, 2, false, U_Can_Own_DB, U_Full_Name);
-                    BasicClass.CurrentUser.Sub_Users.Add(num, user);
+                    User user = new User(new_sub_user_code, BasicClass.CurrentUser.Code, 0f, U_Mobile, 2, false, U_Can_Own_DB, U_Full_Name);
+                    BasicClass.CurrentUser.Sub_Users.Add(new_sub_user_code, user);
                 }
-                BasicClass.InsertToSentMessages_For_Add_Sub_User(U_Mobile, num2);
+                BasicClass.InsertToSentMessages_For_Add_Sub_User(U_Mobile, msg_id);
                 er = "OK";
                 return true;
             }
@@ -283,30 +283,30 @@ namespace win_app
         {
             try
             {
-                byte[] buffer = new byte[0x19];
-                buffer[0] = 0x1f;
-                sid.CopyTo(buffer, 1);
-                BitConverter.GetBytes(Sub_User_Code).CopyTo(buffer, 0x15);
-                byte[] buffer2 = WebConnection.SendData(buffer, out er);
-                if (buffer2 == null)
+                byte[] send_bts = new byte[0x19];
+                send_bts[0] = 0x1f;
+                sid.CopyTo(send_bts, 1);
+                BitConverter.GetBytes(Sub_User_Code).CopyTo(send_bts, 0x15);
+                byte[] r_bts = WebConnection.SendData(send_bts, out er);
+                if (r_bts == null)
                 {
                     return false;
                 }
-                if (buffer2.Length != 2)
+                if (r_bts.Length != 2)
                 {
                     er = "Error in Server_Class.BlockSubUser: Invalid response_001";
-                    BasicClass.WriteToLog("Error in Server_Class.BlockSubUser: Invalid response_001 r_bts.Length == " + buffer2.Length);
+                    BasicClass.WriteToLog("Error in Server_Class.BlockSubUser: Invalid response_001 r_bts.Length == " + r_bts.Length);
                     return false;
                 }
-                if (buffer2[0] != 0x9f)
+                if (r_bts[0] != 0x9f)
                 {
                     er = "Error in Server_Class.BlockSubUser: Invalid response_002";
-                    BasicClass.WriteToLog("Error in Server_Class.BlockSubUser: Invalid response_002 r_bts[0] == " + buffer2[0]);
+                    BasicClass.WriteToLog("Error in Server_Class.BlockSubUser: Invalid response_002 r_bts[0] == " + r_bts[0]);
                     return false;
                 }
-                if (buffer2[1] != 0)
+                if (r_bts[1] != 0)
                 {
-                    er = ErrorBox.GetError(buffer2[0], buffer2[1]);
+                    er = ErrorBox.GetError(r_bts[0], r_bts[1]);
                     BasicClass.WriteToLog("Error in Server_Class.BlockSubUser: " + er);
                     return false;
                 }
@@ -330,48 +330,48 @@ namespace win_app
         {
             try
             {
-                byte[] bytes = Encoding.BigEndianUnicode.GetBytes(_old_password);
-                string str = BasicClass._ConvertBytesToHexString(bytes);
-                bytes = (byte[])BasicClass.EncodeOrDecode(str);
-                byte[] buffer2 = Encoding.BigEndianUnicode.GetBytes(_new_password);
-                str = BasicClass._ConvertBytesToHexString(buffer2);
-                buffer2 = (byte[])BasicClass.EncodeOrDecode(str);
+                byte[] old_pw_bts = Encoding.BigEndianUnicode.GetBytes(_old_password);
+                string hex_str = BasicClass._ConvertBytesToHexString(old_pw_bts);
+                old_pw_bts = (byte[])BasicClass.EncodeOrDecode(hex_str);
+                byte[] new_pw_bts = Encoding.BigEndianUnicode.GetBytes(_new_password);
+                hex_str = BasicClass._ConvertBytesToHexString(new_pw_bts);
+                new_pw_bts = (byte[])BasicClass.EncodeOrDecode(hex_str);
                 // The fixed part is 27 bytes: opcode 1, sid 20, account number 4, and one length
                 // byte for each password. The two password blocks are added to that.
-                byte[] buffer3 = new byte[0x1b + bytes.Length + buffer2.Length];
-                buffer3[0] = 0x26;
-                sid.CopyTo(buffer3, 1);
-                BitConverter.GetBytes(_account_number).CopyTo(buffer3, 0x15);
+                byte[] send_bts = new byte[0x1b + old_pw_bts.Length + new_pw_bts.Length];
+                send_bts[0] = 0x26;
+                sid.CopyTo(send_bts, 1);
+                BitConverter.GetBytes(_account_number).CopyTo(send_bts, 0x15);
                 int destinationIndex = 0x19;
                 // Each length prefix is a single byte, so a block must be 255 bytes or less to be
                 // described correctly.
-                buffer3[destinationIndex] = (byte)bytes.Length;
+                send_bts[destinationIndex] = (byte)old_pw_bts.Length;
                 destinationIndex++;
-                bytes.CopyTo(buffer3, destinationIndex);
-                destinationIndex += bytes.Length;
-                buffer3[destinationIndex] = (byte)buffer2.Length;
+                old_pw_bts.CopyTo(send_bts, destinationIndex);
+                destinationIndex += old_pw_bts.Length;
+                send_bts[destinationIndex] = (byte)new_pw_bts.Length;
                 destinationIndex++;
-                buffer2.CopyTo(buffer3, destinationIndex);
-                byte[] buffer4 = WebConnection.SendData(buffer3, out er);
-                if (buffer4 == null)
+                new_pw_bts.CopyTo(send_bts, destinationIndex);
+                byte[] r_bts = WebConnection.SendData(send_bts, out er);
+                if (r_bts == null)
                 {
                     return false;
                 }
-                if (buffer4.Length != 2)
+                if (r_bts.Length != 2)
                 {
                     er = "Error in Server_Class.ChangePassword: Invalid response_001";
-                    BasicClass.WriteToLog("Error in Server_Class.ChangePassword: Invalid response_001 r_bts.Length == " + buffer4.Length);
+                    BasicClass.WriteToLog("Error in Server_Class.ChangePassword: Invalid response_001 r_bts.Length == " + r_bts.Length);
                     return false;
                 }
-                if (buffer4[0] != 0xa6)
+                if (r_bts[0] != 0xa6)
                 {
                     er = "Error in Server_Class.ChangePassword: Invalid response_002";
-                    BasicClass.WriteToLog("Error in Server_Class.ChangePassword: Invalid response_002 r_bts[0] == " + buffer4[0]);
+                    BasicClass.WriteToLog("Error in Server_Class.ChangePassword: Invalid response_002 r_bts[0] == " + r_bts[0]);
                     return false;
                 }
-                if (buffer4[1] != 0)
+                if (r_bts[1] != 0)
                 {
-                    er = ErrorBox.GetError(buffer4[0], buffer4[1]);
+                    er = ErrorBox.GetError(r_bts[0], r_bts[1]);
                     BasicClass.WriteToLog("Error in Server_Class.ChangePassword: " + er);
                     return false;
                 }
@@ -394,7 +394,6 @@ namespace win_app
         /// </summary>
         internal static bool FillScheduledBatchs(HDS_ScheduledMessagesManagement.SCHEDULED_BATCHSDataTable table, out string er)
         {
-            bool flag;
             try
             {
                 table.Clear();
@@ -402,7 +401,7 @@ namespace win_app
                 // Each request passes the highest Batch_Id seen so far, starting at 0. The server
                 // is expected to return only batches after that id.
                 int last_batch_id = 0;
-                int num2 = 0;
+                int serial = 0;
                 while (true)
                 {
                     HDS_ScheduledMessagesManagement.SCHEDULED_BATCHSDataTable scheduledBatchs = GetScheduledBatchs(last_batch_id, out er);
@@ -424,9 +423,9 @@ namespace win_app
                         {
                             last_batch_id = scheduledBatchs[i].Batch_Id;
                         }
-                        num2++;
+                        serial++;
                         HDS_ScheduledMessagesManagement.SCHEDULED_BATCHSRow row = table.NewSCHEDULED_BATCHSRow();
-                        row.Serial = num2;
+                        row.Serial = serial;
                         row.Batch_Id = scheduledBatchs[i].Batch_Id;
                         row.Msgs_Count = scheduledBatchs[i].Msgs_Count;
                         row.Parts_Count = scheduledBatchs[i].Parts_Count;
@@ -453,9 +452,8 @@ namespace win_app
             {
                 er = "Exception in Server_Class.FillScheduledBatchs: " + exception.Message;
                 BasicClass.WriteToLog(er);
-                flag = false;
             }
-            return flag;
+            return false;
         }
 
         /// <summary>
@@ -466,81 +464,81 @@ namespace win_app
         {
             try
             {
-                byte[] buffer = new byte[0x19];
-                buffer[0] = 0x29;
-                sid.CopyTo(buffer, 1);
-                BitConverter.GetBytes(Last_Batch_Id).CopyTo(buffer, 0x15);
-                byte[] buffer2 = WebConnection.SendData(buffer, out er);
-                if (buffer2 == null)
+                byte[] send_bts = new byte[0x19];
+                send_bts[0] = 0x29;
+                sid.CopyTo(send_bts, 1);
+                BitConverter.GetBytes(Last_Batch_Id).CopyTo(send_bts, 0x15);
+                byte[] r_bts = WebConnection.SendData(send_bts, out er);
+                if (r_bts == null)
                 {
                     return null;
                 }
-                if (buffer2.Length < 2)
+                if (r_bts.Length < 2)
                 {
                     er = "Error in Server_Class.GetScheduledBatchs: Invalid response_001";
-                    BasicClass.WriteToLog("Error in Server_Class.GetScheduledBatchs: Invalid response_001 r_bts.Length == " + buffer2.Length);
+                    BasicClass.WriteToLog("Error in Server_Class.GetScheduledBatchs: Invalid response_001 r_bts.Length == " + r_bts.Length);
                     return null;
                 }
-                if (buffer2[0] != 0xa9)
+                if (r_bts[0] != 0xa9)
                 {
                     er = "Error in Server_Class.GetScheduledBatchs: Invalid response_002";
-                    BasicClass.WriteToLog("Error in Server_Class.GetScheduledBatchs: Invalid response_002 r_bts[0] == " + buffer2[0]);
+                    BasicClass.WriteToLog("Error in Server_Class.GetScheduledBatchs: Invalid response_002 r_bts[0] == " + r_bts[0]);
                     return null;
                 }
                 // For this opcode a 2-byte reply whose status is 0 means "no more batches", not a
                 // malformed reply as it does in the other methods.
-                if (buffer2.Length == 2)
+                if (r_bts.Length == 2)
                 {
-                    if (buffer2[1] == 0)
+                    if (r_bts[1] == 0)
                     {
                         er = "OK";
                         return new HDS_ScheduledMessagesManagement.SCHEDULED_BATCHSDataTable();
                     }
-                    er = ErrorBox.GetError(buffer2[0], buffer2[1]);
+                    er = ErrorBox.GetError(r_bts[0], r_bts[1]);
                     BasicClass.WriteToLog("Error in Server_Class.GetScheduledBatchs: " + er);
                     return null;
                 }
                 // Any reply with records must be at least 36 bytes long.
-                if (buffer2.Length < 0x24)
+                if (r_bts.Length < 0x24)
                 {
                     er = "Error in Server_Class.GetScheduledBatchs: Invalid response_003";
-                    BasicClass.WriteToLog("Error in Server_Class.GetScheduledBatchs: Invalid response_003 r_bts.Length == " + buffer2.Length);
+                    BasicClass.WriteToLog("Error in Server_Class.GetScheduledBatchs: Invalid response_003 r_bts.Length == " + r_bts.Length);
                     return null;
                 }
                 HDS_ScheduledMessagesManagement.SCHEDULED_BATCHSDataTable table = new HDS_ScheduledMessagesManagement.SCHEDULED_BATCHSDataTable();
                 int index = 2;
-                int num2 = 0;
+                int serial = 0;
                 // Records are packed back to back from offset 2. Each one holds, in order: a
                 // 4-byte id, 4-byte message count, 4-byte part count, 4-byte float cost, 1-byte
                 // type, two 6-byte times, then two length-prefixed names. That is 31 fixed bytes
                 // plus the name bytes. The order of the reads must match the server exactly.
-                while (index < buffer2.Length)
+                while (index < r_bts.Length)
                 {
-                    num2++;
+                    serial++;
                     HDS_ScheduledMessagesManagement.SCHEDULED_BATCHSRow row = table.NewSCHEDULED_BATCHSRow();
-                    row.Serial = num2;
-                    row.Batch_Id = BitConverter.ToInt32(buffer2, index);
+                    row.Serial = serial;
+                    row.Batch_Id = BitConverter.ToInt32(r_bts, index);
                     index += 4;
-                    row.Msgs_Count = BitConverter.ToInt32(buffer2, index);
+                    row.Msgs_Count = BitConverter.ToInt32(r_bts, index);
                     index += 4;
-                    row.Parts_Count = BitConverter.ToInt32(buffer2, index);
+                    row.Parts_Count = BitConverter.ToInt32(r_bts, index);
                     index += 4;
-                    row.Batch_Cost = BitConverter.ToSingle(buffer2, index);
+                    row.Batch_Cost = BitConverter.ToSingle(r_bts, index);
                     index += 4;
-                    row.Batch_Type = buffer2[index];
+                    row.Batch_Type = r_bts[index];
                     index++;
                     // Each time takes 6 bytes and is decoded by Get_date_time_from_bytes.
-                    row.Schedule_Time = Get_date_time_from_bytes(buffer2, index);
+                    row.Schedule_Time = Get_date_time_from_bytes(r_bts, index);
                     index += 6;
-                    row.Created_At = Get_date_time_from_bytes(buffer2, index);
+                    row.Created_At = Get_date_time_from_bytes(r_bts, index);
                     index += 6;
                     // The length prefix is a single byte, so each name is at most 255 bytes.
-                    byte count = buffer2[index];
+                    byte count = r_bts[index];
                     index++;
                     if (count > 0)
                     {
                         // The originator name is decoded as UTF-8.
-                        row.Originator_Name = Encoding.UTF8.GetString(buffer2, index, count);
+                        row.Originator_Name = Encoding.UTF8.GetString(r_bts, index, count);
                         index += count;
                     }
                     else
@@ -549,13 +547,13 @@ namespace win_app
                     }
                     // The schedule name uses its own length prefix, and that count is in bytes,
                     // not characters.
-                    count = buffer2[index];
+                    count = r_bts[index];
                     index++;
                     if (count > 0)
                     {
                         // The schedule name is decoded as UTF-16 big-endian, so for example a
                         // 4-character name is sent with a prefix of 8.
-                        row.Scheduel_Name = Encoding.BigEndianUnicode.GetString(buffer2, index, count);
+                        row.Scheduel_Name = Encoding.BigEndianUnicode.GetString(r_bts, index, count);
                         index += count;
                     }
                     else
@@ -586,55 +584,55 @@ namespace win_app
             try
             {
                 // The request is 21 bytes: the opcode plus the 20-byte sid, with no payload.
-                byte[] buffer = new byte[0x15];
-                buffer[0] = 0x25;
-                sid.CopyTo(buffer, 1);
-                byte[] buffer2 = WebConnection.SendData(buffer, out er);
-                if (buffer2 == null)
+                byte[] send_bts = new byte[0x15];
+                send_bts[0] = 0x25;
+                sid.CopyTo(send_bts, 1);
+                byte[] r_bts = WebConnection.SendData(send_bts, out er);
+                if (r_bts == null)
                 {
                     return false;
                 }
-                if (buffer2.Length < 2)
+                if (r_bts.Length < 2)
                 {
                     er = "Error in Server_Class.PingSession: Invalid response_001";
-                    BasicClass.WriteToLog("Error in Server_Class.PingSession: Invalid response_001 r_bts.Length == " + buffer2.Length);
+                    BasicClass.WriteToLog("Error in Server_Class.PingSession: Invalid response_001 r_bts.Length == " + r_bts.Length);
                     return false;
                 }
-                if (buffer2[0] != 0xa5)
+                if (r_bts[0] != 0xa5)
                 {
                     er = "Error in Server_Class.PingSession: Invalid response_002";
-                    BasicClass.WriteToLog("Error in Server_Class.PingSession: Invalid response_002 r_bts[0] == " + buffer2[0]);
+                    BasicClass.WriteToLog("Error in Server_Class.PingSession: Invalid response_002 r_bts[0] == " + r_bts[0]);
                     return false;
                 }
-                if (buffer2.Length == 2)
+                if (r_bts.Length == 2)
                 {
-                    if (buffer2[1] == 0)
+                    if (r_bts[1] == 0)
                     {
                         er = "Error in Server_Class.PingSession: Invalid response_003";
-                        BasicClass.WriteToLog("Error in Server_Class.PingSession: Invalid response_003 r_bts[1] == " + buffer2[1]);
+                        BasicClass.WriteToLog("Error in Server_Class.PingSession: Invalid response_003 r_bts[1] == " + r_bts[1]);
                         return false;
                     }
-                    er = ErrorBox.GetError(buffer2[0], buffer2[1]);
+                    er = ErrorBox.GetError(r_bts[0], r_bts[1]);
                     BasicClass.WriteToLog("Error in Server_Class.PingSession: " + er);
                     return false;
                 }
                 // A success reply is 22 bytes: 2 header bytes plus the 20-byte session id.
-                if (buffer2.Length != 0x16)
+                if (r_bts.Length != 0x16)
                 {
                     er = "Error in Server_Class.PingSession: Invalid response_004";
-                    BasicClass.WriteToLog("Error in Server_Class.PingSession: Invalid response_004 r_bts.Length == " + buffer2.Length);
+                    BasicClass.WriteToLog("Error in Server_Class.PingSession: Invalid response_004 r_bts.Length == " + r_bts.Length);
                     return false;
                 }
                 // Even in a full-length reply the status byte must be 0, or sid is left unchanged.
-                if (buffer2[1] != 0)
+                if (r_bts[1] != 0)
                 {
                     er = "Error in Server_Class.PingSession: Invalid response_005";
-                    BasicClass.WriteToLog("Error in Server_Class.PingSession: Invalid response_005 r_bts[1] == " + buffer2[1]);
+                    BasicClass.WriteToLog("Error in Server_Class.PingSession: Invalid response_005 r_bts[1] == " + r_bts[1]);
                     return false;
                 }
                 // The new id is copied into the existing sid array rather than replacing it, so
                 // any reference already held to sid sees the new value.
-                Array.Copy(buffer2, 2, sid, 0, 20);
+                Array.Copy(r_bts, 2, sid, 0, 20);
                 er = "OK";
                 return true;
             }
@@ -664,56 +662,56 @@ namespace win_app
                     BasicClass.WriteToLog(er);
                     return 0;
                 }
-                byte[] buffer = new byte[0x1d];
-                buffer[0] = 0x1d;
-                sid.CopyTo(buffer, 1);
-                BitConverter.GetBytes(msg_id).CopyTo(buffer, 0x15);
-                byte[] buffer2 = WebConnection.SendData(buffer, out er);
-                if (buffer2 == null)
+                byte[] send_bts = new byte[0x1d];
+                send_bts[0] = 0x1d;
+                sid.CopyTo(send_bts, 1);
+                BitConverter.GetBytes(msg_id).CopyTo(send_bts, 0x15);
+                byte[] r_bts = WebConnection.SendData(send_bts, out er);
+                if (r_bts == null)
                 {
                     return 0;
                 }
-                if (buffer2.Length < 2)
+                if (r_bts.Length < 2)
                 {
                     er = "Error in Server_Class.QueryMessage: Invalid response_001";
-                    BasicClass.WriteToLog("Error in Server_Class.QueryMessage: Invalid response_001 r_bts.Length == " + buffer2.Length);
+                    BasicClass.WriteToLog("Error in Server_Class.QueryMessage: Invalid response_001 r_bts.Length == " + r_bts.Length);
                     return 0;
                 }
-                if (buffer2[0] != 0x9d)
+                if (r_bts[0] != 0x9d)
                 {
                     er = "Error in Server_Class.QueryMessage: Invalid response_002";
-                    BasicClass.WriteToLog("Error in Server_Class.QueryMessage: Invalid response_002 r_bts[0] == " + buffer2[0]);
+                    BasicClass.WriteToLog("Error in Server_Class.QueryMessage: Invalid response_002 r_bts[0] == " + r_bts[0]);
                     return 0;
                 }
-                if (buffer2.Length == 2)
+                if (r_bts.Length == 2)
                 {
-                    if (buffer2[1] == 0)
+                    if (r_bts[1] == 0)
                     {
                         er = "Error in Server_Class.QueryMessage: Invalid response_003";
                         BasicClass.WriteToLog("Error in Server_Class.QueryMessage: Invalid response_003 r_bts.Length == 2 && r_bts[1] == 0");
                         return 0;
                     }
-                    er = ErrorBox.GetError(buffer2[0], buffer2[1]);
+                    er = ErrorBox.GetError(r_bts[0], r_bts[1]);
                     BasicClass.WriteToLog("Error in Server_Class.QueryMessage: " + er);
                     return 0;
                 }
-                if (buffer2.Length != 3)
+                if (r_bts.Length != 3)
                 {
                     er = "Error in Server_Class.QueryMessage: Invalid response_004";
-                    BasicClass.WriteToLog("Error in Server_Class.QueryMessage: Invalid response_004 r_bts.Length == " + buffer2.Length);
+                    BasicClass.WriteToLog("Error in Server_Class.QueryMessage: Invalid response_004 r_bts.Length == " + r_bts.Length);
                     return 0;
                 }
                 // Status bytes above 12 are treated as a malformed reply. The same ceiling is used
                 // by QueryTestMessage and by its local shortcut for small ids.
-                if (buffer2[2] > 12)
+                if (r_bts[2] > 12)
                 {
                     er = "Error in Server_Class.QueryMessage: Invalid response_005";
-                    BasicClass.WriteToLog("Error in Server_Class.QueryMessage: Invalid response_005 r_bts[2] == " + buffer2[2]);
+                    BasicClass.WriteToLog("Error in Server_Class.QueryMessage: Invalid response_005 r_bts[2] == " + r_bts[2]);
                     return 0;
                 }
                 er = "OK";
                 success = true;
-                return buffer2[2];
+                return r_bts[2];
             }
             catch (Exception exception)
             {
@@ -749,53 +747,53 @@ namespace win_app
                 }
                 // This is the same opcode and layout as QueryMessage, so the replies are checked
                 // the same way.
-                byte[] buffer = new byte[0x1d];
-                buffer[0] = 0x1d;
-                sid.CopyTo(buffer, 1);
-                BitConverter.GetBytes(msg_id).CopyTo(buffer, 0x15);
-                byte[] buffer2 = WebConnection.SendData(buffer, out er);
-                if (buffer2 == null)
+                byte[] send_bts = new byte[0x1d];
+                send_bts[0] = 0x1d;
+                sid.CopyTo(send_bts, 1);
+                BitConverter.GetBytes(msg_id).CopyTo(send_bts, 0x15);
+                byte[] r_bts = WebConnection.SendData(send_bts, out er);
+                if (r_bts == null)
                 {
                     return false;
                 }
-                if (buffer2.Length < 2)
+                if (r_bts.Length < 2)
                 {
                     er = "Error in Server_Class.QueryTestMessage: Invalid response_001";
-                    BasicClass.WriteToLog("Error in Server_Class.QueryTestMessage: Invalid response_001 r_bts.Length == " + buffer2.Length);
+                    BasicClass.WriteToLog("Error in Server_Class.QueryTestMessage: Invalid response_001 r_bts.Length == " + r_bts.Length);
                     return false;
                 }
-                if (buffer2[0] != 0x9d)
+                if (r_bts[0] != 0x9d)
                 {
                     er = "Error in Server_Class.QueryTestMessage: Invalid response_002";
-                    BasicClass.WriteToLog("Error in Server_Class.QueryTestMessage: Invalid response_002 r_bts[0] == " + buffer2[0]);
+                    BasicClass.WriteToLog("Error in Server_Class.QueryTestMessage: Invalid response_002 r_bts[0] == " + r_bts[0]);
                     return false;
                 }
-                if (buffer2.Length == 2)
+                if (r_bts.Length == 2)
                 {
-                    if (buffer2[1] == 0)
+                    if (r_bts[1] == 0)
                     {
                         er = "Error in Server_Class.QueryTestMessage: Invalid response_003";
                         BasicClass.WriteToLog("Error in Server_Class.QueryTestMessage: Invalid response_003 r_bts.Length == 2 && r_bts[1] == 0");
                         return false;
                     }
-                    er = ErrorBox.GetError(buffer2[0], buffer2[1]);
+                    er = ErrorBox.GetError(r_bts[0], r_bts[1]);
                     BasicClass.WriteToLog("Error in Server_Class.QueryTestMessage: " + er);
                     return false;
                 }
-                if (buffer2.Length != 3)
+                if (r_bts.Length != 3)
                 {
                     er = "Error in Server_Class.QueryTestMessage: Invalid response_004";
-                    BasicClass.WriteToLog("Error in Server_Class.QueryTestMessage: Invalid response_004 r_bts.Length == " + buffer2.Length);
+                    BasicClass.WriteToLog("Error in Server_Class.QueryTestMessage: Invalid response_004 r_bts.Length == " + r_bts.Length);
                     return false;
                 }
-                if (buffer2[2] > 12)
+                if (r_bts[2] > 12)
                 {
                     er = "Error in Server_Class.QueryTestMessage: Invalid response_005";
-                    BasicClass.WriteToLog("Error in Server_Class.QueryTestMessage: Invalid response_005 r_bts[2] == " + buffer2[2]);
+                    BasicClass.WriteToLog("Error in Server_Class.QueryTestMessage: Invalid response_005 r_bts[2] == " + r_bts[2]);
                     return false;
                 }
                 er = "OK";
-                Msg_status = buffer2[2];
+                Msg_status = r_bts[2];
                 return true;
             }
             catch (Exception exception)
@@ -818,48 +816,48 @@ namespace win_app
             sub_user_balance = 0f;
             try
             {
-                byte[] buffer = new byte[0x1d];
-                buffer[0] = 0x22;
-                sid.CopyTo(buffer, 1);
-                BitConverter.GetBytes(Sub_User_Code).CopyTo(buffer, 0x15);
-                BitConverter.GetBytes(units).CopyTo(buffer, 0x19);
-                byte[] buffer2 = WebConnection.SendData(buffer, out er);
-                if (buffer2 == null)
+                byte[] send_bts = new byte[0x1d];
+                send_bts[0] = 0x22;
+                sid.CopyTo(send_bts, 1);
+                BitConverter.GetBytes(Sub_User_Code).CopyTo(send_bts, 0x15);
+                BitConverter.GetBytes(units).CopyTo(send_bts, 0x19);
+                byte[] r_bts = WebConnection.SendData(send_bts, out er);
+                if (r_bts == null)
                 {
                     return false;
                 }
-                if (buffer2.Length < 2)
+                if (r_bts.Length < 2)
                 {
                     er = "Error in Server_Class.RemoveCreditsFromSubUser: Invalid response_001";
-                    BasicClass.WriteToLog("Error in Server_Class.RemoveCreditsFromSubUser: Invalid response_001 r_bts.Length == " + buffer2.Length);
+                    BasicClass.WriteToLog("Error in Server_Class.RemoveCreditsFromSubUser: Invalid response_001 r_bts.Length == " + r_bts.Length);
                     return false;
                 }
-                if (buffer2[0] != 0xa2)
+                if (r_bts[0] != 0xa2)
                 {
                     er = "Error in Server_Class.RemoveCreditsFromSubUser: Invalid response_002";
-                    BasicClass.WriteToLog("Error in Server_Class.RemoveCreditsFromSubUser: Invalid response_002 r_bts[0] == " + buffer2[0]);
+                    BasicClass.WriteToLog("Error in Server_Class.RemoveCreditsFromSubUser: Invalid response_002 r_bts[0] == " + r_bts[0]);
                     return false;
                 }
-                if (buffer2.Length == 2)
+                if (r_bts.Length == 2)
                 {
-                    if (buffer2[1] == 0)
+                    if (r_bts[1] == 0)
                     {
                         er = "Error in Server_Class.RemoveCreditsFromSubUser: Invalid response_003";
-                        BasicClass.WriteToLog("Error in Server_Class.RemoveCreditsFromSubUser: Invalid response_003 r_bts[1] == " + buffer2[1]);
+                        BasicClass.WriteToLog("Error in Server_Class.RemoveCreditsFromSubUser: Invalid response_003 r_bts[1] == " + r_bts[1]);
                         return false;
                     }
-                    er = ErrorBox.GetError(buffer2[0], buffer2[1]);
+                    er = ErrorBox.GetError(r_bts[0], r_bts[1]);
                     BasicClass.WriteToLog("Error in Server_Class.RemoveCreditsFromSubUser: " + er);
                     return false;
                 }
-                if (buffer2.Length != 10)
+                if (r_bts.Length != 10)
                 {
                     er = "Error in Server_Class.RemoveCreditsFromSubUser: Invalid response_004";
                     BasicClass.WriteToLog("Error in Server_Class.RemoveCreditsFromSubUser: Invalid response_004 (r_bts.Length != 10) ");
                     return false;
                 }
-                BasicClass.CurrentUser.Balance = BitConverter.ToSingle(buffer2, 2);
-                sub_user_balance = BitConverter.ToSingle(buffer2, 6);
+                BasicClass.CurrentUser.Balance = BitConverter.ToSingle(r_bts, 2);
+                sub_user_balance = BitConverter.ToSingle(r_bts, 6);
                 try
                 {
                     if ((BasicClass.CurrentUser.Sub_Users != null) && (BasicClass.CurrentUser.Sub_Users.Count > 0))
@@ -893,31 +891,31 @@ namespace win_app
         {
             try
             {
-                byte[] buffer = new byte[0x1d];
-                buffer[0] = 0x24;
-                sid.CopyTo(buffer, 1);
-                BitConverter.GetBytes(Sub_User_Code).CopyTo(buffer, 0x15);
-                BitConverter.GetBytes(originator_id).CopyTo(buffer, 0x19);
-                byte[] buffer2 = WebConnection.SendData(buffer, out er);
-                if (buffer2 == null)
+                byte[] send_bts = new byte[0x1d];
+                send_bts[0] = 0x24;
+                sid.CopyTo(send_bts, 1);
+                BitConverter.GetBytes(Sub_User_Code).CopyTo(send_bts, 0x15);
+                BitConverter.GetBytes(originator_id).CopyTo(send_bts, 0x19);
+                byte[] r_bts = WebConnection.SendData(send_bts, out er);
+                if (r_bts == null)
                 {
                     return false;
                 }
-                if (buffer2.Length != 2)
+                if (r_bts.Length != 2)
                 {
                     er = "Error in Server_Class.RemoveOriginatorFromSubUser: Invalid response_001";
-                    BasicClass.WriteToLog("Error in Server_Class.RemoveOriginatorFromSubUser: Invalid response_001 r_bts.Length == " + buffer2.Length);
+                    BasicClass.WriteToLog("Error in Server_Class.RemoveOriginatorFromSubUser: Invalid response_001 r_bts.Length == " + r_bts.Length);
                     return false;
                 }
-                if (buffer2[0] != 0xa4)
+                if (r_bts[0] != 0xa4)
                 {
                     er = "Error in Server_Class.RemoveOriginatorFromSubUser: Invalid response_002";
-                    BasicClass.WriteToLog("Error in Server_Class.RemoveOriginatorFromSubUser: Invalid response_002 r_bts[0] == " + buffer2[0]);
+                    BasicClass.WriteToLog("Error in Server_Class.RemoveOriginatorFromSubUser: Invalid response_002 r_bts[0] == " + r_bts[0]);
                     return false;
                 }
-                if (buffer2[1] != 0)
+                if (r_bts[1] != 0)
                 {
-                    er = ErrorBox.GetError(buffer2[0], buffer2[1]);
+                    er = ErrorBox.GetError(r_bts[0], r_bts[1]);
                     BasicClass.WriteToLog("Error in Server_Class.RemoveOriginatorFromSubUser: " + er);
                     return false;
                 }
@@ -940,30 +938,30 @@ namespace win_app
         {
             try
             {
-                byte[] buffer = new byte[0x19];
-                buffer[0] = 0x20;
-                sid.CopyTo(buffer, 1);
-                BitConverter.GetBytes(Sub_User_Code).CopyTo(buffer, 0x15);
-                byte[] buffer2 = WebConnection.SendData(buffer, out er);
-                if (buffer2 == null)
+                byte[] send_bts = new byte[0x19];
+                send_bts[0] = 0x20;
+                sid.CopyTo(send_bts, 1);
+                BitConverter.GetBytes(Sub_User_Code).CopyTo(send_bts, 0x15);
+                byte[] r_bts = WebConnection.SendData(send_bts, out er);
+                if (r_bts == null)
                 {
                     return false;
                 }
-                if (buffer2.Length != 2)
+                if (r_bts.Length != 2)
                 {
                     er = "Error in Server_Class.UnBlockSubUser: Invalid response_001";
-                    BasicClass.WriteToLog("Error in Server_Class.UnBlockSubUser: Invalid response_001 r_bts.Length == " + buffer2.Length);
+                    BasicClass.WriteToLog("Error in Server_Class.UnBlockSubUser: Invalid response_001 r_bts.Length == " + r_bts.Length);
                     return false;
                 }
-                if (buffer2[0] != 160)
+                if (r_bts[0] != 160)
                 {
                     er = "Error in Server_Class.UnBlockSubUser: Invalid response_002";
-                    BasicClass.WriteToLog("Error in Server_Class.UnBlockSubUser: Invalid response_002 r_bts[0] == " + buffer2[0]);
+                    BasicClass.WriteToLog("Error in Server_Class.UnBlockSubUser: Invalid response_002 r_bts[0] == " + r_bts[0]);
                     return false;
                 }
-                if (buffer2[1] != 0)
+                if (r_bts[1] != 0)
                 {
-                    er = ErrorBox.GetError(buffer2[0], buffer2[1]);
+                    er = ErrorBox.GetError(r_bts[0], r_bts[1]);
                     BasicClass.WriteToLog("Error in Server_Class.UnBlockSubUser: " + er);
                     return false;
                 }
