@@ -449,8 +449,7 @@ namespace win_app
         internal static string GetRequestDate()
         {
             byte[] dt = Get_DateTime_Bytes(Server_Class._Server_Time);
-            string dtString = _ConvertBytesToHexString(dt);
-            return dtString;
+            return _ConvertBytesToHexString(dt);
         }
         //====================================================================================
         private static byte[] EncodeTo16(string toEncode, string[] pass_array)

@@ -40,7 +40,7 @@ namespace win_app {
 
                     if ( isValid ) {
                         ConfigClass.App_Config_Version = versionNumber;
-                        ConfigClass.Proxy_Port = (int)newProxyPort;
+                        ConfigClass.Proxy_Port = newProxyPort;
                         ConfigClass.Web_Server_Connection_Type = newWebServerConnectionType;
                         ConfigClass.Use_Arabic_Interface = newUseArabicInterface;
                         ConfigClass.Use_Proxy = newUseProxy;

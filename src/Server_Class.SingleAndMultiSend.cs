@@ -133,11 +133,11 @@ namespace win_app
                 // and hands the new balance back to the caller.
                 return true;
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
                 // Exceptions, such as a null msg_body or a short sid, are turned into a false
                 // return with a logged message rather than thrown to the UI.
-                er = "Exception in Server_Class.SingleDirect_Submit: " + ex2.Message;
+                er = "Exception in Server_Class.SingleDirect_Submit: " + ex.Message;
                 BasicClass.WriteToLog(er);
                 msg_id = 0;
                 msg_cost = 0;
@@ -261,9 +261,9 @@ namespace win_app
                 balance = BitConverter.ToSingle(r_bts, 14);
                 return true;
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                er = "Exception in Server_Class.SingleScheduled_Submit: " + ex2.Message;
+                er = "Exception in Server_Class.SingleScheduled_Submit: " + ex.Message;
                 BasicClass.WriteToLog(er);
                 msg_id = 0;
                 msg_cost = 0;
@@ -345,9 +345,9 @@ namespace win_app
                 er = "OK";
                 return true;
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                er = "Exception in Server_Class.SingleScheduled_Delete: " + ex2.Message;
+                er = "Exception in Server_Class.SingleScheduled_Delete: " + ex.Message;
                 BasicClass.WriteToLog(er);
                 return false;
             }
@@ -416,9 +416,9 @@ namespace win_app
                 BasicClass.WriteToLog("Error in Server_Class.SingleScheduled_Update: " + er);
                 return false;
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                er = "Exception in Server_Class.SingleScheduled_Update: " + ex2.Message;
+                er = "Exception in Server_Class.SingleScheduled_Update: " + ex.Message;
                 BasicClass.WriteToLog(er);
                 return false;
             }
@@ -515,9 +515,9 @@ namespace win_app
                 er = "OK";
                 return true;
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                er = "Exception in Server_Class.MultiDirect_Start_Batch: " + ex2.Message;
+                er = "Exception in Server_Class.MultiDirect_Start_Batch: " + ex.Message;
                 BasicClass.WriteToLog(er);
                 bat_id = -1;
                 return false;
@@ -627,9 +627,9 @@ namespace win_app
                 er = "OK";
                 return true;
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                er = "Exception in Server_Class.MultiDirect_Submit: " + ex2.Message;
+                er = "Exception in Server_Class.MultiDirect_Submit: " + ex.Message;
                 BasicClass.WriteToLog(er);
                 return false;
             }
@@ -737,9 +737,9 @@ namespace win_app
                 er = "OK";
                 return true;
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                er = "Exception in Server_Class.MultiScheduled_Start_Batch: " + ex2.Message;
+                er = "Exception in Server_Class.MultiScheduled_Start_Batch: " + ex.Message;
                 BasicClass.WriteToLog(er);
                 bat_id = -1;
                 return false;
@@ -848,9 +848,9 @@ namespace win_app
                 er = "OK";
                 return true;
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                er = "Exception in Server_Class.MultiScheduled_Submit: " + ex2.Message;
+                er = "Exception in Server_Class.MultiScheduled_Submit: " + ex.Message;
                 BasicClass.WriteToLog(er);
                 return false;
             }
@@ -918,9 +918,9 @@ namespace win_app
                 er = "OK";
                 return true;
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                er = "Exception in Server_Class.MultiScheduled_Update_Schedule: " + ex2.Message;
+                er = "Exception in Server_Class.MultiScheduled_Update_Schedule: " + ex.Message;
                 BasicClass.WriteToLog(er);
                 return false;
             }
@@ -989,9 +989,9 @@ namespace win_app
                 er = "OK";
                 return true;
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                er = "Exception in Server_Class.MultiScheduled_Delete_One: " + ex2.Message;
+                er = "Exception in Server_Class.MultiScheduled_Delete_One: " + ex.Message;
                 BasicClass.WriteToLog(er);
                 return false;
             }
@@ -1060,9 +1060,9 @@ namespace win_app
                 er = "OK";
                 return true;
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                er = "Exception in Server_Class.MultiScheduled_Delete_Batch: " + ex2.Message;
+                er = "Exception in Server_Class.MultiScheduled_Delete_Batch: " + ex.Message;
                 BasicClass.WriteToLog(er);
                 return false;
             }

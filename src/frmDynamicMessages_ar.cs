@@ -750,7 +750,7 @@ namespace win_app
                         // Message Sent Successfully
                         tempRow.Sent = true;
                         // The cost is kept as text with one decimal, e.g. 2 becomes "2.0".
-                        tempRow.msg_cost = ((float)_Msg_costs_arr[i]).ToString("#0.0");
+                        tempRow.msg_cost = _Msg_costs_arr[i].ToString("#0.0");
                     }
                 }
                 UpdateCountersForDynamicNumbers();

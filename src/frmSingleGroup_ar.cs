@@ -813,7 +813,7 @@ namespace win_app
         {
             try
             {
-                BasicDataSet.GROUPS_DATARow r_brow = (BasicDataSet.GROUPS_DATARow)BasicClass._basicDataSet.GROUPS_DATA.FindByGroup_Id(cgr.Group_Id);
+                BasicDataSet.GROUPS_DATARow r_brow = BasicClass._basicDataSet.GROUPS_DATA.FindByGroup_Id(cgr.Group_Id);
                 if (r_brow == null)
                 {
                     _er = "خطأ اثناء لصق الارقام";
@@ -1028,7 +1028,7 @@ namespace win_app
         {
             try
             {
-                BasicDataSet.GROUPS_DATARow r_brow = (BasicDataSet.GROUPS_DATARow)BasicClass._basicDataSet.GROUPS_DATA.FindByGroup_Id(cgr.Group_Id);
+                BasicDataSet.GROUPS_DATARow r_brow = BasicClass._basicDataSet.GROUPS_DATA.FindByGroup_Id(cgr.Group_Id);
                 if (r_brow == null)
                 {
                     _er = "خطأ اثناء لصق الارقام";
@@ -1201,7 +1201,7 @@ namespace win_app
         {
             try
             {
-                BasicDataSet.GROUPS_DATARow r_brow = (BasicDataSet.GROUPS_DATARow)BasicClass._basicDataSet.GROUPS_DATA.FindByGroup_Id(cgr.Group_Id);
+                BasicDataSet.GROUPS_DATARow r_brow = BasicClass._basicDataSet.GROUPS_DATA.FindByGroup_Id(cgr.Group_Id);
                 if (r_brow == null)
                 {
                     _er = "خطأ اثناء لصق الارقام";
@@ -1285,7 +1285,7 @@ namespace win_app
                     m_res = BasicClass.MovePhoneRow(BasicClass.Copy_Or_Cut_Data[i].Group_Id, r_brow.Group_Id, BasicClass.Copy_Or_Cut_Data[i].Mobile_Number, out _er);
                     if (m_res)
                     {
-                        a_brow = (BasicDataSet.GROUPS_DATARow)BasicClass._basicDataSet.GROUPS_DATA.FindByGroup_Id(BasicClass.Copy_Or_Cut_Data[i].Group_Id);
+                        a_brow = BasicClass._basicDataSet.GROUPS_DATA.FindByGroup_Id(BasicClass.Copy_Or_Cut_Data[i].Group_Id);
                         if (a_brow != null)
                         {
                             a_brow.Group_Last_Edit_At = Server_Class._Server_Time;
@@ -1501,7 +1501,7 @@ namespace win_app
         {
             try
             {
-                BasicDataSet.GROUPS_DATARow r_brow = (BasicDataSet.GROUPS_DATARow)BasicClass._basicDataSet.GROUPS_DATA.FindByGroup_Id(cgr.Group_Id);
+                BasicDataSet.GROUPS_DATARow r_brow = BasicClass._basicDataSet.GROUPS_DATA.FindByGroup_Id(cgr.Group_Id);
                 HDS_General.ONLINE_MOBILESDataTable mobiles_in_group = BasicClass.Get_Mobiles_In_Group(r_brow.Group_Id, out _er);
                 if (mobiles_in_group == null) { _success = false; return; }
 

@@ -206,11 +206,11 @@ namespace win_app
                     {
                         BasicDataSet.USERS_FOR_TEMPLATESRow _uFORsRow =
                             BasicClass._basicDataSet.USERS_FOR_TEMPLATES.FindByTemplate_IdU_Code(_templaterow.Template_Id,
-                                (int) BasicClass.CurrentUser.Code);
+                                BasicClass.CurrentUser.Code);
                         if (_uFORsRow == null)
                         {
                             BasicClass._basicDataSet.USERS_FOR_TEMPLATES.AddUSERS_FOR_TEMPLATESRow(
-                                _templaterow.Template_Id, (int) BasicClass.CurrentUser.Code, true);
+                                _templaterow.Template_Id, BasicClass.CurrentUser.Code, true);
                             BasicClass._USERS_FOR_TEMPLATES_DA.Update(BasicClass._basicDataSet.USERS_FOR_TEMPLATES);
                             BasicClass._basicDataSet.USERS_FOR_TEMPLATES.AcceptChanges();
                         }
@@ -302,7 +302,7 @@ namespace win_app
                 // check for permissions
                 if (BasicClass.CurrentUser.Parent_Code > 0)
                 {
-                    var _uFORSrow = BasicClass._basicDataSet.USERS_FOR_TEMPLATES.FindByTemplate_IdU_Code(_templaterow.Template_Id,(int)BasicClass.CurrentUser.Code);
+                    var _uFORSrow = BasicClass._basicDataSet.USERS_FOR_TEMPLATES.FindByTemplate_IdU_Code(_templaterow.Template_Id,BasicClass.CurrentUser.Code);
                     if (_uFORSrow == null)
                     {
                         MyMessageBox.Show("النموذج الحالي غير تابع للمستخدم لا يمكن تحديث بيانات هذا النموذج");
