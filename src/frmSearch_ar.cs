@@ -344,8 +344,8 @@ namespace win_app
                         // RowIndex is -1 for a header click, and that case is skipped.
                         if (e.RowIndex >= 0)
                         {
-                            int num = (int) this.dgvSerch.Rows[e.RowIndex].Cells[0].Value;
-                            HDS_Search.PhonesInCurrentSearchRow row = this.helperDataSet.PhonesInCurrentSearch.FindBySerial(num);
+                            int serial = (int) this.dgvSerch.Rows[e.RowIndex].Cells[0].Value;
+                            HDS_Search.PhonesInCurrentSearchRow row = this.helperDataSet.PhonesInCurrentSearch.FindBySerial(serial);
                             if (row != null)
                             {
                                 row.Selected = !row.Selected;
@@ -392,8 +392,8 @@ namespace win_app
             {
                 if (!BasicClass._is_system_busy && (e.RowIndex >= 0))
                 {
-                    int num = (int) this.dgvSerch.Rows[e.RowIndex].Cells[0].Value;
-                    HDS_Search.PhonesInCurrentSearchRow row = this.helperDataSet.PhonesInCurrentSearch.FindBySerial(num);
+                    int serial = (int) this.dgvSerch.Rows[e.RowIndex].Cells[0].Value;
+                    HDS_Search.PhonesInCurrentSearchRow row = this.helperDataSet.PhonesInCurrentSearch.FindBySerial(serial);
                     if (row != null)
                     {
                         // When Parent_Code is nonzero, editing requires a USERS_FOR_GROUPS row for
@@ -401,12 +401,12 @@ namespace win_app
                         // right returns with no message, unlike the menu Update path.
                         if (BasicClass.CurrentUser.Parent_Code != 0)
                         {
-                            BasicDataSet.USERS_FOR_GROUPSRow row2 = BasicClass._basicDataSet.USERS_FOR_GROUPS.FindByGroup_IdU_Code(row.Group_Id, BasicClass.CurrentUser.Code);
-                            if (row2 == null)
+                            BasicDataSet.USERS_FOR_GROUPSRow userRights = BasicClass._basicDataSet.USERS_FOR_GROUPS.FindByGroup_IdU_Code(row.Group_Id, BasicClass.CurrentUser.Code);
+                            if (userRights == null)
                             {
                                 return;
                             }
-                            if (!row2.U_Can_Edit)
+                            if (!userRights.U_Can_Edit)
                             {
                                 return;
                             }
@@ -1008,9 +1008,9 @@ namespace win_app
                     // separates copy from cut.
                     BasicClass.Copy_Or_Cut_Data = new HDS_General.CUT_OR_COPIEDDataTable();
                     BasicClass.Copy_Or_Cut_Operation = 1;
-                    HDS_General.CUT_OR_COPIEDRow row2;
+                    HDS_General.CUT_OR_COPIEDRow copiedRow;
                     HDS_Search.PhonesInCurrentSearchRow[] phonesInCurrentSearchRowArray = new HDS_Search.PhonesInCurrentSearchRow[this.dgvSerch.SelectedRows.Count];
-                    int num = 0;
+                    int serial = 0;
                     // All rows are repainted white first so only the latest copy or cut stays
                     // coloured.
                     foreach (DataGridViewRow row in this.dgvSerch.Rows)
@@ -1019,15 +1019,15 @@ namespace win_app
                     }
                     for (int i = 0; i < phonesInCurrentSearchRowArray.Length; i++)
                     {
-                        num = (int) this.dgvSerch.SelectedRows[i].Cells[0].Value;
+                        serial = (int) this.dgvSerch.SelectedRows[i].Cells[0].Value;
                         this.dgvSerch.SelectedRows[i].DefaultCellStyle.BackColor = Color.Yellow;
-                        phonesInCurrentSearchRowArray[i] = this.helperDataSet.PhonesInCurrentSearch.FindBySerial(num);
-                        row2 = BasicClass.Copy_Or_Cut_Data.NewCUT_OR_COPIEDRow();
-                        row2.Mobile_Number = phonesInCurrentSearchRowArray[i].Mobile_Number;
-                        row2.Group_Id = phonesInCurrentSearchRowArray[i].Group_Id;
-                        row2.Person_Name = phonesInCurrentSearchRowArray[i].Person_Name;
-                        row2.Person_Note = phonesInCurrentSearchRowArray[i].Person_Note;
-                        BasicClass.Copy_Or_Cut_Data.AddCUT_OR_COPIEDRow(row2);
+                        phonesInCurrentSearchRowArray[i] = this.helperDataSet.PhonesInCurrentSearch.FindBySerial(serial);
+                        copiedRow = BasicClass.Copy_Or_Cut_Data.NewCUT_OR_COPIEDRow();
+                        copiedRow.Mobile_Number = phonesInCurrentSearchRowArray[i].Mobile_Number;
+                        copiedRow.Group_Id = phonesInCurrentSearchRowArray[i].Group_Id;
+                        copiedRow.Person_Name = phonesInCurrentSearchRowArray[i].Person_Name;
+                        copiedRow.Person_Note = phonesInCurrentSearchRowArray[i].Person_Note;
+                        BasicClass.Copy_Or_Cut_Data.AddCUT_OR_COPIEDRow(copiedRow);
                     }
                     // Clearing the selection lets the yellow back colour show, since the selection
                     // highlight would otherwise cover it.
@@ -1056,24 +1056,24 @@ namespace win_app
                     // stay in the search table until whatever consumes the cut data acts on them.
                     BasicClass.Copy_Or_Cut_Data = new HDS_General.CUT_OR_COPIEDDataTable();
                     BasicClass.Copy_Or_Cut_Operation = 2;
-                    HDS_General.CUT_OR_COPIEDRow row2;
+                    HDS_General.CUT_OR_COPIEDRow copiedRow;
                     HDS_Search.PhonesInCurrentSearchRow[] phonesInCurrentSearchRowArray = new HDS_Search.PhonesInCurrentSearchRow[this.dgvSerch.SelectedRows.Count];
-                    int num = 0;
+                    int serial = 0;
                     foreach (DataGridViewRow row in this.dgvSerch.Rows)
                     {
                         row.DefaultCellStyle.BackColor = Color.White;
                     }
                     for (int i = 0; i < phonesInCurrentSearchRowArray.Length; i++)
                     {
-                        num = (int) this.dgvSerch.SelectedRows[i].Cells[0].Value;
+                        serial = (int) this.dgvSerch.SelectedRows[i].Cells[0].Value;
                         this.dgvSerch.SelectedRows[i].DefaultCellStyle.BackColor = Color.Red;
-                        phonesInCurrentSearchRowArray[i] = this.helperDataSet.PhonesInCurrentSearch.FindBySerial(num);
-                        row2 = BasicClass.Copy_Or_Cut_Data.NewCUT_OR_COPIEDRow();
-                        row2.Mobile_Number = phonesInCurrentSearchRowArray[i].Mobile_Number;
-                        row2.Group_Id = phonesInCurrentSearchRowArray[i].Group_Id;
-                        row2.Person_Name = phonesInCurrentSearchRowArray[i].Person_Name;
-                        row2.Person_Note = phonesInCurrentSearchRowArray[i].Person_Note;
-                        BasicClass.Copy_Or_Cut_Data.AddCUT_OR_COPIEDRow(row2);
+                        phonesInCurrentSearchRowArray[i] = this.helperDataSet.PhonesInCurrentSearch.FindBySerial(serial);
+                        copiedRow = BasicClass.Copy_Or_Cut_Data.NewCUT_OR_COPIEDRow();
+                        copiedRow.Mobile_Number = phonesInCurrentSearchRowArray[i].Mobile_Number;
+                        copiedRow.Group_Id = phonesInCurrentSearchRowArray[i].Group_Id;
+                        copiedRow.Person_Name = phonesInCurrentSearchRowArray[i].Person_Name;
+                        copiedRow.Person_Note = phonesInCurrentSearchRowArray[i].Person_Note;
+                        BasicClass.Copy_Or_Cut_Data.AddCUT_OR_COPIEDRow(copiedRow);
                     }
                     this.dgvSerch.ClearSelection();
                 }
@@ -1105,14 +1105,14 @@ namespace win_app
                         // Rows are resolved by Serial from cell 0 before deleting, because the
                         // grid's selection can change once the table does.
                         HDS_Search.PhonesInCurrentSearchRow[] phonesInCurrentSearchRowArray = new HDS_Search.PhonesInCurrentSearchRow[this.dgvSerch.SelectedRows.Count];
-                        int num = 0;
+                        int serial = 0;
                         for (int i = 0; i < phonesInCurrentSearchRowArray.Length; i++)
                         {
-                            num = (int) this.dgvSerch.SelectedRows[i].Cells[0].Value;
-                            phonesInCurrentSearchRowArray[i] = this.helperDataSet.PhonesInCurrentSearch.FindBySerial(num);
+                            serial = (int) this.dgvSerch.SelectedRows[i].Cells[0].Value;
+                            phonesInCurrentSearchRowArray[i] = this.helperDataSet.PhonesInCurrentSearch.FindBySerial(serial);
                         }
-                        bool flag = BasicClass.DeletePersonRecords_From_Search(phonesInCurrentSearchRowArray, out this._er);
-                        if (!flag)
+                        bool deleted = BasicClass.DeletePersonRecords_From_Search(phonesInCurrentSearchRowArray, out this._er);
+                        if (!deleted)
                         {
                             MyMessageBox.Show(this._er);
                         }
@@ -1142,13 +1142,13 @@ namespace win_app
                 else if (this.dgvSerch.SelectedRows.Count >= 1)
                 {
                     HDS_Search.PhonesInCurrentSearchRow[] phonesInCurrentSearchRowArray = new HDS_Search.PhonesInCurrentSearchRow[this.dgvSerch.SelectedRows.Count];
-                    int num = 0;
+                    int serial = 0;
                     for (int i = 0; i < phonesInCurrentSearchRowArray.Length; i++)
                     {
-                        num = (int) this.dgvSerch.SelectedRows[i].Cells[0].Value;
+                        serial = (int) this.dgvSerch.SelectedRows[i].Cells[0].Value;
                         // Only rows highlighted in the grid are ticked; other ticks are left as
                         // they are.
-                        this.helperDataSet.PhonesInCurrentSearch.FindBySerial(num).Selected = true;
+                        this.helperDataSet.PhonesInCurrentSearch.FindBySerial(serial).Selected = true;
                     }
                     this.UpdateCountersForCurrentGroup();
                 }
@@ -1172,11 +1172,11 @@ namespace win_app
                 else if (this.dgvSerch.SelectedRows.Count >= 1)
                 {
                     HDS_Search.PhonesInCurrentSearchRow[] phonesInCurrentSearchRowArray = new HDS_Search.PhonesInCurrentSearchRow[this.dgvSerch.SelectedRows.Count];
-                    int num = 0;
+                    int serial = 0;
                     for (int i = 0; i < phonesInCurrentSearchRowArray.Length; i++)
                     {
-                        num = (int) this.dgvSerch.SelectedRows[i].Cells[0].Value;
-                        this.helperDataSet.PhonesInCurrentSearch.FindBySerial(num).Selected = false;
+                        serial = (int) this.dgvSerch.SelectedRows[i].Cells[0].Value;
+                        this.helperDataSet.PhonesInCurrentSearch.FindBySerial(serial).Selected = false;
                     }
                     // Commits the cleared ticks; UpdateCountersForCurrentGroup does the same
                     // again.
@@ -1210,16 +1210,16 @@ namespace win_app
                 }
                 else
                 {
-                    int num = (int) this.dgvSerch.SelectedRows[0].Cells[0].Value;
-                    HDS_Search.PhonesInCurrentSearchRow row = this.helperDataSet.PhonesInCurrentSearch.FindBySerial(num);
+                    int serial = (int) this.dgvSerch.SelectedRows[0].Cells[0].Value;
+                    HDS_Search.PhonesInCurrentSearchRow row = this.helperDataSet.PhonesInCurrentSearch.FindBySerial(serial);
                     if (row != null)
                     {
                         if (BasicClass.CurrentUser.Parent_Code != 0)
                         {
-                            BasicDataSet.USERS_FOR_GROUPSRow row2 = BasicClass._basicDataSet.USERS_FOR_GROUPS.FindByGroup_IdU_Code(row.Group_Id, BasicClass.CurrentUser.Code);
+                            BasicDataSet.USERS_FOR_GROUPSRow userRights = BasicClass._basicDataSet.USERS_FOR_GROUPS.FindByGroup_IdU_Code(row.Group_Id, BasicClass.CurrentUser.Code);
                             // Same permission rule as the double-click edit, but here the user is
                             // told why nothing opened.
-                            if ((row2 == null) || !row2.U_Can_Edit)
+                            if ((userRights == null) || !userRights.U_Can_Edit)
                             {
                                 MyMessageBox.Show("المستخدم الحالي ليس لديه صلاحية تحديث هذا السجل");
                                 return;
@@ -1387,11 +1387,11 @@ namespace win_app
                 }
                 else
                 {
-                    int num = this.helperDataSet.PhonesInCurrentSearch.Count;
+                    int total = this.helperDataSet.PhonesInCurrentSearch.Count;
                     int length = this.helperDataSet.PhonesInCurrentSearch.Select("Selected = 0").Length;
-                    this.lblGroupTotalCounter.Text = num.ToString();
+                    this.lblGroupTotalCounter.Text = total.ToString();
                     this.lblGroupUncheckCounter.Text = length.ToString();
-                    this.lblGroupReadyCounter.Text = (num - length).ToString();
+                    this.lblGroupReadyCounter.Text = (total - length).ToString();
                     this.chkSelectAll.Checked = length == 0;
                 }
             }

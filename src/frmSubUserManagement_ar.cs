@@ -627,10 +627,10 @@ namespace win_app
                 helperDataSet.SUB_USER_ORIGINATORS.Clear();
                 // The empty filter selects every row, and the rows come back sorted by
                 // Originator_Name.
-                HDS_SubUserManagement.ORIGINATORSRow[] xors = (HDS_SubUserManagement.ORIGINATORSRow[])_sub_user_originators.Select("", "Originator_Name");
-                for (int i = 0; i < xors.Length; i++)
+                HDS_SubUserManagement.ORIGINATORSRow[] sortedOriginators = (HDS_SubUserManagement.ORIGINATORSRow[])_sub_user_originators.Select("", "Originator_Name");
+                for (int i = 0; i < sortedOriginators.Length; i++)
                 {
-                    helperDataSet.SUB_USER_ORIGINATORS.AddSUB_USER_ORIGINATORSRow(xors[i].Originator_Id, xors[i].Originator_Name);
+                    helperDataSet.SUB_USER_ORIGINATORS.AddSUB_USER_ORIGINATORSRow(sortedOriginators[i].Originator_Id, sortedOriginators[i].Originator_Name);
                 }
                 // All rebuilt rows are left Unchanged, so the table carries no pending edits.
                 helperDataSet.SUB_USER_ORIGINATORS.AcceptChanges();
@@ -764,19 +764,19 @@ namespace win_app
                 }
                 // SelectedValue is the row's Originator_Id because ValueMember is set to that
                 // column.
-                int xoi = (int)lstAllOriginators.SelectedValue;
-                HDS_SubUserManagement.ORIGINATORSRow xors = helperDataSet.ORIGINATORS.FindByOriginator_Id(xoi);
+                int originatorId = (int)lstAllOriginators.SelectedValue;
+                HDS_SubUserManagement.ORIGINATORSRow originatorRow = helperDataSet.ORIGINATORS.FindByOriginator_Id(originatorId);
                 // The id must still exist in the holder's list; it may have changed since the last
                 // refresh.
-                if (xors == null)
+                if (originatorRow == null)
                 {
                     MyMessageBox.Show("لم يتم التعرف على إسم المرسل المطلوب إضافته للمستخدم الفرعي");
                     return;
                 }
                 // An id the sub-user already has is refused, so the same sender name is never
                 // requested twice for one sub-user.
-                HDS_SubUserManagement.SUB_USER_ORIGINATORSRow suxors = helperDataSet.SUB_USER_ORIGINATORS.FindByOriginator_Id(xoi);
-                if (suxors != null)
+                HDS_SubUserManagement.SUB_USER_ORIGINATORSRow subUserOriginatorRow = helperDataSet.SUB_USER_ORIGINATORS.FindByOriginator_Id(originatorId);
+                if (subUserOriginatorRow != null)
                 {
                     MyMessageBox.Show("المستخدم الفرعي لديه إسم المرسل المطلوب إضافتة لا يمكن إضافة إسم المرسل مرتين");
                     return;
@@ -784,7 +784,7 @@ namespace win_app
 
                 // The chosen id reaches the worker through this field. The busy flag keeps it from
                 // changing until the operation ends.
-                _current_originator_id = xoi;
+                _current_originator_id = originatorId;
                 _success = true;
                 BasicClass._is_system_busy = true;
 
@@ -810,8 +810,8 @@ namespace win_app
             {
                 // Only the id was handed over, so the row is looked up again here. Its name is
                 // needed to add the local row once the server accepts.
-                HDS_SubUserManagement.ORIGINATORSRow xors = helperDataSet.ORIGINATORS.FindByOriginator_Id(_current_originator_id);
-                if (xors == null)
+                HDS_SubUserManagement.ORIGINATORSRow originatorRow = helperDataSet.ORIGINATORS.FindByOriginator_Id(_current_originator_id);
+                if (originatorRow == null)
                 {
                     _success = false;
                     _er = "Error in frmSubUserManagement_ar.AddOriginator: (or == null)";
@@ -824,7 +824,7 @@ namespace win_app
                 {
                     // The private copy changes only after the server reports success, so it
                     // mirrors the server without a reload.
-                    _sub_user_originators.AddORIGINATORSRow(xors.Originator_Id, xors.Originator_Name);
+                    _sub_user_originators.AddORIGINATORSRow(originatorRow.Originator_Id, originatorRow.Originator_Name);
                     _sub_user_originators.AcceptChanges();
                 }
             }
@@ -926,25 +926,25 @@ namespace win_app
                     MyMessageBox.Show("قم بتظليل إسم المرسل المطلوب حذفه من المستخدم الفرعي");
                     return;
                 }
-                int xoi = (int)lstSubUserOriginators.SelectedValue;
+                int originatorId = (int)lstSubUserOriginators.SelectedValue;
 
                 // The id must be in both the displayed table and the private copy, because the
                 // worker removes from the copy and the display is rebuilt from it.
-                HDS_SubUserManagement.SUB_USER_ORIGINATORSRow suxors = helperDataSet.SUB_USER_ORIGINATORS.FindByOriginator_Id(xoi);
-                if (suxors == null)
+                HDS_SubUserManagement.SUB_USER_ORIGINATORSRow subUserOriginatorRow = helperDataSet.SUB_USER_ORIGINATORS.FindByOriginator_Id(originatorId);
+                if (subUserOriginatorRow == null)
                 {
                     MyMessageBox.Show("لم يتم التعرف على إسم المرسل المطلوب حذفه من المستخدم الفرعي");
                     return;
                 }
 
-                HDS_SubUserManagement.ORIGINATORSRow xxors = _sub_user_originators.FindByOriginator_Id(xoi);
-                if (xxors == null)
+                HDS_SubUserManagement.ORIGINATORSRow originatorRow = _sub_user_originators.FindByOriginator_Id(originatorId);
+                if (originatorRow == null)
                 {
                     MyMessageBox.Show("لم يتم التعرف على إسم المرسل المطلوب حذفه من المستخدم الفرعي");
                     return;
                 }
 
-                _current_originator_id = xoi;
+                _current_originator_id = originatorId;
                 _success = true;
                 BasicClass._is_system_busy = true;
 
@@ -970,8 +970,8 @@ namespace win_app
             {
                 // On the worker thread, both tables are checked again for the id before the server
                 // is called.
-                HDS_SubUserManagement.SUB_USER_ORIGINATORSRow suxors = helperDataSet.SUB_USER_ORIGINATORS.FindByOriginator_Id(_current_originator_id);
-                if (suxors == null)
+                HDS_SubUserManagement.SUB_USER_ORIGINATORSRow subUserOriginatorRow = helperDataSet.SUB_USER_ORIGINATORS.FindByOriginator_Id(_current_originator_id);
+                if (subUserOriginatorRow == null)
                 {
                     _success = false;
                     _er = "Error in frmSubUserManagement_ar.RemoveOriginator: (or == null)";
@@ -979,8 +979,8 @@ namespace win_app
                     return;
                 }
 
-                HDS_SubUserManagement.ORIGINATORSRow xxors = _sub_user_originators.FindByOriginator_Id(_current_originator_id);
-                if (xxors == null)
+                HDS_SubUserManagement.ORIGINATORSRow originatorRow = _sub_user_originators.FindByOriginator_Id(_current_originator_id);
+                if (originatorRow == null)
                 {
                     _success = false;
                     _er = "Error in frmSubUserManagement_ar.RemoveOriginator: (_tor == null)";
@@ -993,7 +993,7 @@ namespace win_app
                 {
                     // The row is removed locally only after the server succeeds.
                     // RemoveOriginator_UpdateInterface then rebuilds the display from this copy.
-                    _sub_user_originators.RemoveORIGINATORSRow(xxors);
+                    _sub_user_originators.RemoveORIGINATORSRow(originatorRow);
                     _sub_user_originators.AcceptChanges();
                 }
             }

@@ -257,8 +257,8 @@ namespace win_app
 					// int.Parse throws on values outside the int range, and the catch below
 					// reports that with the same message. Example: with 150.5 in the holder's
 					// balance, 150 is accepted and 151 refused.
-					int num = int.Parse(txtAddBalance.Text);
-					if (num < 1 || (float)num > BasicClass.CurrentUser.Balance)
+					int units = int.Parse(txtAddBalance.Text);
+					if (units < 1 || (float)units > BasicClass.CurrentUser.Balance)
 					{
 						MyMessageBox.Show("Added balance should be an integer number and less than or equal your balance.");
 						txtAddBalance.Focus();
@@ -396,11 +396,11 @@ namespace win_app
 				}
 				try
 				{
-					int num = int.Parse(txtRemoveBalance.Text);
+					int units = int.Parse(txtRemoveBalance.Text);
 					// The limit is the balance stored in the row by Load or by the last refresh,
 					// add or remove, not a fresh server value. Example: with 20.7 stored, 20 is
 					// accepted and 21 refused.
-					if (num < 1 || (float)num > _sub_user_row.U_Balance)
+					if (units < 1 || (float)units > _sub_user_row.U_Balance)
 					{
 						MyMessageBox.Show("Removed balance should be an integer number and less than or equal sub user balance.");
 						txtRemoveBalance.Focus();
@@ -588,8 +588,8 @@ namespace win_app
 				helperDataSet.SUB_USER_ORIGINATORS.Clear();
 				// An empty filter selects every row, sorted by name. The cast relies on the typed
 				// table building its Select result as an array of its own row type.
-				HDS_SubUserManagement.ORIGINATORSRow[] array = (HDS_SubUserManagement.ORIGINATORSRow[])_sub_user_originators.Select("", "Originator_Name");
-				foreach (HDS_SubUserManagement.ORIGINATORSRow originatorRow in array)
+				HDS_SubUserManagement.ORIGINATORSRow[] sortedOriginators = (HDS_SubUserManagement.ORIGINATORSRow[])_sub_user_originators.Select("", "Originator_Name");
+				foreach (HDS_SubUserManagement.ORIGINATORSRow originatorRow in sortedOriginators)
 				{
 					// Originator_Id is the table's key, so a duplicate id throws here and is
 					// reported by the catch.
@@ -719,8 +719,8 @@ namespace win_app
 					return;
 				}
 				// SelectedValue is an int because the list's ValueMember is Originator_Id.
-				int num = (int)lstAllOriginators.SelectedValue;
-				HDS_SubUserManagement.ORIGINATORSRow originatorRow = helperDataSet.ORIGINATORS.FindByOriginator_Id(num);
+				int originatorId = (int)lstAllOriginators.SelectedValue;
+				HDS_SubUserManagement.ORIGINATORSRow originatorRow = helperDataSet.ORIGINATORS.FindByOriginator_Id(originatorId);
 				if (originatorRow == null)
 				{
 					MyMessageBox.Show("Error");
@@ -728,13 +728,13 @@ namespace win_app
 				}
 				// An originator already assigned is refused, which keeps the key unique when the
 				// list is rebuilt.
-				HDS_SubUserManagement.SUB_USER_ORIGINATORSRow subUserOriginatorRow = helperDataSet.SUB_USER_ORIGINATORS.FindByOriginator_Id(num);
+				HDS_SubUserManagement.SUB_USER_ORIGINATORSRow subUserOriginatorRow = helperDataSet.SUB_USER_ORIGINATORS.FindByOriginator_Id(originatorId);
 				if (subUserOriginatorRow != null)
 				{
 					MyMessageBox.Show("Error");
 					return;
 				}
-				_current_originator_id = num;
+				_current_originator_id = originatorId;
 				_success = true;
 				BasicClass._is_system_busy = true;
 				pbOriginators.Visible = true;
@@ -859,8 +859,8 @@ namespace win_app
 				}
 				else
 				{
-					int num = (int)lstSubUserOriginators.SelectedValue;
-					HDS_SubUserManagement.SUB_USER_ORIGINATORSRow subUserOriginatorRow = helperDataSet.SUB_USER_ORIGINATORS.FindByOriginator_Id(num);
+					int originatorId = (int)lstSubUserOriginators.SelectedValue;
+					HDS_SubUserManagement.SUB_USER_ORIGINATORSRow subUserOriginatorRow = helperDataSet.SUB_USER_ORIGINATORS.FindByOriginator_Id(originatorId);
 					if (subUserOriginatorRow == null)
 					{
 						MyMessageBox.Show("Error");
@@ -868,13 +868,13 @@ namespace win_app
 					}
 					// The row must exist in both tables, since the worker removes it from the
 					// working copy.
-					HDS_SubUserManagement.ORIGINATORSRow originatorRow = _sub_user_originators.FindByOriginator_Id(num);
+					HDS_SubUserManagement.ORIGINATORSRow originatorRow = _sub_user_originators.FindByOriginator_Id(originatorId);
 					if (originatorRow == null)
 					{
 						MyMessageBox.Show("Error");
 						return;
 					}
-					_current_originator_id = num;
+					_current_originator_id = originatorId;
 					_success = true;
 					BasicClass._is_system_busy = true;
 					pbOriginators.Visible = true;

@@ -339,16 +339,16 @@ namespace win_app
                 // This value is the state before the click, and the cell is only changed below,
                 // after the database update returns.
                 bool CurrentCellChecked = (bool)dgvGroups.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
-                int cur_scode = (int)dgvGroups.Rows[e.RowIndex].Cells[0].Value;
+                int cur_sub_user_code = (int)dgvGroups.Rows[e.RowIndex].Cells[0].Value;
                 string cur_index_name = dgvGroups.Columns[e.ColumnIndex].Name;
                 // Column names have the layout "dc" + 8-digit id + "_" + flag + suffix, so
                 // characters 2 to 9 are the id and character 11 is the flag. For group 42 the Edit
                 // column is "dc00000042_1DataGridViewCheckBoxColumn": Substring(2, 8) gives
                 // "00000042", which parses to 42, and [11] is '1'. An id of 100000000 or more
                 // would print nine digits and shift these positions.
-                int cur_mkod = int.Parse(cur_index_name.Substring(2, 8));
+                int cur_group_id = int.Parse(cur_index_name.Substring(2, 8));
                 bool cur_check_edit = cur_index_name[11] == '1';
-                BasicDataSet.USERS_FOR_GROUPSRow ufgr = BasicClass._basicDataSet.USERS_FOR_GROUPS.FindByGroup_IdU_Code(cur_mkod, cur_scode);
+                BasicDataSet.USERS_FOR_GROUPSRow ufgr = BasicClass._basicDataSet.USERS_FOR_GROUPS.FindByGroup_IdU_Code(cur_group_id, cur_sub_user_code);
                 // Unchecking Edit only clears U_Can_Edit. Unchecking Show deletes the permission
                 // row, which removes Edit as well, so both cells are cleared.
                 if (CurrentCellChecked)
@@ -382,8 +382,8 @@ namespace win_app
                 if (ufgr == null)
                 {
                     ufgr = BasicClass._basicDataSet.USERS_FOR_GROUPS.NewUSERS_FOR_GROUPSRow();
-                    ufgr.U_Code = cur_scode;
-                    ufgr.Group_Id = cur_mkod;
+                    ufgr.U_Code = cur_sub_user_code;
+                    ufgr.Group_Id = cur_group_id;
                     ufgr.U_Can_Edit = cur_check_edit;
                     BasicClass._basicDataSet.USERS_FOR_GROUPS.AddUSERS_FOR_GROUPSRow(ufgr);
                 }
@@ -452,11 +452,11 @@ namespace win_app
                 if (e.RowIndex < 0) return;
                 if (e.ColumnIndex < 2) return;
                 bool CurrentCellChecked = (bool)dgvTemplates.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
-                int cur_scode = (int)dgvTemplates.Rows[e.RowIndex].Cells[0].Value;
+                int cur_sub_user_code = (int)dgvTemplates.Rows[e.RowIndex].Cells[0].Value;
                 string cur_index_name = dgvTemplates.Columns[e.ColumnIndex].Name;
-                int cur_mkod = int.Parse(cur_index_name.Substring(2, 8));
+                int cur_template_id = int.Parse(cur_index_name.Substring(2, 8));
                 bool cur_check_edit = cur_index_name[11] == '1';
-                BasicDataSet.USERS_FOR_TEMPLATESRow uftr = BasicClass._basicDataSet.USERS_FOR_TEMPLATES.FindByTemplate_IdU_Code(cur_mkod, cur_scode);
+                BasicDataSet.USERS_FOR_TEMPLATESRow uftr = BasicClass._basicDataSet.USERS_FOR_TEMPLATES.FindByTemplate_IdU_Code(cur_template_id, cur_sub_user_code);
                 if (CurrentCellChecked)
                 {
                     if (uftr == null)
@@ -484,8 +484,8 @@ namespace win_app
                 if (uftr == null)
                 {
                     uftr = BasicClass._basicDataSet.USERS_FOR_TEMPLATES.NewUSERS_FOR_TEMPLATESRow();
-                    uftr.U_Code = cur_scode;
-                    uftr.Template_Id = cur_mkod;
+                    uftr.U_Code = cur_sub_user_code;
+                    uftr.Template_Id = cur_template_id;
                     uftr.U_Can_Edit = cur_check_edit;
                     BasicClass._basicDataSet.USERS_FOR_TEMPLATES.AddUSERS_FOR_TEMPLATESRow(uftr);
                 }
