@@ -36,7 +36,7 @@ namespace win_app.Tests
             return BasicClass.CurrentUser.Originators[0].Originator_Id;
         }
 
-        // Job 11: the next login needs the new password; the old one is refused.
+        // The next login needs the new password; the old one is refused.
         [Fact]
         public void ChangedPasswordIsTheOnlyOneThatLogsIn()
         {
@@ -56,7 +56,7 @@ namespace win_app.Tests
             }
         }
 
-        // Job 13: a sub-account added is listed, blocked and unblocked, its credits move both ways.
+        // A sub-account added is listed, blocked and unblocked, its credits move both ways.
         [Fact]
         public void SubAccountIsListedBlockedAndGetsCredits()
         {
@@ -86,7 +86,7 @@ namespace win_app.Tests
             Assert.True(success, er);
         }
 
-        // Job 13: a sender name is given to a sub-account and taken back.
+        // A sender name is given to a sub-account and taken back.
         [Fact]
         public void SenderNameIsGivenAndRemoved()
         {
@@ -106,7 +106,7 @@ namespace win_app.Tests
             Assert.Equal(0, table.Count);
         }
 
-        // Job 13: the details read back (hex-coded Unicode fields) carry what an update sent.
+        // The details read back (hex-coded Unicode fields) carry what an update sent.
         [Fact]
         public void SubAccountDetailsReadBackAfterAnUpdate()
         {
@@ -125,7 +125,7 @@ namespace win_app.Tests
             Assert.Equal("M", doc.GetElementsByTagName("U_Gender")[0].InnerText);
         }
 
-        // Job 13: sending the credentials again costs the parent one point.
+        // Sending the credentials again costs the parent one point.
         [Fact]
         public void SubAccountCredentialsAreSentOnTheParentsBalance()
         {
@@ -141,7 +141,7 @@ namespace win_app.Tests
             Assert.Equal(before - cost, BasicClass.CurrentUser.Balance);
         }
 
-        // Job 13: the sub-accounts come back whole across the server's pages of ten.
+        // The sub-accounts come back whole across the server's pages of ten.
         [Fact]
         public void SubAccountsAreReloadedAcrossPages()
         {
@@ -155,7 +155,7 @@ namespace win_app.Tests
             Assert.Equal(expected, BasicClass.CurrentUser.Sub_Users.Count);
         }
 
-        // Job 13: a group right ticked in the rights window is stored for that sub-account in the
+        // A group right ticked in the rights window is stored for that sub-account in the
         // database file; ticking it again withdraws it.
         [Fact]
         public void GroupRightIsGivenAndWithdrawnInTheRightsWindow()
@@ -193,7 +193,7 @@ namespace win_app.Tests
             }
         }
 
-        // Job 13: clearing the log empties the sent-messages table of the database file.
+        // Clearing the log empties the sent-messages table of the database file.
         [Fact]
         public void ClearSentMessagesLogEmptiesTheLog()
         {
@@ -208,7 +208,7 @@ namespace win_app.Tests
             Assert.Equal(0, table.Count);
         }
 
-        // Job 14: a requested sender name is listed, then cancelled.
+        // A requested sender name is listed, then cancelled.
         [Fact]
         public void RequestedSenderNameIsListedThenCancelled()
         {
@@ -227,7 +227,7 @@ namespace win_app.Tests
             Assert.True(Server_Class.CancelRequestedOriginator("ShopTwo", out er), er);
         }
 
-        // Job 14: cancelling a request in the list window drops that name from its list, though the
+        // Cancelling a request in the list window drops that name from its list, though the
         // list shows the newest first and the server sends them by name.
         [Fact]
         public void CancelledRequestLeavesTheListWindow()
@@ -254,7 +254,7 @@ namespace win_app.Tests
             Assert.True(Server_Class.CancelRequestedOriginator("AaaFirst", out er), er);
         }
 
-        // Job 15: a test message is sent, its status queried, and the test balance goes down.
+        // A test message is sent, its status queried, and the test balance goes down.
         [Fact]
         public void TestMessageIsSentAndItsStatusQueried()
         {

@@ -73,7 +73,7 @@ namespace win_app.Tests
             return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
         }
 
-        // Job 5: groups are added and renamed, numbers are added, edited, moved and deleted, and a
+        // Groups are added and renamed, numbers are added, edited, moved and deleted, and a
         // number already in the group is refused.
         [Fact]
         public void GroupsAndTheirNumbersAreKeptInTheDatabase()
@@ -111,7 +111,7 @@ namespace win_app.Tests
             Assert.Equal(1, BasicClass.GetNumberOfMobilesInGroup(bid, out er));
         }
 
-        // Job 5, search in all groups: by a part of the number and by name or note, in live
+        // Search in all groups: by a part of the number and by name or note, in live
         // groups only.
         [Fact]
         public void SearchFindsNumbersInLiveGroupsOnly()

@@ -44,7 +44,7 @@ namespace win_app.Tests
             return Sent(table).Select(r => r.Msg_To).Where(among.Contains).OrderBy(n => n).ToArray();
         }
 
-        // Job 9: messages sent now, one by one and as a bulk, are found by the report's date, type,
+        // Messages sent now, one by one and as a bulk, are found by the report's date, type,
         // sender and user filters and by a part of their number.
         [Fact]
         public void SentMessagesAreFoundByTheReportFilters()
@@ -112,7 +112,7 @@ namespace win_app.Tests
             return row;
         }
 
-        // Job 9, message status: a sent message is delivered, a scheduled one waits; an unknown id is an error reply.
+        // Message status: a sent message is delivered, a scheduled one waits; an unknown id is an error reply.
         [Fact]
         public void StatusOfSentScheduledAndUnknownMessages()
         {
@@ -147,7 +147,7 @@ namespace win_app.Tests
             return Sent(Report(today.AddDays(-1), today.AddDays(2), 0, "", 0)).Where(which).ToArray();
         }
 
-        // Job 10: eleven scheduled batches are listed over two pages; one is rescheduled and one
+        // Eleven scheduled batches are listed over two pages; one is rescheduled and one
         // deleted with its cost refunded, and the local log follows both.
         [Fact]
         public void ScheduledBatchesAreListedRescheduledAndDeleted()
@@ -183,7 +183,7 @@ namespace win_app.Tests
             Assert.Single(Local(r => r.Msg_To == n[2]));
         }
 
-        // Job 10, single messages: listed, rescheduled and deleted with the cost refunded; the local log follows.
+        // Single messages: listed, rescheduled and deleted with the cost refunded; the local log follows.
         [Fact]
         public void SingleScheduledMessagesAreListedRescheduledAndDeleted()
         {

@@ -44,7 +44,7 @@ namespace win_app.Tests
             return rows;
         }
 
-        // Job 7: a message to one number now is charged, leaves the new balance and is logged as type 1.
+        // A message to one number now is charged, leaves the new balance and is logged as type 1.
         [Fact]
         public void SingleDirectMessageIsChargedAndLogged()
         {
@@ -61,7 +61,7 @@ namespace win_app.Tests
             Assert.Equal("مرحبا بكم", row[2]);
         }
 
-        // Job 7: a scheduled batch to many numbers through Server_Class is logged as type 4 under its batch and name.
+        // A scheduled batch to many numbers through Server_Class is logged as type 4 under its batch and name.
         [Fact]
         public void MultiScheduledBatchIsLoggedUnderItsName()
         {
@@ -82,7 +82,7 @@ namespace win_app.Tests
             }
         }
 
-        // Job 8: a scheduled dynamic send gives each number its own text, logged as type 6 with the schedule name.
+        // A scheduled dynamic send gives each number its own text, logged as type 6 with the schedule name.
         [Fact]
         public void DynamicScheduledMessagesKeepEachRecipientsText()
         {
@@ -102,7 +102,7 @@ namespace win_app.Tests
             }
         }
 
-        // Job 8: the import window reads the sheet, cleans and de-duplicates the numbers and keeps
+        // The import window reads the sheet, cleans and de-duplicates the numbers and keeps
         // the other columns in order as the per-recipient fields.
         [Fact]
         public void DynamicDataIsImportedFromExcel()

@@ -17,7 +17,7 @@ namespace win_app.Tests
 
         static string ConfigFile { get { return Path.Combine(Application.StartupPath, "App_Config.bin"); } }
 
-        // Job 1: the settings saved at the first start come back on the next start.
+        // The settings saved at the first start come back on the next start.
         [Fact]
         public void SavedSettingsAreReadBackOnTheNextStart()
         {
@@ -54,7 +54,7 @@ namespace win_app.Tests
             }
         }
 
-        // Job 1: a damaged settings file is refused, so the language is asked again.
+        // A damaged settings file is refused, so the language is asked again.
         [Theory]
         [InlineData(-1, 0)]    // one byte short
         [InlineData(4, 0xF4)]  // version 500
@@ -81,7 +81,7 @@ namespace win_app.Tests
             }
         }
 
-        // Job 2: each connection type (no proxy, custom proxy, system proxy) reaches the server.
+        // Each connection type (no proxy, custom proxy, system proxy) reaches the server.
         [Theory]
         [InlineData(1)]
         [InlineData(2)]
@@ -106,7 +106,7 @@ namespace win_app.Tests
             }
         }
 
-        // Job 2: a custom proxy without an address, and a server that does not answer.
+        // A custom proxy without an address, and a server that does not answer.
         [Fact]
         public void ABadProxyOrAnUnreachableServerIsReported()
         {
@@ -142,7 +142,7 @@ namespace win_app.Tests
             Assert.True(WebConnection.Initialize(out er), er);
         }
 
-        // Job 3: a wrong activation code gets the server's error reply; the right one activates.
+        // A wrong activation code gets the server's error reply; the right one activates.
         [Fact]
         public void AWrongActivationCodeIsRefusedAndTheRightOneActivates()
         {
@@ -157,7 +157,7 @@ namespace win_app.Tests
             Assert.True(Server_Class.ActivateUser(account, code, mobile, out er), er);
         }
 
-        // Job 3: the registration windows take a civil ID of the 1900s (2...) or of the 2000s
+        // The registration windows take a civil ID of the 1900s (2...) or of the 2000s
         // (3...), from an age of 17.
         [Theory]
         [InlineData("285010112345", true)]
@@ -168,7 +168,7 @@ namespace win_app.Tests
             Assert.Equal(valid, BasicClass.Is_Valid_Kuwaiti_ID(id));
         }
 
-        // Job 3: the account data is sent again to the mobile and to the mail of the account.
+        // The account data is sent again to the mobile and to the mail of the account.
         [Fact]
         public void AccountDataIsSentAgainByMobileAndMail()
         {
@@ -179,7 +179,7 @@ namespace win_app.Tests
             _session.WaitFor(l => l == "Mail to user@example.com: account number " + _session.Account + ", password " + _session.Password);
         }
 
-        // Job 4: after the login the account's data and its own database are there.
+        // After the login the account's data and its own database are there.
         [Fact]
         public void LoginLoadsTheAccountAndOwnsTheDatabase()
         {
@@ -191,7 +191,7 @@ namespace win_app.Tests
             Assert.True(success, er);
         }
 
-        // Job 4: a wrong password gets the server's error reply and keeps the current user.
+        // A wrong password gets the server's error reply and keeps the current user.
         [Fact]
         public void AWrongPasswordIsRefused()
         {
@@ -201,7 +201,7 @@ namespace win_app.Tests
             Assert.Equal(_session.Account, BasicClass.CurrentUser.Code);
         }
 
-        // Job 4: the login window remembers the account number and the password.
+        // The login window remembers the account number and the password.
         [Fact]
         public void TheLoginWindowRemembersTheLogin()
         {
@@ -237,7 +237,7 @@ namespace win_app.Tests
             }
         }
 
-        // Job 4: with no database path yet, the folder chosen in the dialog is used; its database
+        // With no database path yet, the folder chosen in the dialog is used; its database
         // without an owner becomes this account's, and the path is kept for the next start.
         [Fact]
         public void TheChosenFolderBecomesTheAccountsDatabase()
@@ -295,7 +295,7 @@ namespace win_app.Tests
             f.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
         }
 
-        // Job 16: a connection ping sets the server clock, which then runs on by itself.
+        // A connection ping sets the server clock, which then runs on by itself.
         [Fact]
         public void PingConnectionSetsTheServerClock()
         {
@@ -308,7 +308,7 @@ namespace win_app.Tests
             Assert.True((Server_Class._Server_Time - set).TotalSeconds >= 2);
         }
 
-        // Job 16: the session ping renews the session id, and the new one is accepted.
+        // The session ping renews the session id, and the new one is accepted.
         [Fact]
         public void PingSessionRenewsTheSession()
         {

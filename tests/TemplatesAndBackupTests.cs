@@ -61,7 +61,7 @@ namespace win_app.Tests
             }
         }
 
-        // Job 6: a template is added, edited and deleted in the database file, as the template editor and panel do it.
+        // A template is added, edited and deleted in the database file, as the template editor and panel do it.
         [Fact]
         public void TemplateIsAddedEditedAndDeleted()
         {
@@ -93,7 +93,7 @@ namespace win_app.Tests
             Assert.True(Stored(tr.Template_Id).Template_Is_Deleted);
         }
 
-        // Job 6: a template used in a normal message puts its text, language and sender into the message editor.
+        // A template used in a normal message puts its text, language and sender into the message editor.
         [Fact]
         public void TemplateLoadedIntoTheNormalMessage()
         {
@@ -111,7 +111,7 @@ namespace win_app.Tests
             }
         }
 
-        // Job 12: a group of more numbers than one page is backed up 20 at a time and read back whole, 50 a page.
+        // A group of more numbers than one page is backed up 20 at a time and read back whole, 50 a page.
         [Fact]
         public void GroupIsBackedUpInChunksAndReadBackWhole()
         {
@@ -143,7 +143,7 @@ namespace win_app.Tests
             Assert.Equal("P" + mobiles[7] % 1000, pages[0][7].Person_Name);
         }
 
-        // Job 12: an online group the database does not hold comes down with its template and every number.
+        // An online group the database does not hold comes down with its template and every number.
         [Fact]
         public void OnlineGroupIsDownloadedIntoTheDatabase()
         {
@@ -173,7 +173,7 @@ namespace win_app.Tests
             Assert.Equal(60, BasicClass.GetNumberOfMobilesInGroup(id, out er));
         }
 
-        // Job 12: templates are uploaded, listed, updated, downloaded into the database and deleted on the server.
+        // Templates are uploaded, listed, updated, downloaded into the database and deleted on the server.
         [Fact]
         public void TemplateIsBackedUpDownloadedAndDeletedOnline()
         {
