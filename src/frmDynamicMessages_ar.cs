@@ -663,15 +663,15 @@ namespace win_app
             try
             {
                 string msg = template;
-                string temp = "";
+                string key = "";
                 for (int c = 0; c < cmsDynamicFeilds.Items.Count; c++)
                 {
-                    temp = "[" + cmsDynamicFeilds.Items[c].Text + "]";
-                    if (msg.IndexOf(temp) < 0)
+                    key = "[" + cmsDynamicFeilds.Items[c].Text + "]";
+                    if (msg.IndexOf(key) < 0)
                         continue;
                     // row[c + 6] relies on the same order rule: the c-th menu item is the field
                     // stored in data column c + 6.
-                    msg = msg.Replace(temp, (string)row[c + 6]);
+                    msg = msg.Replace(key, (string)row[c + 6]);
                 }
                 return msg;
             }
@@ -969,13 +969,13 @@ namespace win_app
                 // Only row 0 is used, so the test shows what the first recipient will receive.
                 if (cmsDynamicFeilds.Items.Count > 0 && hds.Dynamic_Sending.Count > 0)
                 {
-                    string temp = "";
+                    string key = "";
                     for (int c = 0; c < cmsDynamicFeilds.Items.Count; c++)
                     {
-                        temp = "[" + cmsDynamicFeilds.Items[c].Text + "]";
-                        if (msg_body.IndexOf(temp) < 0)
+                        key = "[" + cmsDynamicFeilds.Items[c].Text + "]";
+                        if (msg_body.IndexOf(key) < 0)
                             continue;
-                        msg_body = msg_body.Replace(temp, (string)hds.Dynamic_Sending[0][c + 6]);
+                        msg_body = msg_body.Replace(key, (string)hds.Dynamic_Sending[0][c + 6]);
                     }
                 }
                 // Checked a second time after merging, because field values can add characters
@@ -1787,7 +1787,7 @@ namespace win_app
                 //3-1. replace with original and mark nonempty values
 
                 string body_orig = txtMsgBody.Text;
-                string temp2 = "";
+                string key = "";
                 string body_text = body_orig;
 
                 ArrayList al = new ArrayList();
@@ -1797,23 +1797,23 @@ namespace win_app
                 // [Sam]". Empty values are put in without brackets, so they are not coloured.
                 for (int c = 0; c < cmsDynamicFeilds.Items.Count; c++)
                 {
-                    temp2 = "[" + cmsDynamicFeilds.Items[c].Text + "]";
+                    key = "[" + cmsDynamicFeilds.Items[c].Text + "]";
                     // Menu item c maps to data column c + 6, because columns 0 to 5 are Serial,
                     // Phone, msg_body, Sent, msg_parts and msg_cost. The field menu must be filled
                     // in the same order as the field columns.
                     temp = (string)hds.Dynamic_Sending[0][c + 6];
-                    if (body_text.IndexOf(temp2) < 0)
+                    if (body_text.IndexOf(key) < 0)
                         continue;
-                    body_text = body_text.Replace(temp2, temp);
+                    body_text = body_text.Replace(key, temp);
                     if (temp.Trim().Length > 0)
                     {
                         temp = "[" + temp.Trim() + "]";
                         al.Add(temp);
-                        body_orig = body_orig.Replace(temp2, temp);
+                        body_orig = body_orig.Replace(key, temp);
                     }
                     else
                     {
-                        body_orig = body_orig.Replace(temp2, temp);
+                        body_orig = body_orig.Replace(key, temp);
                     }
                 }
 
