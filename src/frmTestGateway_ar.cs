@@ -183,8 +183,7 @@ namespace win_app
             try
             {                
                 // mobile numbers
-                string mobileNumber = _test_mobile_number;
-                long MsgTo = long.Parse(mobileNumber);
+                long MsgTo = long.Parse(_test_mobile_number);
 
                 // send test message
                 int bal = 0;

@@ -130,10 +130,9 @@ namespace win_app
         {
             try
             {
-                string no = _test_mobile_number;
                 // Int64 is needed because the 11-digit number overflows int. For example, "965" +
                 // "12345678" gives 96512345678, which is greater than 2147483647.
-                Int64 client_gsm = Int64.Parse(no);
+                Int64 client_gsm = Int64.Parse(_test_mobile_number);
 
                 int msg_balance;
                 _success = BasicClass.SendTestMessage(client_gsm, out msg_balance, out _er);
