@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.IO;
+using System.Security.Cryptography;
 using System.Windows.Forms;
 
 namespace win_app
@@ -42,6 +43,11 @@ namespace win_app
                 // non-empty field then adds its encoded byte count, e.g. a 20-character URL in
                 // UTF-8 adds 20, giving 50.
                 int Header_Length = 30;
+                // The proxy password is kept encrypted for the current Windows user, not as
+                // plain text that anyone who can read the program's folder could recover.
+                Byte[] Protected_Proxy_Password = null;
+                if (Proxy_Password.Length > 0)
+                    Protected_Proxy_Password = ProtectedData.Protect(Encoding.BigEndianUnicode.GetBytes(Proxy_Password), null, DataProtectionScope.CurrentUser);
                 if (Saved_Login_Settings != null && Saved_Login_Settings.Length > 0)
                     Header_Length = Header_Length + Saved_Login_Settings.Length;
                 if (Web_Server_URL.Length > 0)
@@ -53,7 +59,7 @@ namespace win_app
                 if (Proxy_User_Name.Length > 0)
                     Header_Length = Header_Length + (Encoding.BigEndianUnicode.GetBytes(Proxy_User_Name)).Length;
                 if (Proxy_Password.Length > 0)
-                    Header_Length = Header_Length + (Encoding.BigEndianUnicode.GetBytes(Proxy_Password)).Length;
+                    Header_Length = Header_Length + Protected_Proxy_Password.Length;
                 if (DefaulOriginator.Length > 0)
                     Header_Length = Header_Length + (Encoding.UTF8.GetBytes(DefaulOriginator)).Length;
 
@@ -134,9 +140,9 @@ namespace win_app
                 }
                 else
                 {
-                    // Paths and proxy fields are stored as big-endian UTF-16, two bytes per
-                    // character, so "C:\db" takes 10 bytes; the loader must use the same encoding
-                    // for each field.
+                    // Paths and proxy fields are stored as big-endian UTF-16 (the password then
+                    // encrypted), two bytes per character, so "C:\db" takes 10 bytes; the loader
+                    // must use the same encoding for each field.
                     Tmp_Arr = Encoding.BigEndianUnicode.GetBytes(Database_File_Path);
                     BitConverter.GetBytes((Int16)Tmp_Arr.Length).CopyTo(Tmp_Array, Array_Pos);
                     Array_Pos = Array_Pos + 2;
@@ -183,7 +189,7 @@ namespace win_app
                 }
                 else
                 {
-                    Tmp_Arr = Encoding.BigEndianUnicode.GetBytes(Proxy_Password);
+                    Tmp_Arr = Protected_Proxy_Password;
                     BitConverter.GetBytes((Int16)Tmp_Arr.Length).CopyTo(Tmp_Array, Array_Pos);
                     Array_Pos = Array_Pos + 2;
                     Tmp_Arr.CopyTo(Tmp_Array, Array_Pos);
@@ -371,7 +377,18 @@ namespace win_app
                 Array_Pos = Array_Pos + 2;
                 if (Item_Len > 0)
                 {
-                    _Proxy_Password = Encoding.BigEndianUnicode.GetString(Tmp_Array, Array_Pos, Item_Len);
+                    Byte[] Stored_Proxy_Password = new Byte[Item_Len];
+                    Array.Copy(Tmp_Array, Array_Pos, Stored_Proxy_Password, 0, Item_Len);
+                    // A file saved before the password was encrypted holds it as plain text,
+                    // which is read as it was.
+                    try
+                    {
+                        Stored_Proxy_Password = ProtectedData.Unprotect(Stored_Proxy_Password, null, DataProtectionScope.CurrentUser);
+                    }
+                    catch (CryptographicException)
+                    {
+                    }
+                    _Proxy_Password = Encoding.BigEndianUnicode.GetString(Stored_Proxy_Password);
                     Array_Pos = Array_Pos + Item_Len;
                 }
 

@@ -17,13 +17,14 @@ namespace win_app.Tests
 
         static string ConfigFile { get { return Path.Combine(Application.StartupPath, "App_Config.bin"); } }
 
-        // The settings saved at the first start come back on the next start.
+        // The settings saved at the first start come back on the next start; the proxy
+        // password is not written as plain text.
         [Fact]
         public void SavedSettingsAreReadBackOnTheNextStart()
         {
             bool arabic = ConfigClass.Use_Arabic_Interface;
             byte type = ConfigClass.Web_Server_Connection_Type;
-            string ip = ConfigClass.Proxy_IP, db = ConfigClass.Database_File_Path;
+            string ip = ConfigClass.Proxy_IP, db = ConfigClass.Database_File_Path, password = ConfigClass.Proxy_Password;
             byte[] login = ConfigClass.Saved_Login_Settings;
             try
             {
@@ -31,8 +32,10 @@ namespace win_app.Tests
                 ConfigClass.Web_Server_Connection_Type = 2;
                 ConfigClass.Proxy_IP = "10.0.0.1";
                 ConfigClass.Saved_Login_Settings = new byte[] { 1, 2, 3 };
+                ConfigClass.Proxy_Password = "Secret123";
                 string er;
                 Assert.True(ConfigClass.Save_Current_Config(out er), er);
+                Assert.DoesNotContain(BitConverter.ToString(Encoding.BigEndianUnicode.GetBytes("Secret123")), BitConverter.ToString(File.ReadAllBytes(ConfigFile)));
 
                 int v, pp; byte ct; bool ua, up, bp, du; byte[] sl; string wu, dbp, pi, pu, ppw, dorig;
                 Assert.True(ConfigClass.Is_Valid_App_Config(out v, out pp, out ct, out ua, out up, out bp, out du, out sl, out wu, out dbp, out pi, out pu, out ppw, out dorig));
@@ -40,6 +43,7 @@ namespace win_app.Tests
                 Assert.Equal(2, ct);
                 Assert.Equal("10.0.0.1", pi);
                 Assert.Equal(new byte[] { 1, 2, 3 }, sl);
+                Assert.Equal("Secret123", ppw);
                 Assert.Equal(ConfigClass.Web_Server_URL, wu);
                 Assert.Equal(db, dbp);
             }
@@ -49,6 +53,7 @@ namespace win_app.Tests
                 ConfigClass.Web_Server_Connection_Type = type;
                 ConfigClass.Proxy_IP = ip;
                 ConfigClass.Saved_Login_Settings = login;
+                ConfigClass.Proxy_Password = password;
                 string er;
                 ConfigClass.Save_Current_Config(out er);
             }
